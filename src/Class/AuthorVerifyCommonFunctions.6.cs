@@ -738,7 +738,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
         /// pass through unchanged. Duplicates are kept. The combined list is returned in
         /// NormalAndTypicalArraySort order, and an empty input gives that sort of an empty array.
         /// </summary>
-        public static string[] GetNormalNameFromCombine(string[] SourceArray)
+        public static string[] GetNormalNameFromCombine(params string[] SourceArray)
         {
             string[] SourceArrayNormalOnly = new string[0];
             for (int i = 0; i <= SourceArray.Length - 1; i++)

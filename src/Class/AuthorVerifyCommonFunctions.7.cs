@@ -4,6 +4,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
     using GarmeDor.AutoPlan.CADLibrary.Interrop;
     using GarmeDor.AutoPlan.DL.DataBase;
     using GarmeDor.AutoPlan.DL.XML;
+    using Base = GarmeDor.AutoPlan.DL.XML.Base;
     using GarmeDor.AutoPlan.Library.Class;
     using GarmeDor.AutoPlan.Library.Forms;
     using GarmeDor.AutoPlan.UserControls;

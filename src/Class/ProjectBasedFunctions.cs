@@ -4,6 +4,7 @@ using System.Linq;
 using System.Data;
 using System.Windows.Forms;
 using GarmeDor.AutoPlan.DL.XML;
+using Base = GarmeDor.AutoPlan.DL.XML.Base;
 using GarmeDor.AutoPlan.Library.Class;
 using GarmeDor.AutoPlan.CADLibrary;
 using GarmeDor.AutoPlan.UserControls;

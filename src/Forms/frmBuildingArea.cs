@@ -365,7 +365,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             }
             else
             {
-                _Project.RemoveMarkedItems(DrawingObjectType.BuildingArea, cboFloor.Text.ToString(), objBAProperty.TypeName, str_NewExisting, string.Empty, cboBuilding.SelectedValue.ToString(), cboLandUseBuildingType.Text.Trim(), string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, true, string.Empty);
+                _Project.RemoveMarkedItems(DrawingObjectType.BuildingArea, cboFloor.Text.ToString(), objBAProperty.TypeName, str_NewExisting, string.Empty, cboBuilding.SelectedValue.ToString(), cboLandUseBuildingType.Text.Trim(), string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, true, string.Empty);
             }
         }
         private void dgvBuildingArea_CellContentClick(object sender, DataGridViewCellEventArgs e)

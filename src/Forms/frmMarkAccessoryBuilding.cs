@@ -525,7 +525,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void frmMarkAccessoryBuilding_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Return focus to the main application window whenever this form closes.
-            Base.ActivateWindow(Base.AppCaption, WindowState.Activate);
+            Base.ActivateWindow(Base.AppCaption, GarmeDor.AutoPlan.CADLibrary.WindowState.Activate);
         }
 
         private void CboName_SelectedValueChanged(object sender, EventArgs e)

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using GarmeDor.AutoPlan.AuthorDll.Class;
 using GarmeDor.AutoPlan.CADLibrary;
 using GarmeDor.AutoPlan.DL;
+using XML = GarmeDor.AutoPlan.DL.XML;
 using GarmeDor.AutoPlan.Library.Class;
 
 namespace GarmeDor.AutoPlan.AuthorDll.Forms

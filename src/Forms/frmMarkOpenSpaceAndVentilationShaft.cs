@@ -9,6 +9,7 @@ using GarmeDor.AutoPlan.CADLibrary;
 using GarmeDor.AutoPlan.Library.Class;
 using GarmeDor.AutoPlan.Library.Forms;
 using GarmeDor.AutoPlan.DL.XML;
+using Base = GarmeDor.AutoPlan.CADLibrary.Base;
 
 namespace GarmeDor.AutoPlan.AuthorDll.Forms
 {

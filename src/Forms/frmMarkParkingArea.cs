@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using GarmeDor.AutoPlan.CADLibrary;
 using GarmeDor.AutoPlan.ID;
 using GarmeDor.AutoPlan.DL.XML;
+using Base = GarmeDor.AutoPlan.CADLibrary.Base;
 using GarmeDor.AutoPlan.AuthorDll.ID;
 using GarmeDor.AutoPlan.AuthorDll.Class;
 using GarmeDor.AutoPlan.Library.Class;

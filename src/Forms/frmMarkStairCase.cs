@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using GarmeDor.AutoPlan.AuthorDll.Class;
 using GarmeDor.AutoPlan.CADLibrary;
 using GarmeDor.AutoPlan.DL.XML;
+using Base = GarmeDor.AutoPlan.CADLibrary.Base;
 using GarmeDor.AutoPlan.DL.XMLEnums;
 using GarmeDor.AutoPlan.Library.Class;
 using GarmeDor.AutoPlan.Library.Forms;

@@ -7,6 +7,7 @@ using GarmeDor.AutoPlan.AuthorDll.Class;
 using GarmeDor.AutoPlan.Library;
 using GarmeDor.AutoPlan.Library.Class;
 using GarmeDor.AutoPlan.DL.XML;
+using Base = GarmeDor.AutoPlan.CADLibrary.Base;
 
 namespace GarmeDor.AutoPlan.AuthorDll.Forms
 {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using GarmeDor.AutoPlan.Library.Class;
 using GarmeDor.AutoPlan.CADLibrary;
 using GarmeDor.AutoPlan.DL.XML;
+using Base = GarmeDor.AutoPlan.DL.XML.Base;
 using GarmeDor.AutoPlan.Utilities.Utility;
 
 namespace GarmeDor.AutoPlan.AuthorDll.Forms

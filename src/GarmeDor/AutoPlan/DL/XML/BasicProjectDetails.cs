@@ -1,0 +1,89 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+
+namespace GarmeDor.AutoPlan.DL.XML
+{
+    /// <summary>
+    /// The project details file of the project folder. Tables: ProjectDetails (one row per
+    /// building: BuildingName, BuildingDisplayName, FloorsAbove, FloorsBelow, GroundFloor,
+    /// StiltNumber, land use columns...), DrawingDetails (scales, drawing unit), OtherDetails
+    /// (project-wide flags, SetbackName) and ProjectInformation (AutoplanVersion).
+    /// </summary>
+    public class BasicProjectDetails : Base
+    {
+        public string BuildingName { get; set; }
+        public string BuildingDisplayName { get; set; }
+        public int FloorsAbove { get; set; }
+        public int FloorsBelow { get; set; }
+        public int GroundFloor { get; set; }
+        public int StiltNumber { get; set; }
+        public string AutoPlanVersion { get; set; }
+        public string SetbackName { get; set; }
+
+        public string ProDetTabName
+        {
+            get { return "ProjectDetails"; }
+        }
+
+        public string DrawingTabName
+        {
+            get { return "DrawingDetails"; }
+        }
+
+        public string OtherTabName
+        {
+            get { return "OtherDetails"; }
+        }
+
+        public string ProjectInformTabName
+        {
+            get { return "ProjectInformation"; }
+        }
+
+        /// <summary>
+        /// Copies the building with the given key (and display name, when not empty) into the
+        /// properties, from the data set given or, when it is null, from the file in folder. The
+        /// properties keep their values when no building matches.
+        /// </summary>
+        public void ReadBuildingDetails(string folder, string buildingName, string buildingDisplayName = "", DataSet ds = null)
+        {
+            if (ds == null)
+            {
+                ds = GetDataSet(folder + FileName);
+            }
+            if (ds != null)
+            {
+                ReadDetails(ds.Tables[ProDetTabName], "BuildingName", buildingName, "BuildingDisplayName", buildingDisplayName);
+            }
+        }
+
+        /// <summary>The project's buildings in file order, only the named ones when names are given.</summary>
+        public List<BasicProjectDetails> GetBuildingDetails(string folder, string[] buildingNames = null)
+        {
+            DataTable dt = ReadTable(folder + FileName, ProDetTabName);
+            if (dt == null)
+            {
+                return new List<BasicProjectDetails>();
+            }
+            IEnumerable<DataRow> rows = dt.Rows.Cast<DataRow>();
+            if (buildingNames != null)
+            {
+                rows = rows.Where(r => buildingNames.Contains(r["BuildingName"].ToString()));
+            }
+            return ToList<BasicProjectDetails>(rows);
+        }
+
+        /// <summary>Copies the first ProjectInformation row (AutoplanVersion) into the properties.</summary>
+        public void ReadProjectInformationDetails(string folder)
+        {
+            ReadDetails(folder + FileName, ProjectInformTabName);
+        }
+
+        /// <summary>Copies the first OtherDetails row (SetbackName) into the properties.</summary>
+        public void ReadAdditionalProjectDetails(string folder)
+        {
+            ReadDetails(folder + FileName, OtherTabName);
+        }
+    }
+}

@@ -1,0 +1,20 @@
+namespace GarmeDor.AutoPlan.DL.XML
+{
+    /// <summary>
+    /// Static list of garage construction types (TypeId, TypeName, DisplayName).
+    /// </summary>
+    public class GarageConstructionType : LookupTable
+    {
+        public int TypeId { get; set; }
+
+        public string TypeName { get; set; }
+
+        public string DisplayName { get; set; }
+
+        /// <summary>Loads the construction type that matches the non-empty arguments from the file in folder.</summary>
+        public void ReadGarageConstructionType(string folder, string typeName, string typeId, string displayName)
+        {
+            Lookup(folder + FileName, "", "TypeName", typeName, "TypeId", typeId, "DisplayName", displayName);
+        }
+    }
+}
