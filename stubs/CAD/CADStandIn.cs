@@ -351,7 +351,7 @@ namespace GarmeDor.AutoPlan.Stubs.CAD
             pasted.Move(insertionPoint[0] - clipboardBase[0], insertionPoint[1] - clipboardBase[1],
                 insertionPoint.Length > 2 && clipboardBase.Length > 2 ? insertionPoint[2] - clipboardBase[2] : 0);
             pasted.Color = ColorOf(color, colorIndex);
-            if (false)
+            if (!string.IsNullOrEmpty(layer))
                 pasted.Layer = layer;
             return current.Add(pasted);
         }

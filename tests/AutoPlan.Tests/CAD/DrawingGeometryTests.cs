@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using GarmeDor.AutoPlan.CADLibrary;
 using GarmeDor.AutoPlan.Stubs.CAD;
 using Xunit;
@@ -160,7 +161,8 @@ namespace AutoPlan.Tests.CAD
 
             Assert.Equal(new[] { "Plan.dwg" }, reloaded.DrawingFile);
             Assert.Equal(area, reloaded.VerifyArea(copy).Area, 9);
-            Assert.Equal(coordinates[0], coordinates[coordinates.Length - 3]);
+            Assert.Equal(new double[] { 0, 0, 0, 10, 0, 0 }, coordinates.Take(6));
+            Assert.Equal(new double[] { 0, 0, 0 }, coordinates.Skip(coordinates.Length - 3));
             Assert.Null(reloaded.GetLineCoordinates("61", ref isPolyline));
             Assert.Equal(new object[] { "AP", "ROOM", "Bedroom" }, (object[])reloaded.GetObjectData("60"));
             Assert.True(reloaded.IsLayoutAvailable());

@@ -1,0 +1,147 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarmeDor.AutoPlan.Author;
+using GarmeDor.AutoPlan.AuthorDll.Class;
+using GarmeDor.AutoPlan.CADLibrary;
+using GarmeDor.AutoPlan.DL.XML;
+using GarmeDor.AutoPlan.Library.Class;
+using GarmeDor.AutoPlan.Library.Forms;
+using GarmeDor.AutoPlan.Stubs.CAD;
+
+namespace AutoPlan.Tests.Jobs
+{
+    /// <summary>
+    /// Opens a copy of the example project through the program's start and drives the main window
+    /// as a user would. Message boxes are answered by pressing the button named in Answer, and
+    /// their texts are kept in Messages.
+    /// </summary>
+    public abstract class JobTest : IDisposable
+    {
+        protected readonly string Folder;
+        protected readonly ProjectMarkDetail Project;
+        protected readonly frmMain Main;
+        protected readonly List<string> Messages = new List<string>();
+        /// <summary>The button the user presses in the next message boxes: "OK", "Yes", "No"...</summary>
+        protected string Answer = "OK";
+        private readonly Timer _AnswerMessages = new Timer { Interval = 50 };
+
+        protected JobTest()
+        {
+            Folder = Path.Combine(Path.GetTempPath(), "autoplan-" + Guid.NewGuid().ToString("N"));
+            string example = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "example");
+            Directory.CreateDirectory(Folder);
+            foreach (string file in Directory.GetFiles(example))
+            {
+                if (Path.GetFileName(file) != "picks.txt")
+                {
+                    File.Copy(file, Path.Combine(Folder, Path.GetFileName(file)));
+                }
+            }
+            _AnswerMessages.Tick += AnswerMessages;
+            _AnswerMessages.Start();
+            Project = Program.OpenProject(Folder, 0);
+            Main = new frmMain(Project);
+            Main.Show();
+            Application.DoEvents();
+        }
+
+        protected CADStandIn Cad
+        {
+            get { return (CADStandIn)Project.CadObj; }
+        }
+
+        private void AnswerMessages(object sender, EventArgs e)
+        {
+            foreach (frmMessageBox box in Application.OpenForms.OfType<frmMessageBox>().Where(f => f.Visible).ToList())
+            {
+                Messages.Add(box.Controls.Find("lblMessage", true).Single().Text);
+                Button button = (Button)box.Controls.Find("btn" + Answer, true).FirstOrDefault()
+                    ?? (Button)box.Controls.Find("btnOK", true).First();
+                button.PerformClick();
+            }
+        }
+
+        /// <summary>Queues the user's picks in the drawing: "SELECT 11", "POINT 1,2"...</summary>
+        protected void Pick(params string[] answers)
+        {
+            foreach (string answer in answers)
+            {
+                Cad.QueuePick(answer);
+            }
+        }
+
+        /// <summary>Presses Mark, Highlight or View of an item in the main window's grid and returns the form it opens.</summary>
+        protected T Open<T>(DrawingObjectType item, string column) where T : Form
+        {
+            DataGridView grid = Find<DataGridView>(Main, "dgvItems");
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (DrawingObjectType)r.Tag == item);
+            Handle(Main, "dgvItems_CellContentClick", new DataGridViewCellEventArgs(grid.Columns[column].Index, row.Index));
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        /// <summary>Chooses a menu item of the main window.</summary>
+        protected void Menu(string name)
+        {
+            Find<MenuStrip>(Main, "mnuMain").Items.Cast<ToolStripMenuItem>()
+                .SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Single(i => i.Name == name).PerformClick();
+            Application.DoEvents();
+        }
+
+        protected static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Runs a form's event handler as the control's event would.</summary>
+        protected static void Handle(Form form, string handler, EventArgs e)
+        {
+            MethodInfo method = form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            try
+            {
+                method.Invoke(form, new object[] { form, e });
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks a cell of a grid on the form: the grid's CellContentClick handler with that cell.</summary>
+        protected static void ClickCell(Form form, string grid, int row, string column)
+        {
+            DataGridView dgv = Find<DataGridView>(form, grid);
+            Handle(form, grid + "_CellContentClick", new DataGridViewCellEventArgs(dgv.Columns[column].Index, row));
+        }
+
+        /// <summary>The rows the project's object handle file holds for a marked item type.</summary>
+        protected DataRow[] Marks(DrawingObjectType type)
+        {
+            ObjectHandle handles = new ObjectHandle();
+            DataTable table = handles.Get(Global.DrawingFilePath + handles.FileName, "");
+            return table == null ? new DataRow[0] : table.Select("ObjectType='" + type + "'");
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                form.Dispose();
+            }
+            _AnswerMessages.Dispose();
+            try
+            {
+                Directory.Delete(Folder, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+    }
+}
