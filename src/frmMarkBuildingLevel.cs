@@ -91,7 +91,7 @@ namespace GarmeDor.AutoPlan.AuthorDll
 
         /// <summary>
         /// Resets both grids to the unmarked state, then switches each row that has a stored
-        /// FloorWorkingLevel mark to "Unmark" plus a Highlight button. Marked rows are found by
+        /// SECTION mark to "Unmark" plus a Highlight button. Marked rows are found by
         /// ObjectFace, so the grid row order (ground 0, roof 1; floor 0, head room 1, slab bottom
         /// 2) must match AddmarkingDetailsToGrid.
         /// </summary>
@@ -131,7 +131,7 @@ namespace GarmeDor.AutoPlan.AuthorDll
             dgvFloorLevel.Rows[1].Cells[clHighlight.Name] = new DataGridViewTextBoxCell();
             dgvFloorLevel.Rows[2].Cells[clHighlight.Name] = new DataGridViewTextBoxCell();
 
-            _Project.ObjType = DrawingObjectType.FloorWorkingLevel;
+            _Project.ObjType = DrawingObjectType.SECTION;
 
             DataTable _dtWorkingLevel = _Project.GetMarkObjDetails() ;
             if (_dtWorkingLevel.Rows.Count > 0)
@@ -290,11 +290,11 @@ namespace GarmeDor.AutoPlan.AuthorDll
                         {
                             // Only the ground line passes the reduced level as its direction
                             // value, in the same way it is stored when marked.
-                            _Project.Highlight(DrawingObjectType.FloorWorkingLevel, _Gvr.Cells[clBuildingKey.Name].Value.ToString(), _HighlightFlag, txtReducedLevel.Text, "", "",  cboBuilding.SelectedValue.ToString().Trim(), "", "", "", "", "", "", "", "", "", "", "");
+                            _Project.Highlight(DrawingObjectType.SECTION, _Gvr.Cells[clBuildingKey.Name].Value.ToString(), _HighlightFlag, txtReducedLevel.Text, "", "",  cboBuilding.SelectedValue.ToString().Trim(), "", "", "", "", "", "", "", "", "", "", "");
                         }
                         else if (_Gvr.Cells[clBuildingKey.Name].Value.ToString() == "ROOFLINE")
                         {
-                            _Project.Highlight(DrawingObjectType.FloorWorkingLevel, _Gvr.Cells[clBuildingKey.Name].Value.ToString(), _HighlightFlag, "", "", "", cboBuilding.SelectedValue.ToString().Trim(), "", "", "", "", "", "", "", "", "", "", "");
+                            _Project.Highlight(DrawingObjectType.SECTION, _Gvr.Cells[clBuildingKey.Name].Value.ToString(), _HighlightFlag, "", "", "", cboBuilding.SelectedValue.ToString().Trim(), "", "", "", "", "", "", "", "", "", "", "");
                         }
                         _Gvr.Cells[clbuildinghighlight.Name].Value = _HighlightFlag ? Global.UnHighlightCaption : Global.HighlightCaption;
                         _Project.CadObj.ShowDrawingFile(this.Handle);
@@ -319,7 +319,7 @@ namespace GarmeDor.AutoPlan.AuthorDll
                     {
                         if (_Gvr.Cells[clKey.Name].Value.ToString() == "FLOORLEVEL" || _Gvr.Cells[clKey.Name].Value.ToString() == "SLABBOTTOMLEVEL" || _Gvr.Cells[clKey.Name].Value.ToString() == "HEADROOMLEVEL" )
                         {
-                            _Project.Highlight(DrawingObjectType.FloorWorkingLevel, _Gvr.Cells[clKey.Name].Value.ToString(), _HighlightFlag,"", "",  cboFloor.Text, cboBuilding.SelectedValue.ToString().Trim(), "", "", "", "", "", "", "", "", "", "", "");
+                            _Project.Highlight(DrawingObjectType.SECTION, _Gvr.Cells[clKey.Name].Value.ToString(), _HighlightFlag,"", "",  cboFloor.Text, cboBuilding.SelectedValue.ToString().Trim(), "", "", "", "", "", "", "", "", "", "", "");
                         }
                         _Gvr.Cells[clHighlight.Name].Value = _HighlightFlag ? Global.UnHighlightCaption : Global.HighlightCaption; 
                         _Project.CadObj.ShowDrawingFile(this.Handle);
@@ -501,12 +501,12 @@ namespace GarmeDor.AutoPlan.AuthorDll
         private void RemoveMarkedDetailsBuilding(int _RowIndex)
         {
 
-            _Project.RemoveMarkedItems(DrawingObjectType.FloorWorkingLevel, dgvFloorLevelbuilding.Rows[_RowIndex].Cells[clBuildingKey.Name].Value.ToString(), "", "", "",  cboBuilding.SelectedValue.ToString().Trim(), "", "", "", "", "", "","","","","","", true, "");
+            _Project.RemoveMarkedItems(DrawingObjectType.SECTION, dgvFloorLevelbuilding.Rows[_RowIndex].Cells[clBuildingKey.Name].Value.ToString(), "", "", "",  cboBuilding.SelectedValue.ToString().Trim(), "", "", "", "", "", "","","","","","", true, "");
         }
 
         private void RemoveMarkedDetails(int _RowIndex)
         {
-            _Project.RemoveMarkedItems(DrawingObjectType.FloorWorkingLevel, dgvFloorLevel.Rows[_RowIndex].Cells[clKey.Name].Value.ToString(), "", "", cboFloor.Text,  cboBuilding.SelectedValue.ToString().Trim(),"", "", "", "", "", "", "", "", "", "", "", true, "");
+            _Project.RemoveMarkedItems(DrawingObjectType.SECTION, dgvFloorLevel.Rows[_RowIndex].Cells[clKey.Name].Value.ToString(), "", "", cboFloor.Text,  cboBuilding.SelectedValue.ToString().Trim(),"", "", "", "", "", "", "", "", "", "", "", true, "");
 
         }
 
@@ -575,7 +575,7 @@ namespace GarmeDor.AutoPlan.AuthorDll
                 {
                     int _MarkStatus = 0;
                     _Project.CadObj.ShowDrawingFile(this.Handle);
-                    _Project.ObjType = DrawingObjectType.FloorWorkingLevel;
+                    _Project.ObjType = DrawingObjectType.SECTION;
                     _Project.ObjFace = dgvFloorLevel.Rows[e.RowIndex].Cells[clKey.Name].Value.ToString();
                     _Project.ObjDir = "";
                     _Project.ObjValue2 = "";
@@ -612,7 +612,7 @@ namespace GarmeDor.AutoPlan.AuthorDll
                         ? Global.UnHighlightCaption
                         : Global.HighlightCaption;
                 bool _HighlightFlag = dgvFloorLevel.Rows[e.RowIndex].Cells[clHighlight.Name].Value.ToString() != Global.HighlightCaption;
-                _Project.Highlight(DrawingObjectType.FloorWorkingLevel, dgvFloorLevel.Rows[e.RowIndex].Cells[clKey.Name].Value.ToString(), _HighlightFlag, "", "",cboFloor.Text,cboBuilding.SelectedValue.ToString().Trim(), "","", "", "", "", "", "", "", "", "", "");
+                _Project.Highlight(DrawingObjectType.SECTION, dgvFloorLevel.Rows[e.RowIndex].Cells[clKey.Name].Value.ToString(), _HighlightFlag, "", "",cboFloor.Text,cboBuilding.SelectedValue.ToString().Trim(), "","", "", "", "", "", "", "", "", "", "");
                 _Project.CadObj.ShowDrawingFile(this.Handle);
                 _Project.CadObj.GroupAndZoom();
             }
@@ -669,7 +669,7 @@ namespace GarmeDor.AutoPlan.AuthorDll
 
                     int _MarkStatus = 0;
                     _Project.CadObj.ShowDrawingFile(this.Handle);
-                    _Project.ObjType = DrawingObjectType.FloorWorkingLevel;
+                    _Project.ObjType = DrawingObjectType.SECTION;
                     _Project.ObjFace = dgvFloorLevelbuilding.Rows[e.RowIndex].Cells[clBuildingKey.Name].Value.ToString();
                     // The reduced level is not checked here. EntryIsValidGroundLineEntry is never
                     // called, so an empty text is stored as it is.
@@ -710,11 +710,11 @@ namespace GarmeDor.AutoPlan.AuthorDll
                 bool _HighlightFlag = dgvFloorLevelbuilding.Rows[e.RowIndex].Cells[clbuildinghighlight.Name].Value.ToString() != Global.HighlightCaption;
                 if (e.RowIndex == 0)
                 {
-                    _Project.Highlight(DrawingObjectType.FloorWorkingLevel, dgvFloorLevelbuilding.Rows[e.RowIndex].Cells[clBuildingKey.Name].Value.ToString(), _HighlightFlag, txtReducedLevel.Text, "", "", cboBuilding.SelectedValue.ToString().Trim(), "", "", "", "", "", "", "", "", "", "", "");
+                    _Project.Highlight(DrawingObjectType.SECTION, dgvFloorLevelbuilding.Rows[e.RowIndex].Cells[clBuildingKey.Name].Value.ToString(), _HighlightFlag, txtReducedLevel.Text, "", "", cboBuilding.SelectedValue.ToString().Trim(), "", "", "", "", "", "", "", "", "", "", "");
                 }
                 else if (e.RowIndex == 1)
                 {
-                    _Project.Highlight(DrawingObjectType.FloorWorkingLevel, dgvFloorLevelbuilding.Rows[e.RowIndex].Cells[clBuildingKey.Name].Value.ToString(), _HighlightFlag, "", "", "", cboBuilding.SelectedValue.ToString().Trim(), "", "", "", "", "", "", "", "", "", "", "");
+                    _Project.Highlight(DrawingObjectType.SECTION, dgvFloorLevelbuilding.Rows[e.RowIndex].Cells[clBuildingKey.Name].Value.ToString(), _HighlightFlag, "", "", "", cboBuilding.SelectedValue.ToString().Trim(), "", "", "", "", "", "", "", "", "", "", "");
 
                 }
                 _Project.CadObj.ShowDrawingFile(this.Handle);

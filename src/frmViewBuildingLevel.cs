@@ -51,7 +51,7 @@ namespace GarmeDor.AutoPlan.AuthorDll
             btnClose.Enabled = false;
             dgvBuildingLevel.Rows.Clear();
 
-            _Project.ObjType = DrawingObjectType.FloorWorkingLevel;
+            _Project.ObjType = DrawingObjectType.SECTION;
             DataTable _DtMarks = _Project.GetMarkObjDetails();
             if (_DtMarks != null && _DtMarks.Rows.Count > 0)
             {

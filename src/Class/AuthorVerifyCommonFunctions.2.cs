@@ -309,7 +309,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                             RemoveOldMarkedItems(_Project, DrawingObjectType.SITE_BOUNDARY);
                             RemoveOldMarkedItems(_Project, DrawingObjectType.TOILET);
                             RemoveOldMarkedItems(_Project, DrawingObjectType.SUB_HOUSE);
-                            RemoveOldMarkedItems(_Project, DrawingObjectType.STAIRCASE);
+                            RemoveOldMarkedItems(_Project, DrawingObjectType.acdet_Staircase);
                             RemoveOldMarkedItems(_Project, DrawingObjectType.ROOM_SIZE);
                             RemoveOldMarkedItems(_Project, DrawingObjectType.LIGHT_AND_VENTILATION);
                             RemoveOldMarkedItems(_Project, DrawingObjectType.MEANS_OF_ACCESS);
@@ -463,7 +463,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 }
                                 else
                                 {
-                                    RemoveOldMarkedItems(_Project, DrawingObjectType.LIFT);
+                                    RemoveOldMarkedItems(_Project, DrawingObjectType.LIFT_Details);
                                 }
                             }
                         }
@@ -497,7 +497,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                         }
                         else
                         {
-                            RemoveOldMarkedItems(_Project, DrawingObjectType.STAIRCASE);
+                            RemoveOldMarkedItems(_Project, DrawingObjectType.acdet_Staircase);
                             // The road centre line is updated only when the user agrees to remove
                             // staircases.
                             UpdateRoadCentreLine();

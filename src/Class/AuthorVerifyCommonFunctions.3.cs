@@ -205,7 +205,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 {
                     // Only gross boundary lines on the Site direction take part. Their handles are
                     // measured together as one area.
-                    DataRow[] SiteBoundaryRows = dtCAD.Select("ObjectType='" + DrawingObjectType.SiteBoundary.ToString() + "'" + "and ObjectDir='Site'" + " and Objvalue8='GROSS'");
+                    DataRow[] SiteBoundaryRows = dtCAD.Select("ObjectType='" + DrawingObjectType.Site.ToString() + "'" + "and ObjectDir='Site'" + " and Objvalue8='GROSS'");
                     if (SiteBoundaryRows != null && SiteBoundaryRows.Length > 0)
                     {
                         foreach (DataRow dr in SiteBoundaryRows)
@@ -256,7 +256,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             DataTable dtBuilding = _Project.GetMarkObjDetails();
 
             //get buildingouter line objects
-            _Project.ObjType = DrawingObjectType.BuildingOuterLine;
+            _Project.ObjType = DrawingObjectType.BUILDING_AREA;
             DataTable dtBldNetOLAre = _Project.GetMarkObjDetails();
 
             double dblNetOuterLineArea = 0;
@@ -845,14 +845,14 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             // Otherwise it always passes.
             if (enableContinuity.Enabled)
             {
-                bool IsGrosssContinue = CheckMarkedObjectContinue(_Project, DrawingObjectType.SiteBoundary, "GROSS");
+                bool IsGrosssContinue = CheckMarkedObjectContinue(_Project, DrawingObjectType.Site, "GROSS");
                 if (!IsGrosssContinue)
                 {
                     _MarkMissingHeader = " * Marked Gross Site Area is not continuous";
                     IsVerificationPass = false;
                 }
 
-                bool IsNetContinue = CheckMarkedObjectContinue(_Project, DrawingObjectType.SiteBoundary, "NET");
+                bool IsNetContinue = CheckMarkedObjectContinue(_Project, DrawingObjectType.Site, "NET");
                 if (!IsNetContinue)
                 {
                     // When the gross area also failed, one combined message replaces the gross

@@ -264,7 +264,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     // Floors whose name contains "BASEMENT" need no building boundary.
                     if (!dtbuilding.Rows[i]["FloorName"].ToString().Contains("BASEMENT"))
                     {
-                        _Project.ObjType = DrawingObjectType.BuildingBoundary;
+                        _Project.ObjType = DrawingObjectType.FloorBoundary;
                         DataTable dt = _Project.GetMarkObjDetails();
                         if (dt != null && dt.Rows.Count > 0)
                         {
@@ -458,7 +458,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             for (int x = 0; x < _buildingList.Length; x++)
             {
                 string MissingMarkLine = string.Empty;
-                _Project.ObjType = DrawingObjectType.Level;
+                _Project.ObjType = DrawingObjectType.SECTION;
                 // ObjType is Level here, and the floor loops below call GetMarkObjDetails again
                 // with that same type still set.
                 DataTable Marking = _Project.GetMarkObjDetails();
@@ -714,7 +714,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     if (dtFloors.Rows[y]["FloorName"].ToString() == "ROOF")
                         continue;
 
-                    _Project.ObjType = DrawingObjectType.BuildingOuterLine;
+                    _Project.ObjType = DrawingObjectType.BUILDING_AREA;
                     DataTable Marking = _Project.GetMarkObjDetails();
                     if (Marking != null && Marking.Rows.Count > 0)
                     {

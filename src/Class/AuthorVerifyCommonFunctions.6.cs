@@ -454,7 +454,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             {
                 DataRow[] dr = null;
 
-                dr = dtotbjhandle.Select("ObjectType='" + CADLibrary.DrawingObjectType.SiteDrawingArea.ToString() + "' and ObjValue8='" + _TypeofSite + "' and ObjectDir='Site Boundary'");
+                dr = dtotbjhandle.Select("ObjectType='" + CADLibrary.DrawingObjectType.Site.ToString() + "' and ObjValue8='" + _TypeofSite + "' and ObjectDir='Site Boundary'");
 
 
                 if (dr != null && dr.Length > 0)
@@ -479,7 +479,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
 
             if (dtobjhandle != null && dtobjhandle.Rows.Count > 0)
             {
-                dtobjhandle.DefaultView.RowFilter = "ObjectType='" + CADLibrary.DrawingObjectType.SiteDrawingArea.ToString() + "' and ObjectFace='" + _Direction + "'and ObjectDir='Site' and ObjValue8='" + _TypeofSite + "'";
+                dtobjhandle.DefaultView.RowFilter = "ObjectType='" + CADLibrary.DrawingObjectType.Site.ToString() + "' and ObjectFace='" + _Direction + "'and ObjectDir='Site' and ObjValue8='" + _TypeofSite + "'";
                 dtobjhandle = dtobjhandle.DefaultView.ToTable();
 
                 if (dtobjhandle != null && dtobjhandle.Rows.Count > 0)
@@ -504,7 +504,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
 
             if (dtobjhandle != null && dtobjhandle.Rows.Count > 0)
             {
-                dtobjhandle.DefaultView.RowFilter = "ObjectType='" + CADLibrary.DrawingObjectType.SiteDrawingArea.ToString() + "' and ObjectFace='" + _Direction + "'and ObjectDir='Site' and ObjValue8='" + _TypeofSite + "'";
+                dtobjhandle.DefaultView.RowFilter = "ObjectType='" + CADLibrary.DrawingObjectType.Site.ToString() + "' and ObjectFace='" + _Direction + "'and ObjectDir='Site' and ObjValue8='" + _TypeofSite + "'";
                 dtobjhandle = dtobjhandle.DefaultView.ToTable();
 
                 if (dtobjhandle != null && dtobjhandle.Rows.Count > 0)
@@ -537,21 +537,21 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 if (!SiteSideNamingValidation(out strMessage))
                     return blOpen = false;
                
-                _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Front", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "FRONT", "", "", "");
-                _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Left", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "LEFT", "", "", "");
-                _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Right", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "RIGHT", "", "", "");
-                _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Rear", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "REAR", "", "", "");
+                _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Front", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "FRONT", "", "", "");
+                _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Left", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "LEFT", "", "", "");
+                _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Right", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "RIGHT", "", "", "");
+                _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Rear", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "REAR", "", "", "");
 
-                _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Front", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "FRONT", "", "", "");
-                _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Left", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "LEFT", "", "", "");
-                _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Right", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "RIGHT", "", "", "");
-                _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Rear", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "REAR", "", "", "");
+                _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Front", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "FRONT", "", "", "");
+                _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Left", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "LEFT", "", "", "");
+                _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Right", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "RIGHT", "", "", "");
+                _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Rear", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "REAR", "", "", "");
              
                 return blOpen = false;
             }
             else
             {
-                _Project.ObjType = CADLibrary.DrawingObjectType.SiteDrawingArea;
+                _Project.ObjType = CADLibrary.DrawingObjectType.Site;
                 DataTable dtsite = _Project.GetMarkObjDetails();
 
                 if (dtsite != null && dtsite.Rows.Count > 0)
@@ -576,15 +576,15 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                             if (!SiteSideNamingValidation(out strMessage))
                                 return blOpen = false;
                           
-                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Front", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "FRONT", "", "", "");
-                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Left", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "LEFT", "", "", "");
-                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Right", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "RIGHT", "", "", "");
-                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Rear", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "REAR", "", "", "");
+                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Front", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "FRONT", "", "", "");
+                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Left", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "LEFT", "", "", "");
+                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Right", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "RIGHT", "", "", "");
+                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Rear", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "REAR", "", "", "");
 
-                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Front", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "FRONT", "", "", "");
-                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Left", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "LEFT", "", "", "");
-                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Right", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "RIGHT", "", "", "");
-                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Rear", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "REAR", "", "", "");
+                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Front", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "FRONT", "", "", "");
+                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Left", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "LEFT", "", "", "");
+                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Right", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "RIGHT", "", "", "");
+                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Rear", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "REAR", "", "", "");
 
                             return blOpen = false;
                         }
@@ -599,15 +599,15 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                             if (!SiteSideNamingValidation(out strMessage))
                                 return blOpen = false;
 
-                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Front", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "FRONT", "", "", "");
-                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Left", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "LEFT", "", "", "");
-                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Right", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "RIGHT", "", "", "");
-                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Rear", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "REAR", "", "", "");
+                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Front", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "FRONT", "", "", "");
+                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Left", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "LEFT", "", "", "");
+                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Right", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "RIGHT", "", "", "");
+                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Rear", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "REAR", "", "", "");
 
-                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Front", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "FRONT", "", "", "");
-                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Left", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "LEFT", "", "", "");
-                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Right", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "RIGHT", "", "", "");
-                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Rear", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "REAR", "", "", "");
+                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Front", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "FRONT", "", "", "");
+                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Left", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "LEFT", "", "", "");
+                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Right", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "RIGHT", "", "", "");
+                            _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Rear", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "REAR", "", "", "");
 
                             return blOpen = false;
                         }
@@ -617,15 +617,15 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                         if (!SiteSideNamingValidation(out strMessage))
                             return blOpen = false;
 
-                        _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Front", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "FRONT", "", "", "");
-                        _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Left", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "LEFT", "", "", "");
-                        _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Right", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "RIGHT", "", "", "");
-                        _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Rear", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "REAR", "", "", "");
+                        _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Front", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "FRONT", "", "", "");
+                        _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Left", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "LEFT", "", "", "");
+                        _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Right", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "RIGHT", "", "", "");
+                        _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Rear", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", "REAR", "", "", "");
 
-                        _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Front", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "FRONT", "", "", "");
-                        _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Left", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "LEFT", "", "", "");
-                        _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Right", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "RIGHT", "", "", "");
-                        _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.SiteDrawingArea.ToString(), "Rear", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "REAR", "", "", "");
+                        _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Front", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "FRONT", "", "", "");
+                        _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Left", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "LEFT", "", "", "");
+                        _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Right", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "RIGHT", "", "", "");
+                        _Project.UpdateObjectDetails(CADLibrary.DrawingObjectType.Site.ToString(), "Rear", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", "REAR", "", "", "");
                        
                         return blOpen = false;
                     }

@@ -25,7 +25,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 System.Data.DataTable objHandleTable = objHandle.Get(_XmlDocPath, "");
                 if (objHandleTable != null && objHandleTable.Rows.Count > 0)
                 {
-                    objHandleTable.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.Staircase.ToString() + "'";
+                    objHandleTable.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.acdet_Staircase.ToString() + "'";
                     System.Data.DataTable _tempStaircaseTable = objHandleTable.DefaultView.ToTable();
                     if (_tempStaircaseTable != null && _tempStaircaseTable.Rows.Count > 0)
                     {
@@ -45,7 +45,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 // The outer row filter is overwritten on every pass, so each level
                                 // re-applies staircase index and count; only flight-type rows
                                 // (ObjValue6 containing "Flight") become candidates here.
-                                _tempStaircaseTable.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.Staircase.ToString() + "' and ObjValue4='" + _tempStaircaseIndexNoTable.Rows[i]["ObjValue4"].ToString() + "' and ObjValue3='" + _tempStacaseCountTable.Rows[j]["ObjValue3"].ToString() + "' and ObjValue6 Like '%Flight%'";
+                                _tempStaircaseTable.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.acdet_Staircase.ToString() + "' and ObjValue4='" + _tempStaircaseIndexNoTable.Rows[i]["ObjValue4"].ToString() + "' and ObjValue3='" + _tempStacaseCountTable.Rows[j]["ObjValue3"].ToString() + "' and ObjValue6 Like '%Flight%'";
                                 System.Data.DataTable _tempTypeTable = _tempStaircaseTable.DefaultView.ToTable(true, new string[] { "ObjValue6" });
 
                                 for (int k = 0; k <= _tempTypeTable.Rows.Count - 1; k++)
@@ -204,7 +204,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 System.Data.DataTable objTable = objhdl.Get(_XmlDocPath, "");
                 if (objTable != null && objTable.Rows.Count > 0)
                 {
-                    string filterParking = "ObjectType ='" + DrawingObjectType.Parking.ToString() + "' and ObjValue8 like '%Driveway%' and (ObjValue5='CarParking' or ObjValue5='StackParking' or ObjValue5='TwoWheelerParking' or ObjValue5='TruckParking')";
+                    string filterParking = "ObjectType ='" + DrawingObjectType.MarkingParkingSpace.ToString() + "' and ObjValue8 like '%Driveway%' and (ObjValue5='CarParking' or ObjValue5='StackParking' or ObjValue5='TwoWheelerParking' or ObjValue5='TruckParking')";
                     DataRow[] _objhdlParking = objTable.Select(filterParking);
                     if (_objhdlParking != null && _objhdlParking.Length > 0)
                     {
@@ -219,7 +219,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 System.Data.DataTable objTable = objhdl.Get(_XmlDocPath, "");
                 if (objTable != null && objTable.Rows.Count > 0)
                 {
-                    string filterParking = "ObjectType ='" + DrawingObjectType.Parking.ToString() + "' and ObjValue8='" + string.Empty + "' and (ObjValue5='CarParking' or ObjValue5='StackParking' or ObjValue5='TwoWheelerParking' or ObjValue5='TruckParking')";
+                    string filterParking = "ObjectType ='" + DrawingObjectType.MarkingParkingSpace.ToString() + "' and ObjValue8='" + string.Empty + "' and (ObjValue5='CarParking' or ObjValue5='StackParking' or ObjValue5='TwoWheelerParking' or ObjValue5='TruckParking')";
                     DataRow[] _objhdlParking = objTable.Select(filterParking);
                     if (_objhdlParking != null && _objhdlParking.Length > 0)
                     {
@@ -244,7 +244,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 System.Data.DataTable objHandleTable = objHandle.Get(_XmlDocPath, "");
                 if (objHandleTable != null && objHandleTable.Rows.Count > 0)
                 {
-                    string filterString = "ObjectType='" + DrawingObjectType.Parking.ToString() + "' and (ObjValue5='CarParking' or ObjValue5='StackParking' or ObjValue5='TwoWheelerParking' or ObjValue5='TruckParking')";
+                    string filterString = "ObjectType='" + DrawingObjectType.MarkingParkingSpace.ToString() + "' and (ObjValue5='CarParking' or ObjValue5='StackParking' or ObjValue5='TwoWheelerParking' or ObjValue5='TruckParking')";
                     DataRow[] _OBJHandle = objHandleTable.Select(filterString);
                     if (_OBJHandle != null && _OBJHandle.Length > 0)
                     {

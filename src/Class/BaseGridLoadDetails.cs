@@ -197,7 +197,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     bool _Flag = false;
 
                     // Checking Road Marking Availability
-                    _Project.ObjType = DrawingObjectType._Site_Boundary;
+                    _Project.ObjType = DrawingObjectType.Site;
                     System.Data.DataTable _Table;
                     System.Data.DataTable _RoadTable;
 
@@ -219,7 +219,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 // Reset for each site row, so the check below only looks at
                                 // matches for this row.
                                 string _Tempcond = string.Empty;
-                                _Project.ObjType = DrawingObjectType._Road_Marking;
+                                _Project.ObjType = DrawingObjectType.ROAD;
                                 // The road marks are read again for every ROAD row.
                                 _RoadTable = _Project.GetMarkObjDetails();
                                 if (_RoadTable != null && _RoadTable.Rows.Count > 0)
@@ -280,7 +280,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 // Means of access uses the same two-side, PROPOSED-then-EXISTING
                                 // rule as roads. The only difference is the ObjType queried and
                                 // the detail record read.
-                                _Project.ObjType = DrawingObjectType._Means_Of_Access;
+                                _Project.ObjType = DrawingObjectType.MeansOfAccess;
                                 System.Data.DataTable _MeansTable = _Project.GetMarkObjDetails();
                                 System.Data.DataTable _TempTable;
                                 if (_MeansTable != null && _MeansTable.Rows.Count > 0)
@@ -386,7 +386,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
 
                     // Checking Site Boundary Marking
                     bool _SiteFlag = false;
-                    _Project.ObjType = DrawingObjectType._Site_Boundary;
+                    _Project.ObjType = DrawingObjectType.Site;
                     System.Data.DataTable _SiteTable;
                     _SiteTable = _Project.GetMarkObjDetails();
                     if (_SiteTable != null && _SiteTable.Rows.Count > 0)
@@ -1266,7 +1266,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     bool _Flag = false;
 
                     // Checking Road Marking Availability
-                    _Project.ObjType = DrawingObjectType._Site_Boundary;
+                    _Project.ObjType = DrawingObjectType.Site;
                     System.Data.DataTable _SiteTable;
                     System.Data.DataTable _RoadTable;
                     _SiteTable = _Project.GetMarkObjDetails();
@@ -1283,7 +1283,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                             if (_row["ObjValue5"].ToString() == "ROAD")
                             {
                                 string _Tempcond = string.Empty;
-                                _Project.ObjType = DrawingObjectType._Road_Marking;
+                                _Project.ObjType = DrawingObjectType.ROAD;
                                 _RoadTable = _Project.GetMarkObjDetails();
                                 if (_RoadTable != null && _RoadTable.Rows.Count > 0)
                                 {
@@ -1329,7 +1329,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                             else  // Means of Access
                             {
                                 string _Mycond = string.Empty;
-                                _Project.ObjType = DrawingObjectType._Means_Of_Access;
+                                _Project.ObjType = DrawingObjectType.MeansOfAccess;
                                 System.Data.DataTable _MeansTable = _Project.GetMarkObjDetails();
                                 System.Data.DataTable _TempTable;
                                 if (_MeansTable != null && _MeansTable.Rows.Count > 0)
@@ -1675,7 +1675,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                             // marks. The Parking_Lot test only adds HighLightAll_lot.
                             _FrmMarkTwoWheelerParking.HighLightAll = true;
                             
-                            _Project.ObjType = DrawingObjectType._TwoWheeler_Parking;
+                            _Project.ObjType = DrawingObjectType.Parking;
                             System.Data.DataTable _Table;
                             _Table = _Project.GetMarkObjDetails();
 

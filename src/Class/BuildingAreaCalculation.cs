@@ -62,7 +62,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 }
 
                 //Mark Validation Type
-                _Project.ObjType = DrawingObjectType.MARK_AREA;
+                _Project.ObjType = DrawingObjectType.BUILDING_AREA;
                 DataTable dtmarkobj = _Project.GetMarkObjDetails();
                 if (dtmarkobj != null && dtmarkobj.Rows.Count > 0)
                 {
@@ -126,7 +126,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                                 // progcount counts types, so the bar only gets close
                                                 // to full.
                                                 frmprogress.ProgressData("Calculating Building Area", deducttype, dtmarkobj.Rows.Count, progcount);
-                                                dtmarkobj.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.MARK_AREA.ToString() + "'" + "and ObjectDir = '" + deducttype + "' and ObjValue2 ='" + dbuildingnewexist[bNewExist] + "'" + "and ObjectFace= '" + floorname + "' and ObjValue4= '" + connectionid + "' and ObjValue5= '" + dbuildingusage[bBuidldingUsage] + "'";
+                                                dtmarkobj.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.BUILDING_AREA.ToString() + "'" + "and ObjectDir = '" + deducttype + "' and ObjValue2 ='" + dbuildingnewexist[bNewExist] + "'" + "and ObjectFace= '" + floorname + "' and ObjValue4= '" + connectionid + "' and ObjValue5= '" + dbuildingusage[bBuidldingUsage] + "'";
                                                 DataTable dt_marksort = dtmarkobj.DefaultView.ToTable();
                                                 if (dt_marksort != null && dt_marksort.Rows.Count > 0)
                                                 {
@@ -485,7 +485,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     BuildingAreaid = CommonFunction.IntVal(dtBuildingAreaTypicalFloorCatSplit.Compute("MAX([BuildingsAreaId])", "")) + 1;
             }
              buildingarea.BuildingsAreaId = BuildingAreaid;
-                buildingarea.MarkingObjectType = DrawingObjectType.MARK_AREA.ToString();
+                buildingarea.MarkingObjectType = DrawingObjectType.BUILDING_AREA.ToString();
                 buildingarea.MarkingObject = _Markingobject;
                 buildingarea.BuildingType = _Buildingtype;
                 buildingarea.BuildingId = _BuildingName;
@@ -575,7 +575,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     DataTable dtbuiding = dsconbuild.Tables[connectedbuilding.ConnectionBuildDetails];
                     // Only rows stored under the ConnectionID are shared. Rows of single buildings
                     // are untouched.
-                    dtBuildingAreaFloorUnit.DefaultView.RowFilter = "MarkingObjectType = '" + DrawingObjectType.MARK_AREA.ToString() + "' and BuildingId ='" + dtconbuild.Rows[l]["ConnectionID"].ToString() + "'";
+                    dtBuildingAreaFloorUnit.DefaultView.RowFilter = "MarkingObjectType = '" + DrawingObjectType.BUILDING_AREA.ToString() + "' and BuildingId ='" + dtconbuild.Rows[l]["ConnectionID"].ToString() + "'";
                     DataTable dtconbud = dtBuildingAreaFloorUnit.DefaultView.ToTable();
                     foreach (DataRow drbul in dtconbud.Rows)
                     {
@@ -592,7 +592,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 // Only gross rows (Deductiontypeid 1) of Normal buildings with the
                                 // same new/existing status and use feed the ratio weights. Shares
                                 // already written back as connected rows do not count.
-                                dtBuildingAreaFloorUnit.DefaultView.RowFilter = "MarkingObjectType = '" + DrawingObjectType.MARK_AREA.ToString() + "' and Deductiontypeid='1' and BuildingType='Normal' and BuildingId ='" + dtbuilnameconnected.Rows[b]["BuildingName"].ToString() + "'" + "and NewExisting = '" + drbul["NewExisting"].ToString() + "' and FloorAreause='" + drbul["FloorAreause"].ToString() + "'";
+                                dtBuildingAreaFloorUnit.DefaultView.RowFilter = "MarkingObjectType = '" + DrawingObjectType.BUILDING_AREA.ToString() + "' and Deductiontypeid='1' and BuildingType='Normal' and BuildingId ='" + dtbuilnameconnected.Rows[b]["BuildingName"].ToString() + "'" + "and NewExisting = '" + drbul["NewExisting"].ToString() + "' and FloorAreause='" + drbul["FloorAreause"].ToString() + "'";
                                 DataTable dtbald = dtBuildingAreaFloorUnit.DefaultView.ToTable();
                                 Array.Resize(ref buildingtotalarea, buildingtotalarea.Length + 1);
                                 buildingtotalarea[buildingtotalarea.Length - 1] = 0;

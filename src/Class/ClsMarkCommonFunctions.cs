@@ -292,7 +292,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             DataTable dt = _DrawingObjectHandle.Get(Global.DrawingFilePath + _DrawingObjectHandle.FileName, "");
             if (dt != null && dt.Rows.Count > 0)
             {
-                DataRow[] Row = dt.Select("ObjectType='" + DrawingObjectType.PLOT_DIMENSIONS.ToString() + "' and ObjectFace='" + _Direction + "' and ObjectDir='Setback Line'");
+                DataRow[] Row = dt.Select("ObjectType='" + DrawingObjectType.Site.ToString() + "' and ObjectFace='" + _Direction + "' and ObjectDir='Setback Line'");
                 if (Row != null && Row.Length > 0)
                 {
                     SetBackHandle = Row[0]["ObjHandle"].ToString();

@@ -64,7 +64,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             {
                 // ObjType must be set before GetMarkObjDetails, because it decides which group of
                 // marked objects is returned.
-                _Project.ObjType = DrawingObjectType.MARKING;
+                _Project.ObjType = DrawingObjectType.Site;
                 DataTable _dttemp = _Project.GetMarkObjDetails();
                 if (_dttemp != null && _dttemp.Rows.Count > 0)
                 {
@@ -101,7 +101,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             }
             else
             {
-                _Project.ObjType = DrawingObjectType.MARKING;
+                _Project.ObjType = DrawingObjectType.Site;
                 DataTable _dttemp = _Project.GetMarkObjDetails();
                 if (_dttemp != null && _dttemp.Rows.Count > 0)
                 {
@@ -141,7 +141,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
         {
             VerifyInfo _Area = new VerifyInfo();
             double _totArea = 0;
-            _Project.ObjType = DrawingObjectType.MARKING;
+            _Project.ObjType = DrawingObjectType.Site;
             DataTable _dttemp = _Project.GetMarkObjDetails();
             if (_dttemp != null && _dttemp.Rows.Count > 0)
             {
@@ -177,7 +177,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
         {
             double frontage = 0;
             _Handle = "";  
-            _Project.ObjType = DrawingObjectType.MARKING;
+            _Project.ObjType = DrawingObjectType.Site;
             DataTable _dttemp = _Project.GetMarkObjDetails();
             if (_dttemp != null && _dttemp.Rows.Count > 0)
             {
@@ -203,7 +203,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
         {
             VerifyInfo _Area = new VerifyInfo();
             double _totArea = 0;
-            _Project.ObjType = DrawingObjectType.MARKING;
+            _Project.ObjType = DrawingObjectType.Site;
             DataTable _dttemp = _Project.GetMarkObjDetails();
             if (_dttemp != null && _dttemp.Rows.Count > 0)
             {
@@ -245,7 +245,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 _dtAreaType = _dsAreaType.Tables[_oSalesAreaType.SiteAreaTypeTableName];
                 _dtDeduction = _dsAreaType.Tables[_oSalesAreaType.SiteDeductionTableName];
             }
-            _Project.ObjType = DrawingObjectType.MARKING;
+            _Project.ObjType = DrawingObjectType.Site;
             DataTable _dttemp = _Project.GetMarkObjDetails();
             if (_dttemp != null && _dttemp.Rows.Count > 0)
             {
@@ -693,7 +693,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
         public static bool IsPlotReName()
         {
             bool _result=false;
-            _Project.ObjType = DrawingObjectType.MARKING;
+            _Project.ObjType = DrawingObjectType.Site;
             DataTable _dttemp = _Project.GetMarkObjDetails();
             if (_dttemp != null && _dttemp.Rows.Count > 0)
             {

@@ -709,7 +709,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
         {
             bool _IsStairProper = true;
             _MarkMissingHeader = "";
-            _Project.ObjType = DrawingObjectType.STAIRCASE;
+            _Project.ObjType = DrawingObjectType.acdet_Staircase;
             DataTable _DtMarking = _Project.GetMarkObjDetails();
             if (_DtMarking != null && _DtMarking.Rows.Count > 0)
             {
@@ -727,7 +727,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                         DataTable _DtStair = _DtMarking.DefaultView.ToTable();
                         if (_DtStair != null && _DtStair.Rows.Count > 0)
                         {
-                            string[] _ArrOfObjValue2 = AuthorVerifyCommonFunctions.GetTypeOrNameFromMarkingObject(DrawingObjectType.STAIRCASE, _BasicData.BuildingName, "", "", "ObjValue2");
+                            string[] _ArrOfObjValue2 = AuthorVerifyCommonFunctions.GetTypeOrNameFromMarkingObject(DrawingObjectType.acdet_Staircase, _BasicData.BuildingName, "", "", "ObjValue2");
                             string[] _NewSortArray = AuthorVerifyCommonFunctions.NormalAndTypicalArraySort(_ArrOfObjValue2);
                             for (int j = 0; j < _NewSortArray.Length; j++)
                             {

@@ -314,8 +314,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             // Both paths are normalised and given one trailing backslash so that a sibling such as
             // "D:\Out2" does not match the base "D:\Out", and the length test rejects the base
             // folder itself.
-            var basePath = Path.GetFullPath(baseFolder).TrimEnd('\\') + "\\";
-            var targetPath = Path.GetFullPath(path).TrimEnd('\\') + "\\";
+            var basePath = Path.GetFullPath(baseFolder).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            var targetPath = Path.GetFullPath(path).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             return targetPath.Length > basePath.Length &&
                    targetPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
         }

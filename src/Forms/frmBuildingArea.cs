@@ -256,7 +256,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 dgvBuildingArea.Rows[i].Cells[clHighlight.Name].ReadOnly = true;
             }
 
-            _Project.ObjType = DrawingObjectType.BuildingArea;
+            _Project.ObjType = DrawingObjectType.BUILDING_AREA;
             DataTable dtMarkObj = _Project.GetMarkObjDetails();
 
             if (dtMarkObj != null && dtMarkObj.Rows.Count > 0)
@@ -361,11 +361,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             objBAProperty.ReadBuildingAreaDeduction(Global.DataRuleSetPath, string.Empty, dgvBuildingArea.Rows[_RowIndex].Cells[this.clDescription.Name].Value.ToString(), string.Empty, string.Empty);
             if (_ColumnIndex == clUnmark.Index)
             {
-                _Project.Unmark(DrawingObjectType.BuildingArea, cboFloor.Text.ToString(), objBAProperty.TypeName, str_NewExisting, string.Empty, cboBuilding.SelectedValue.ToString(), cboLandUseBuildingType.Text.Trim(), string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+                _Project.Unmark(DrawingObjectType.BUILDING_AREA, cboFloor.Text.ToString(), objBAProperty.TypeName, str_NewExisting, string.Empty, cboBuilding.SelectedValue.ToString(), cboLandUseBuildingType.Text.Trim(), string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
             }
             else
             {
-                _Project.RemoveMarkedItems(DrawingObjectType.BuildingArea, cboFloor.Text.ToString(), objBAProperty.TypeName, str_NewExisting, string.Empty, cboBuilding.SelectedValue.ToString(), cboLandUseBuildingType.Text.Trim(), string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, true, string.Empty);
+                _Project.RemoveMarkedItems(DrawingObjectType.BUILDING_AREA, cboFloor.Text.ToString(), objBAProperty.TypeName, str_NewExisting, string.Empty, cboBuilding.SelectedValue.ToString(), cboLandUseBuildingType.Text.Trim(), string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, true, string.Empty);
             }
         }
         private void dgvBuildingArea_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -401,7 +401,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         string Bulidingname=string.Empty;
                     string tranferObjName=string.Empty;
 
-                    _Project.ObjType = DrawingObjectType.BuildingArea;
+                    _Project.ObjType = DrawingObjectType.BUILDING_AREA;
                     DataTable dtParentobjMarked = _Project.GetMarkObjDetails();
 
                     if (dtParentobjMarked != null && dtParentobjMarked.Rows.Count > 0)
@@ -467,7 +467,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     // The drawing is brought up for picking before marking and shown again
                     // afterwards so the result is visible.
                     _Project.CadObj.ShowDrawingFile(this.Handle);
-                    _Project.ObjType = DrawingObjectType.BuildingArea;
+                    _Project.ObjType = DrawingObjectType.BUILDING_AREA;
                     BuildingAreaDeduction objMarkingBA = new BuildingAreaDeduction();
                     objMarkingBA.ReadBuildingAreaDeduction(Global.DataRuleSetPath, string.Empty, dgvBuildingArea.Rows[e.RowIndex].Cells[this.clDescription.Name].Value.ToString(), string.Empty, string.Empty);
                     _Project.ObjDir = objMarkingBA.TypeName;
@@ -566,7 +566,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     bool highlight = dgvBuildingArea.Rows[e.RowIndex].Cells[clHighlight.Name].Value.ToString() == Global.HighlightCaption ? false : true;
                     BuildingAreaDeduction objBAProperty = new BuildingAreaDeduction();
                     objBAProperty.ReadBuildingAreaDeduction(Global.DataRuleSetPath, string.Empty, dgvBuildingArea.Rows[e.RowIndex].Cells[this.clDescription.Name].Value.ToString(), string.Empty, string.Empty);
-                    _Project.Highlight(DrawingObjectType.BuildingArea, cboFloor.Text, highlight, objBAProperty.TypeName, str_NewExisting, cboFloor.SelectedValue.ToString(), cboBuilding.SelectedValue.ToString(), cboLandUseBuildingType.Text.Trim(), string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+                    _Project.Highlight(DrawingObjectType.BUILDING_AREA, cboFloor.Text, highlight, objBAProperty.TypeName, str_NewExisting, cboFloor.SelectedValue.ToString(), cboBuilding.SelectedValue.ToString(), cboLandUseBuildingType.Text.Trim(), string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
                     _Project.CadObj.ShowDrawingFile(this.Handle);
                     _Project.CadObj.GroupAndZoom();
 
@@ -620,7 +620,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     BuildingAreaDeduction objBAProperty = new BuildingAreaDeduction();
                     objBAProperty.ReadBuildingAreaDeduction(Global.DataRuleSetPath, string.Empty, drGrid.Cells[this.clDescription.Name].Value.ToString(), string.Empty, string.Empty);
                     // Unlike a single-row highlight, the floor value is passed empty here.
-                    _Project.Highlight(DrawingObjectType.BuildingArea, cboFloor.Text, highlight, objBAProperty.TypeName, str_NewExisting, string.Empty, cboBuilding.SelectedValue.ToString(), cboLandUseBuildingType.Text.ToString(), string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+                    _Project.Highlight(DrawingObjectType.BUILDING_AREA, cboFloor.Text, highlight, objBAProperty.TypeName, str_NewExisting, string.Empty, cboBuilding.SelectedValue.ToString(), cboLandUseBuildingType.Text.ToString(), string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
                     drGrid.Cells[clHighlight.Name].Value = highlight ? Global.UnHighlightCaption : Global.HighlightCaption;
                     _Project.CadObj.ShowDrawingFile(this.Handle);
 

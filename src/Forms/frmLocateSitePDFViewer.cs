@@ -70,9 +70,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private void frmLocateSitePDFViewer_Load(object sender, EventArgs e)
         {
-            // SiteLocationFilePath must end with a path separator, because "Temp\\" is appended by
+            // SiteLocationFilePath must end with a path separator, because "Temp" is appended by
             // plain concatenation.
-            _SiteLocationTempFilePath = SiteLocationFilePath + "Temp\\";
+            _SiteLocationTempFilePath = SiteLocationFilePath + "Temp" + Path.DirectorySeparatorChar;
             PDFViewer pdfView = new PDFViewer();
             string masterPlanFile = MasterPlanFilePath + MasterPlanFileName + MasterPlanFileExt;
             if (File.Exists(masterPlanFile))

@@ -89,7 +89,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 {
                     foreach (DataRow row in _Dt.Rows)
                     {
-                        dgvDeductionsFromSite.Rows.Add(new object[] { row["DisplayName"].ToString(), "Mark", "", "", "", "" });
+                        dgvDeductionsFromSite.Rows.Add(new object[] { row["DisplayName"].ToString(), "Mark", "", "", "" });
                     }
 
                     // In HighLightAll mode the editing columns are hidden, and only highlighting

@@ -404,7 +404,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             bool blnisAbutting = false;
             string strMeanFilter = (_MeanName ?? "").Replace("'", "''");
 
-            _Project.ObjType = DrawingObjectType.PSiteBoundary;
+            _Project.ObjType = DrawingObjectType.Site;
             DataTable dtSite = _Project.GetMarkObjDetails();
             if (dtSite != null && dtSite.Rows.Count > 0)
             {

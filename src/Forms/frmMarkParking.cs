@@ -428,7 +428,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 dgvParkingParkMark.Rows.Add("", "Mark", "");
                 dgvParkingParkMarkSelection.Rows.Add("Area", "Mark", "", "", "");
                 // This list replaces the column's design-time angles. Every angle written to a row
-                // must be present here, or the combo cell rejects it.
+                // must be present here, or the combo cell rejects it. Mono can't change a combo
+                // column's items while the cell editor that EditOnEnter opened is shown.
+                dgvParkingParkMark.EndEdit();
                 clsangle.Items.Clear();
                 clsangle.Items.Add("0");
                 clsangle.Items.Add("30");
@@ -447,6 +449,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 dgvParkingLotMark.Rows.Add("Kurb Line", "Mark", "");
                 dgvParkingParkMark.Rows.Add("", "Mark", "");
                 dgvParkingParkMarkSelection.Rows.Add("Area", "Mark", "", "", "");
+                dgvParkingParkMark.EndEdit();
                 clsangle.Items.Clear();
                 // Parallel parking offers only 90, so the area mark always stores "90".
                 clsangle.Items.Add("90");

@@ -416,7 +416,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     AccessoryBuildings _acBuildings = new AccessoryBuildings();
                     _acBuildings.ReadAccessoryBuildings(Global.DataStaticFilePath, "", "", cboLocation1.Text.ToString());
 
-                    dt.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.Accessory + "' and Objvalue5='" + _acBuildings.TypeName + "'";
+                    dt.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.AccessoryBuilding + "' and Objvalue5='" + _acBuildings.TypeName + "'";
                     DataTable dt1 = dt.DefaultView.ToTable();
 
                     if (dt1 != null && dt1.Rows.Count > 0)
@@ -574,7 +574,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     AccessoryBuildings _acBuildings = new AccessoryBuildings();
                     _acBuildings.ReadAccessoryBuildings(Global.DataStaticFilePath, "", "", cboLocation2.Text.ToString());
 
-                    dt.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.Accessory + "' and Objvalue5='" + _acBuildings.TypeName + "'";
+                    dt.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.AccessoryBuilding + "' and Objvalue5='" + _acBuildings.TypeName + "'";
                     DataTable dt1 = dt.DefaultView.ToTable();
 
                     if (dt1 != null && dt1.Rows.Count > 0)

@@ -775,7 +775,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             // GetMarkObjDetails reads by the shared ObjType, so it is switched to PARCEL for this
             // lookup and back to ROAD below. When no site row matches, ObjType stays PARCEL until
             // the next caller sets it again.
-            _Project.ObjType = DrawingObjectType.PARCEL;
+            _Project.ObjType = DrawingObjectType.Site;
 
             DataTable _dtDetails = _Project.GetMarkObjDetails();
 

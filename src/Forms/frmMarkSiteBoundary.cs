@@ -640,7 +640,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             // confirms, because boundary walls are saved with the side name as their direction.
             if (_Name == "Site")
             {
-                _Project.ObjType = DrawingObjectType.BoundaryWall;
+                _Project.ObjType = DrawingObjectType.BoundaryWallMarking;
                 DataTable dtblBW = _Project.GetMarkObjDetails();
                 if (dtblBW != null && dtblBW.Rows.Count > 0)
                 {
@@ -654,7 +654,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         if (CommonFunction.MessageBoxDialogResult == DialogResult.Yes)
                         {
                             _Project.RemoveMarkedItems(DrawingObjectType.Site, dgvSiteMarking.Rows[_RowIndex].Cells[clFaceDirection.Name].Value.ToString(), _Name, "", "", "", "", "", "", TypeofSiteArea, Purposeofsurrenderinglandtoauthority, txtPurposeofsurrenderinglandtoAuthority.Text.Trim(), "", TypeofPlot, "", "", "", true, "");
-                            _Project.RemoveMarkedItems(DrawingObjectType.BoundaryWall, "", dgvSiteMarking.Rows[_RowIndex].Cells[clFaceDirection.Name].Value.ToString(), "", "", "", "", "", "", "", "", "", "", "", "", "", "", true, "");
+                            _Project.RemoveMarkedItems(DrawingObjectType.BoundaryWallMarking, "", dgvSiteMarking.Rows[_RowIndex].Cells[clFaceDirection.Name].Value.ToString(), "", "", "", "", "", "", "", "", "", "", "", "", "", "", true, "");
                             Result = true;
                         }
                     }

@@ -48,7 +48,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.clMeansofAccessName});
             dataGridViewCellStyle1.Font = new System.Drawing.Font("Calibri", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dgvMeansofAccessDetails.DefaultCellStyle = dataGridViewCellStyle1;
-            this.dgvMeansofAccessDetails.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
+            this.dgvMeansofAccessDetails.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystrokeOrF2;
             this.dgvMeansofAccessDetails.Location = new System.Drawing.Point(3, 4);
             this.dgvMeansofAccessDetails.Name = "dgvMeansofAccessDetails";
             this.dgvMeansofAccessDetails.Size = new System.Drawing.Size(540, 246);

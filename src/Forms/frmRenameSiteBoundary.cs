@@ -47,25 +47,25 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             {
                 // Objvalue7 holds the saved KeyName. It is assigned after the combos are bound, so
                 // it can match a ValueMember value.
-                DataRow[] dr = dtObject.Select("ObjectType='" + DrawingObjectType.SiteBoundary.ToString() + "' and ObjectFace='Front' and ObjectDir='Site'");
+                DataRow[] dr = dtObject.Select("ObjectType='" + DrawingObjectType.Site.ToString() + "' and ObjectFace='Front' and ObjectDir='Site'");
                 if (dr != null && dr.Length > 0)
                 {
                     cboFront.SelectedValue = dr[0]["Objvalue7"].ToString();
                 }
 
-                DataRow[] dr1 = dtObject.Select("ObjectType='" + DrawingObjectType.SiteBoundary.ToString() + "' and ObjectFace='Left' and ObjectDir='Site'");
+                DataRow[] dr1 = dtObject.Select("ObjectType='" + DrawingObjectType.Site.ToString() + "' and ObjectFace='Left' and ObjectDir='Site'");
                 if (dr1 != null && dr1.Length > 0)
                 {
                     cboLeft.SelectedValue = dr1[0]["Objvalue7"].ToString();
                 }
 
-                DataRow[] dr2 = dtObject.Select("ObjectType='" + DrawingObjectType.SiteBoundary.ToString() + "' and ObjectFace='Right' and ObjectDir='Site'");
+                DataRow[] dr2 = dtObject.Select("ObjectType='" + DrawingObjectType.Site.ToString() + "' and ObjectFace='Right' and ObjectDir='Site'");
                 if (dr2 != null && dr2.Length > 0)
                 {
                     cboRight.SelectedValue = dr2[0]["Objvalue7"].ToString();
                 }
 
-                DataRow[] dr3 = dtObject.Select("ObjectType='" + DrawingObjectType.SiteBoundary.ToString() + "' and ObjectFace='Rear' and ObjectDir='Site'");
+                DataRow[] dr3 = dtObject.Select("ObjectType='" + DrawingObjectType.Site.ToString() + "' and ObjectFace='Rear' and ObjectDir='Site'");
                 if (dr3 != null && dr3.Length > 0)
                 {
                     cboRear.SelectedValue = dr3[0]["Objvalue7"].ToString();
@@ -117,15 +117,15 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             // The same four names are written for the GROSS rows and then for the NET rows, so
             // both boundaries always carry identical side names. Only the face, "Site" and the
             // GROSS/NET position differ from the calls below.
-            _Project.UpdateObjectDetails(DrawingObjectType.SiteBoundary.ToString(), "Front", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", cboFront.SelectedValue.ToString(), "", "", "");
-            _Project.UpdateObjectDetails(DrawingObjectType.SiteBoundary.ToString(), "Left", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", cboLeft.SelectedValue.ToString(), "", "", "");
-            _Project.UpdateObjectDetails(DrawingObjectType.SiteBoundary.ToString(), "Right", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", cboRight.SelectedValue.ToString(), "", "", "");
-            _Project.UpdateObjectDetails(DrawingObjectType.SiteBoundary.ToString(), "Rear", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", cboRear.SelectedValue.ToString(), "", "", "");
+            _Project.UpdateObjectDetails(DrawingObjectType.Site.ToString(), "Front", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", cboFront.SelectedValue.ToString(), "", "", "");
+            _Project.UpdateObjectDetails(DrawingObjectType.Site.ToString(), "Left", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", cboLeft.SelectedValue.ToString(), "", "", "");
+            _Project.UpdateObjectDetails(DrawingObjectType.Site.ToString(), "Right", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", cboRight.SelectedValue.ToString(), "", "", "");
+            _Project.UpdateObjectDetails(DrawingObjectType.Site.ToString(), "Rear", "Site", "", "", "", "", "", "", "GROSS", "", "", "", "", "", "", "", "", "", cboRear.SelectedValue.ToString(), "", "", "");
 
-            _Project.UpdateObjectDetails(DrawingObjectType.SiteBoundary.ToString(), "Front", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", cboFront.SelectedValue.ToString(), "", "", "");
-            _Project.UpdateObjectDetails(DrawingObjectType.SiteBoundary.ToString(), "Left", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", cboLeft.SelectedValue.ToString(), "", "", "");
-            _Project.UpdateObjectDetails(DrawingObjectType.SiteBoundary.ToString(), "Right", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", cboRight.SelectedValue.ToString(), "", "", "");
-            _Project.UpdateObjectDetails(DrawingObjectType.SiteBoundary.ToString(), "Rear", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", cboRear.SelectedValue.ToString(), "", "", "");
+            _Project.UpdateObjectDetails(DrawingObjectType.Site.ToString(), "Front", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", cboFront.SelectedValue.ToString(), "", "", "");
+            _Project.UpdateObjectDetails(DrawingObjectType.Site.ToString(), "Left", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", cboLeft.SelectedValue.ToString(), "", "", "");
+            _Project.UpdateObjectDetails(DrawingObjectType.Site.ToString(), "Right", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", cboRight.SelectedValue.ToString(), "", "", "");
+            _Project.UpdateObjectDetails(DrawingObjectType.Site.ToString(), "Rear", "Site", "", "", "", "", "", "", "NET", "", "", "", "", "", "", "", "", "", cboRear.SelectedValue.ToString(), "", "", "");
 
             // The dialog closes only after all eight updates have run. A validation failure above
             // returns early and keeps it open.
@@ -228,7 +228,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 // NoofSites counts the site boundary sides whose ObjValue5 starts with ROAD. It is
                 // the number of road-facing sides, from 0 to 4, and drives the branching further
                 // down.
-                dtObject.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.SiteBoundary.ToString() + "' and ObjectDir='Site' and ObjValue5 Like 'ROAD%'";
+                dtObject.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.Site.ToString() + "' and ObjectDir='Site' and ObjValue5 Like 'ROAD%'";
                 dtObject = dtObject.DefaultView.ToTable();
                 // With no road-facing rows, NoofSites stays 0 and every face flag stays false, so
                 // only the single-front branch below can apply.
@@ -238,28 +238,28 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                     // These filters run on the copy already reduced to road rows. Each face flag
                     // is true only if that face itself faces a road.
-                    dtObject.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.SiteBoundary.ToString() + "' and ObjectDir='Site' and ObjectFace='Front' and ObjValue5 Like 'ROAD%'";
+                    dtObject.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.Site.ToString() + "' and ObjectDir='Site' and ObjectFace='Front' and ObjValue5 Like 'ROAD%'";
                     DataTable dtObject1 = dtObject.DefaultView.ToTable();
                     if (dtObject1.Rows.Count > 0)
                     {
                         isFront = true;
                     }
 
-                    dtObject.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.SiteBoundary.ToString() + "' and ObjectDir='Site' and ObjectFace='Left' and ObjValue5 Like 'ROAD%'";
+                    dtObject.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.Site.ToString() + "' and ObjectDir='Site' and ObjectFace='Left' and ObjValue5 Like 'ROAD%'";
                     DataTable dtObject2 = dtObject.DefaultView.ToTable();
                     if (dtObject2.Rows.Count > 0)
                     {
                         isLeft = true;
                     }
 
-                    dtObject.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.SiteBoundary.ToString() + "' and ObjectDir='Site' and ObjectFace='Right' and ObjValue5 Like 'ROAD%'";
+                    dtObject.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.Site.ToString() + "' and ObjectDir='Site' and ObjectFace='Right' and ObjValue5 Like 'ROAD%'";
                     DataTable dtObject3 = dtObject.DefaultView.ToTable();
                     if (dtObject3.Rows.Count > 0)
                     {
                         isRight = true;
                     }
 
-                    dtObject.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.SiteBoundary.ToString() + "' and ObjectDir='Site' and ObjectFace='Rear' and ObjValue5 Like 'ROAD%'";
+                    dtObject.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.Site.ToString() + "' and ObjectDir='Site' and ObjectFace='Rear' and ObjValue5 Like 'ROAD%'";
                     DataTable dtObject4 = dtObject.DefaultView.ToTable();
                     if (dtObject4.Rows.Count > 0)
                     {

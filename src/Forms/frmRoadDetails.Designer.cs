@@ -52,7 +52,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.clRoadCategory});
             dataGridViewCellStyle1.Font = new System.Drawing.Font("Calibri", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dgvRoadDetails.DefaultCellStyle = dataGridViewCellStyle1;
-            this.dgvRoadDetails.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
+            this.dgvRoadDetails.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystrokeOrF2;
             this.dgvRoadDetails.Location = new System.Drawing.Point(3, 4);
             this.dgvRoadDetails.Name = "dgvRoadDetails";
             this.dgvRoadDetails.Size = new System.Drawing.Size(540, 246);

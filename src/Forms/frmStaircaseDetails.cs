@@ -757,7 +757,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             }
             else
             {
-                if (AuthorVerifyCommonFunctions.CheckMarkedDataInObjectFile(DrawingObjectType.Staircase, "", "", "", "", cboBuilding.SelectedValue.ToString()))
+                if (AuthorVerifyCommonFunctions.CheckMarkedDataInObjectFile(DrawingObjectType.acdet_Staircase, "", "", "", "", cboBuilding.SelectedValue.ToString()))
                 {
                     CommonFunction.ShowMessageBox("Cannot Remove the Staircase, Staircase is already marked", this.Text, Library.Forms.enumMessageIcon.Information, Library.Forms.enumMessageButton.OK);
                     // Restores the text box to the number of stored staircases, since removal was
@@ -861,7 +861,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 {
                     if (_TableName == _StaircaseDetails.StairDetailsTableName)
                     {
-                        if (AuthorVerifyCommonFunctions.CheckMarkedDataInObjectFile(DrawingObjectType.Staircase, "", "", _FullName[_Remove - 1], "", _BuildingName))
+                        if (AuthorVerifyCommonFunctions.CheckMarkedDataInObjectFile(DrawingObjectType.acdet_Staircase, "", "", _FullName[_Remove - 1], "", _BuildingName))
                         {
                             _Compare = true;
                             break;
@@ -872,7 +872,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     }
                     else if (_TableName == _StaircaseDetails.StairFloorDetailsTableName)
                     {
-                        if (AuthorVerifyCommonFunctions.CheckMarkedDataInObjectFile(DrawingObjectType.Staircase, "", "", _StairCaseName, _FullName[_Remove - 1], _BuildingName))
+                        if (AuthorVerifyCommonFunctions.CheckMarkedDataInObjectFile(DrawingObjectType.acdet_Staircase, "", "", _StairCaseName, _FullName[_Remove - 1], _BuildingName))
                         {
                             _Compare = true;
                             break;
@@ -883,7 +883,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     }
                     else
                     {
-                        if (AuthorVerifyCommonFunctions.CheckMarkedDataInObjectFile(DrawingObjectType.Staircase, "", "", _StairCaseName, _FloorName, _BuildingName, "", _FullName[_Remove - 1]))
+                        if (AuthorVerifyCommonFunctions.CheckMarkedDataInObjectFile(DrawingObjectType.acdet_Staircase, "", "", _StairCaseName, _FloorName, _BuildingName, "", _FullName[_Remove - 1]))
                         {
                             _Compare = true;
                             break;
@@ -1377,7 +1377,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             bool _MarkingDone = false;
             // The marked-data lookup is passed the display name from the grid, while other callers
             // in this form pass the key name.
-            if (AuthorVerifyCommonFunctions.CheckMarkedDataInObjectFile(DrawingObjectType.Staircase, "", "", dgvStaircase.Rows[_RowIndex].Cells[clStaircaseDisplayName.Name].Value.ToString(), "",_Building))
+            if (AuthorVerifyCommonFunctions.CheckMarkedDataInObjectFile(DrawingObjectType.acdet_Staircase, "", "", dgvStaircase.Rows[_RowIndex].Cells[clStaircaseDisplayName.Name].Value.ToString(), "",_Building))
             {
                 _MarkingDone = true;
             }
@@ -1513,7 +1513,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             // The flight count is read from the grid row, not from the text box.
             int _LocalNumber = CommonFunction.IntVal(dgvLandFlight.Rows[_RowIndex].Cells[clNoofFlights.Name].Value.ToString());
             bool _MarkingCompleted = false;
-            if (AuthorVerifyCommonFunctions.CheckMarkedDataInObjectFile(DrawingObjectType.Staircase, "", "", 
+            if (AuthorVerifyCommonFunctions.CheckMarkedDataInObjectFile(DrawingObjectType.acdet_Staircase, "", "", 
                 dgvLandFlight.Rows[_RowIndex].Cells[clStairDisplayName.Name].Value.ToString(), dgvLandFlight.Rows[_RowIndex].Cells[clFloorDisplayName.Name].Value.ToString(), _Building))
             {
                 _MarkingCompleted = true;
@@ -1590,7 +1590,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             StaircaseDetails _TempStairDetails = new StaircaseDetails();
             _TempStairDetails.ReadStaircaseDetails(dgvFlight.Rows[dgvFlight.CurrentRow.Index].Cells[clFlightBuildName.Name].Value.ToString(), dgvFlight.Rows[dgvFlight.CurrentRow.Index].Cells[clFlightStairName.Name].Value.ToString());
             bool _MarkingCompleted = false;
-            if (AuthorVerifyCommonFunctions.CheckMarkedDataInObjectFile(DrawingObjectType.Staircase, "", "",
+            if (AuthorVerifyCommonFunctions.CheckMarkedDataInObjectFile(DrawingObjectType.acdet_Staircase, "", "",
                 _TempStairDetails.StaircaseDisplayName, dgvFlight.Rows[dgvFlight.CurrentRow.Index].Cells[clFlightFloorDisplayName.Name].Value.ToString(),
                 dgvFlight.Rows[dgvFlight.CurrentRow.Index].Cells[clFlightBuildName.Name].Value.ToString(), "",
                 dgvFlight.Rows[dgvFlight.CurrentRow.Index].Cells[clFlightDisplayName.Name].Value.ToString()))

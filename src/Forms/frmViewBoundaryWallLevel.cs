@@ -38,7 +38,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             double Corner = 0;
             double Height = 0;
 
-            _Project.ObjType = DrawingObjectType.BoundaryWall;
+            _Project.ObjType = DrawingObjectType.BoundaryWallMarking;
 
             System.Data.DataTable dtWallLevel = _Project.GetMarkObjDetails();
             if ((dtWallLevel != null) && (dtWallLevel.Rows.Count > 0))
@@ -207,7 +207,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             string Name = string.Empty;
             string Type = string.Empty;
 
-            _Project.ObjType = DrawingObjectType.BoundaryWall;
+            _Project.ObjType = DrawingObjectType.BoundaryWallMarking;
 
             System.Data.DataTable dtWallLevel = _Project.GetMarkObjDetails();
             if ((dtWallLevel != null) && (dtWallLevel.Rows.Count > 0))

@@ -73,7 +73,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             BuildingAreaDeduction Deduction = new BuildingAreaDeduction();
             Deduction.ReadBuildingAreaDeduction(Global.DataRuleSetPath, "LIFT", "", "", "");        
                         
-            bool LiftExist = AuthorVerifyCommonFunctions.CheckMarkedDataInObjectFile (DrawingObjectType.Marking, "", "Lift", "", "", "", "", "", "", "", "", "");
+            bool LiftExist = AuthorVerifyCommonFunctions.CheckMarkedDataInObjectFile (DrawingObjectType.BUILDING_AREA, "", "Lift", "", "", "", "", "", "", "", "", "");
 
             // Floor ID 6 is used only when the lift deduction rule has type "4" and a Lift is
             // marked. CalculateDeductionAreaFloorWise tests the same condition to pick its source
@@ -365,7 +365,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 // Row i of the floor grid is taken to be floor row i from the same GetFloorDetails
                 // call. That call was made in FillFloorDetails with the same _FloorID.
                 dgvFloorMarking.Rows[i].Cells[2].Value = CommonFunction.ToRoundingString(floorArea);
-                _Project.ObjType = DrawingObjectType.Marking;               
+                _Project.ObjType = DrawingObjectType.BUILDING_AREA;               
             }
 
             DataTable MarkDetails = _Project.GetMarkObjDetails();
@@ -389,7 +389,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 BuildingAreaDeduction Deduction = new BuildingAreaDeduction();
                 Deduction.ReadBuildingAreaDeduction(Global.DataRuleSetPath, "LIFT", "", "", "");
 
-                bool LiftExist = AuthorVerifyCommonFunctions.CheckMarkedDataInObjectFile(DrawingObjectType.Marking, "", "Lift", "", "", "", "", "", "", "", "", "");
+                bool LiftExist = AuthorVerifyCommonFunctions.CheckMarkedDataInObjectFile(DrawingObjectType.BUILDING_AREA, "", "Lift", "", "", "", "", "", "", "", "", "");
 
                 // This is the same lift condition as in the Load handler. It picks the split table
                 // when _FloorID is 6 and the final table otherwise, so the floor list and the
@@ -404,7 +404,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     // Only marking rows for the chosen building, area type and classification are
                     // kept. The building outer line is left out because it is the gross area, not
                     // a deduction.
-                    tabDeductionitem.DefaultView.RowFilter = "MarkingObjectType='" + DrawingObjectType.Marking.ToString() + "' and BuildingId= '" + cboBuilding.SelectedValue.ToString() + "' and NewExisting= '" + cboAreaType.Text.ToString() + "'and FloorAreause='" + CboClassification.Text.ToString().Trim() + "' and MarkingObject <> 'BuildingOuterLine'";
+                    tabDeductionitem.DefaultView.RowFilter = "MarkingObjectType='" + DrawingObjectType.BUILDING_AREA.ToString() + "' and BuildingId= '" + cboBuilding.SelectedValue.ToString() + "' and NewExisting= '" + cboAreaType.Text.ToString() + "'and FloorAreause='" + CboClassification.Text.ToString().Trim() + "' and MarkingObject <> 'BuildingOuterLine'";
 
                     DataTable tempdatablefiltermarkobj = tabDeductionitem.DefaultView.ToTable();
 

@@ -169,13 +169,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void FillGridDetails()
         {
             dgvLift.Rows.Clear();
-            _Project.ObjType = DrawingObjectType.LIFT;
+            _Project.ObjType = DrawingObjectType.LIFT_Details;
 
             DataTable dtProjectMarkDetail = _Project.GetMarkObjDetails();
             if (dtProjectMarkDetail != null && dtProjectMarkDetail.Rows.Count > 0)
             {
                 // A filter value of "All" means no filter on that column.
-                string strQry = "ObjectType='" + DrawingObjectType.LIFT.ToString() + "'";
+                string strQry = "ObjectType='" + DrawingObjectType.LIFT_Details.ToString() + "'";
 
                 if (cboBuilding.Text != "" && cboBuilding.Text != "All")
                 {
@@ -230,7 +230,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         DataTable _DtArea = new DataTable();
                         // Only the first Area mark for a lift is used; if the drawing holds two,
                         // the second is ignored.
-                        dtProjectMarkDetail.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.LIFT.ToString() + "' and Objvalue2='" + strLiftName + "' and  ObjectFace ='Area' and Objvalue4 ='" + strBuildingName + "'  and Objvalue5='" + strLiftTypeName + "'";
+                        dtProjectMarkDetail.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.LIFT_Details.ToString() + "' and Objvalue2='" + strLiftName + "' and  ObjectFace ='Area' and Objvalue4 ='" + strBuildingName + "'  and Objvalue5='" + strLiftTypeName + "'";
                         _DtArea = dtProjectMarkDetail.DefaultView.ToTable();
                         if (_DtArea != null && _DtArea.Rows.Count > 0)
                         {
@@ -242,7 +242,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         }
 
                         DataTable _DtLiftWidth = new DataTable();
-                        dtProjectMarkDetail.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.LIFT.ToString() + "' and Objvalue2='" + strLiftName + "' and  ObjectFace ='Width' and  Objvalue4 ='" + strBuildingName + "' and objvalue5='" + strLiftTypeName + "'";
+                        dtProjectMarkDetail.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.LIFT_Details.ToString() + "' and Objvalue2='" + strLiftName + "' and  ObjectFace ='Width' and  Objvalue4 ='" + strBuildingName + "' and objvalue5='" + strLiftTypeName + "'";
                         _DtLiftWidth = dtProjectMarkDetail.DefaultView.ToTable();
                         if (_DtLiftWidth != null && _DtLiftWidth.Rows.Count > 0)
                         {
@@ -273,7 +273,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         }
 
                         DataTable _DtLiftDepth = new DataTable();
-                        dtProjectMarkDetail.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.LIFT.ToString() + "' and Objvalue2='" + strLiftName + "' and  ObjectFace ='Depth' and  Objvalue4 ='" + strBuildingName + "' and Objvalue5='" + strLiftTypeName + "'";
+                        dtProjectMarkDetail.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.LIFT_Details.ToString() + "' and Objvalue2='" + strLiftName + "' and  ObjectFace ='Depth' and  Objvalue4 ='" + strBuildingName + "' and Objvalue5='" + strLiftTypeName + "'";
                         _DtLiftDepth = dtProjectMarkDetail.DefaultView.ToTable();
                         if (_DtLiftDepth != null && _DtLiftDepth.Rows.Count > 0)
                         {
@@ -298,7 +298,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         }
 
                         DataTable _DtDoorWidth = new DataTable();
-                        dtProjectMarkDetail.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.LIFT.ToString() + "' and Objvalue2='" + strLiftName + "'and  Objvalue4 ='" + strBuildingName + "' and Objvalue5='" + strLiftTypeName + "' and ObjectFace='Width of Door'";
+                        dtProjectMarkDetail.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.LIFT_Details.ToString() + "' and Objvalue2='" + strLiftName + "'and  Objvalue4 ='" + strBuildingName + "' and Objvalue5='" + strLiftTypeName + "' and ObjectFace='Width of Door'";
                         _DtDoorWidth = dtProjectMarkDetail.DefaultView.ToTable();
                         if (_DtDoorWidth != null && _DtDoorWidth.Rows.Count > 0)
                         {

@@ -102,7 +102,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             btnClose.Enabled = false;
             dgvMeansOfAccess.Rows.Clear();
 
-            _Project.ObjType = DrawingObjectType.MeansOfAccessObject;
+            _Project.ObjType = DrawingObjectType.MeansOfAccess;
             DataTable dtMeasures = _Project.GetMarkObjDetails();
             if (dtMeasures != null && dtMeasures.Rows.Count > 0)
             {
@@ -123,7 +123,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         // The filter is rebuilt for each access route; the route name from
                         // ObjValue2 is spliced into the filter text unescaped, so a value holding
                         // a single quote breaks the expression.
-                        dtMeasures.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.MeansOfAccessObject.ToString() + "' and ObjValue2='" + dr["ObjValue2"].ToString() + "'";
+                        dtMeasures.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.MeansOfAccess.ToString() + "' and ObjValue2='" + dr["ObjValue2"].ToString() + "'";
                         DataTable dtTypes = dtMeasures.DefaultView.ToTable();
                         dtTypes.DefaultView.Sort = "ObjValue5";
                         DataTable dtcurrent = dtTypes.DefaultView.ToTable(true, new string[] { "ObjValue5" });
@@ -139,7 +139,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                 // Only faces Side1 and Side2 take part, and only the first two
                                 // matching rows are measured; a status with fewer than two sides
                                 // leaves that status at zero in the grid.
-                                dtMeasures.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.MeansOfAccessObject.ToString() + "' and ObjValue5='" + drc["ObjValue5"].ToString() + "' and ObjValue2='" + dr["ObjValue2"].ToString() + "' and (ObjectFace='Side1' or ObjectFace='Side2')";
+                                dtMeasures.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.MeansOfAccess.ToString() + "' and ObjValue5='" + drc["ObjValue5"].ToString() + "' and ObjValue2='" + dr["ObjValue2"].ToString() + "' and (ObjectFace='Side1' or ObjectFace='Side2')";
                                 DataTable dtCollection = dtMeasures.DefaultView.ToTable();
                                 if (dtCollection != null && dtCollection.Rows.Count > 1)
                                 {
@@ -156,7 +156,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                     double dWidth = VerifyObject.MinDistance;
                                     // The length depends only on the route, not on its status, so
                                     // existing and proposed rows show the same length.
-                                    double dLength = ClsVerifications.GetMeansofAccessPathwayLength(DrawingObjectType.MeansOfAccessObject, dr["ObjValue2"].ToString(), out strHandle);
+                                    double dLength = ClsVerifications.GetMeansofAccessPathwayLength(DrawingObjectType.MeansOfAccess, dr["ObjValue2"].ToString(), out strHandle);
                                     _Project.CadObj.RemoveDrawnLine(strHandle);
                                     strMeansOfAccess = sMeansName;
                                     // Drawing units are converted to meters, scaled by the

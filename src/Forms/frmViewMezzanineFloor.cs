@@ -41,7 +41,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
           }
           private void FillMezzanineDetails() 
           { 
-              _Project.ObjType = DrawingObjectType.MezzanineFloor;
+              _Project.ObjType = DrawingObjectType.MezzanineBoundaryStart;
               DataTable dtbl = _Project.GetMarkObjDetails();
               // With no marked mezzanines, cboName is left as it was and not even given "All".
               if (dtbl != null && dtbl.Rows.Count > 0) 
@@ -126,11 +126,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             private void FillGridDetails() 
             { 
             dgvMezzanine.Rows.Clear();
-                _Project.ObjType = DrawingObjectType.MezzanineFloor;
+                _Project.ObjType = DrawingObjectType.MezzanineBoundaryStart;
                 DataTable dtbl = _Project.GetMarkObjDetails();
                 if (dtbl != null && dtbl.Rows.Count > 0) 
                 {
-                    string rowfilter = "ObjectType='" + DrawingObjectType.MezzanineFloor.ToString() + "'";
+                    string rowfilter = "ObjectType='" + DrawingObjectType.MezzanineBoundaryStart.ToString() + "'";
                     if (cboBuilding.Text != "" && cboBuilding.Text != "All") 
                     {
                         // The filter uses SelectedValue, the BuildingName, because objvalue4 holds
@@ -164,7 +164,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             DataTable _drtblArea = new DataTable();
                             // The name and building go through EscapeFilterValue, so a quote in
                             // either value still gives a valid filter expression.
-                            dtbl.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.MezzanineFloor.ToString() + "' and Objvalue2='" + EscapeFilterValue(dtbl1.Rows[i]["Objvalue2"].ToString()) + "'and  Objvalue4 ='" + EscapeFilterValue(dtbl1.Rows[i]["Objvalue4"].ToString()) + "' and ObjectFace='Mezzanine Floor Area'";
+                            dtbl.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.MezzanineBoundaryStart.ToString() + "' and Objvalue2='" + EscapeFilterValue(dtbl1.Rows[i]["Objvalue2"].ToString()) + "'and  Objvalue4 ='" + EscapeFilterValue(dtbl1.Rows[i]["Objvalue4"].ToString()) + "' and ObjectFace='Mezzanine Floor Area'";
                             _drtblArea = dtbl.DefaultView.ToTable();
                             if (_drtblArea != null && _drtblArea.Rows.Count > 0) 
                             { 
@@ -175,7 +175,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                 _Project.CadObj.RemoveDrawnLine(VarifyData.Handle); 
                             }
                             DataTable _drtblHeight = new DataTable(); 
-                            dtbl.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.MezzanineFloor.ToString() + "' and Objvalue2='" + EscapeFilterValue(dtbl1.Rows[i]["Objvalue2"].ToString()) + "'and  Objvalue4 ='" + EscapeFilterValue(dtbl1.Rows[i]["Objvalue4"].ToString()) + "' and (ObjectFace='Ceiling Level' or ObjectFace='Mezzanine Slab Top')";
+                            dtbl.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.MezzanineBoundaryStart.ToString() + "' and Objvalue2='" + EscapeFilterValue(dtbl1.Rows[i]["Objvalue2"].ToString()) + "'and  Objvalue4 ='" + EscapeFilterValue(dtbl1.Rows[i]["Objvalue4"].ToString()) + "' and (ObjectFace='Ceiling Level' or ObjectFace='Mezzanine Slab Top')";
                             _drtblHeight = dtbl.DefaultView.ToTable();
                             // A height needs two marked faces, so fewer than two matching rows
                             // leave the cell empty. With more than two, only the first two rows in
@@ -190,7 +190,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                 _Project.CadObj.RemoveDrawnLine(VarifyData.Handle); 
                             }
                             DataTable _drtblClearHeight = new DataTable();
-                            dtbl.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.MezzanineFloor.ToString() + "' and Objvalue2='" + EscapeFilterValue(dtbl1.Rows[i]["Objvalue2"].ToString()) + "'and  Objvalue4 ='" + EscapeFilterValue(dtbl1.Rows[i]["Objvalue4"].ToString()) + "' and (ObjectFace='Floor Level' or ObjectFace='Mezzanine Slab Bottom')";
+                            dtbl.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.MezzanineBoundaryStart.ToString() + "' and Objvalue2='" + EscapeFilterValue(dtbl1.Rows[i]["Objvalue2"].ToString()) + "'and  Objvalue4 ='" + EscapeFilterValue(dtbl1.Rows[i]["Objvalue4"].ToString()) + "' and (ObjectFace='Floor Level' or ObjectFace='Mezzanine Slab Bottom')";
                             _drtblClearHeight = dtbl.DefaultView.ToTable();
                             if (_drtblClearHeight != null && _drtblClearHeight.Rows.Count > 1) 
                             {

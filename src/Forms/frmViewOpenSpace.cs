@@ -106,11 +106,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void FillGridDetails()
         {
             dgvOpenSpace.Rows.Clear();
-            _Project.ObjType = DrawingObjectType.OpenSpace_Based;
+            _Project.ObjType = DrawingObjectType.MPOpenSpace;
             DataTable dtDetails = _Project.GetMarkObjDetails();
             if (dtDetails != null && dtDetails.Rows.Count > 0)
             {
-                string filter = "ObjectType='" + DrawingObjectType.OpenSpace_Based.ToString() + "'";
+                string filter = "ObjectType='" + DrawingObjectType.MPOpenSpace.ToString() + "'";
                 // The "All" row inserted in FillCboType skips the type condition, so every open
                 // space is listed.
                 if (CboType.Text != "" && CboType.Text != "All")
@@ -138,7 +138,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         DataTable dtArea = new DataTable();
                         // Only the first Area row for a name and type is measured; any others are
                         // ignored.
-                        dtDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.OpenSpace_Based.ToString() + "' and objvalue2='" + dt.Rows[i]["objvalue2"].ToString() + "' and  ObjectFace ='Area' and objvalue5='" + dt.Rows[i]["objvalue5"].ToString() + "'";
+                        dtDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.MPOpenSpace.ToString() + "' and objvalue2='" + dt.Rows[i]["objvalue2"].ToString() + "' and  ObjectFace ='Area' and objvalue5='" + dt.Rows[i]["objvalue5"].ToString() + "'";
                         dtArea = dtDetails.DefaultView.ToTable();
                         if (dtArea != null && dtArea.Rows.Count > 0)
                         {
@@ -150,7 +150,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         }
 
                         DataTable dtWidth = new DataTable();
-                        dtDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.OpenSpace_Based.ToString() + "' and objvalue2='" + dt.Rows[i]["objvalue2"].ToString() + "' and  ObjectFace ='Width' and  objvalue5='" + dt.Rows[i]["objvalue5"].ToString() + "'";
+                        dtDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.MPOpenSpace.ToString() + "' and objvalue2='" + dt.Rows[i]["objvalue2"].ToString() + "' and  ObjectFace ='Width' and  objvalue5='" + dt.Rows[i]["objvalue5"].ToString() + "'";
                         dtWidth = dtDetails.DefaultView.ToTable();
                         if (dtWidth != null && dtWidth.Rows.Count > 0)
                         {
@@ -164,7 +164,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         }
 
                         DataTable dtDepth = new DataTable();
-                        dtDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.OpenSpace_Based.ToString() + "' and objvalue2='" + dt.Rows[i]["objvalue2"].ToString() + "' and  ObjectFace ='Depth' and  objvalue5='" + dt.Rows[i]["objvalue5"].ToString() + "'";
+                        dtDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.MPOpenSpace.ToString() + "' and objvalue2='" + dt.Rows[i]["objvalue2"].ToString() + "' and  ObjectFace ='Depth' and  objvalue5='" + dt.Rows[i]["objvalue5"].ToString() + "'";
                         dtDepth = dtDetails.DefaultView.ToTable();
                         if (dtDepth != null && dtDepth.Rows.Count > 0)
                         {

@@ -151,14 +151,14 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void FillGridDetails()
         {
             dgvOpenSpaceAndVentilationShaft.Rows.Clear();
-            _Project.ObjType = DrawingObjectType.OpenSpaceVentilationShaft;
+            _Project.ObjType = DrawingObjectType.OpenSpaceAndVentilation;
             DataTable dtSpace = _Project.GetMarkObjDetails();
 
             if (dtSpace != null && dtSpace.Rows.Count > 0)
             {
                 // Only marks of the open space and ventilation shaft type are kept. Building and
                 // type conditions are added when a specific item is chosen.
-                string filter = "ObjectType='" + DrawingObjectType.OpenSpaceVentilationShaft.ToString() + "'";
+                string filter = "ObjectType='" + DrawingObjectType.OpenSpaceAndVentilation.ToString() + "'";
                 // An empty or "All" selection adds no condition for that column, so all buildings
                 // or types pass.
                 if (cboBuilding.Text != "" && cboBuilding.Text != "All")
@@ -203,7 +203,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                         // verification Area
                         DataTable dtArea = new DataTable();
-                        dtSpace.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.OpenSpaceVentilationShaft.ToString()
+                        dtSpace.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.OpenSpaceAndVentilation.ToString()
                                                 + "' and objvalue2='" + FilterValue(dtUniqueObjects.Rows[i]["objvalue2"].ToString())
                                                 + "' and  ObjectFace ='Area' and objvalue4 ='" + FilterValue(dtUniqueObjects.Rows[i]["objvalue4"].ToString()) 
                                                 + "'  and objvalue5='" + FilterValue(dtUniqueObjects.Rows[i]["objvalue5"].ToString()) + "'";
@@ -222,7 +222,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                         // verification Width
                         DataTable dtWidth = new DataTable();
-                        dtSpace.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.OpenSpaceVentilationShaft.ToString()
+                        dtSpace.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.OpenSpaceAndVentilation.ToString()
                                                 + "' and objvalue2='" + FilterValue(dtUniqueObjects.Rows[i]["objvalue2"].ToString())
                                                 + "' and  ObjectFace ='Width' and  objvalue4 ='" + FilterValue(dtUniqueObjects.Rows[i]["objvalue4"].ToString()) 
                                                 + "' and objvalue5='" + FilterValue(dtUniqueObjects.Rows[i]["objvalue5"].ToString()) + "'";
@@ -259,7 +259,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                         // verification Depth
                         DataTable dtDepth = new DataTable();
-                        dtSpace.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.OpenSpaceVentilationShaft.ToString()
+                        dtSpace.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.OpenSpaceAndVentilation.ToString()
                                                 + "' and objvalue2='" + FilterValue(dtUniqueObjects.Rows[i]["objvalue2"].ToString())
                                                 + "' and  ObjectFace ='Depth' and  objvalue4 ='" + FilterValue(dtUniqueObjects.Rows[i]["objvalue4"].ToString()) 
                                                 + "' and objvalue5='" + FilterValue(dtUniqueObjects.Rows[i]["objvalue5"].ToString()) + "'";
@@ -291,7 +291,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                         // verification Height
                         DataTable dtHeight = new DataTable();
-                        dtSpace.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.OpenSpaceVentilationShaft.ToString()
+                        dtSpace.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.OpenSpaceAndVentilation.ToString()
                         + "' and objvalue2='" + FilterValue(dtUniqueObjects.Rows[i]["objvalue2"].ToString())
                         + "'and  objvalue4 ='" + FilterValue(dtUniqueObjects.Rows[i]["objvalue4"].ToString()) 
                         + "' and objvalue5='" + FilterValue(dtUniqueObjects.Rows[i]["objvalue5"].ToString()) + "' and (ObjectFace='Start Level' or ObjectFace='End Level')";

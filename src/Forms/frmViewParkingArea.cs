@@ -134,12 +134,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void FillGridDetails()
         {
             dgvParking.Rows.Clear();
-            _Project.ObjType = DrawingObjectType.ParkingArea;
+            _Project.ObjType = DrawingObjectType.Parking_Location;
 
             DataTable DT_Parking = _Project.GetMarkObjDetails();
             if (DT_Parking != null && DT_Parking.Rows.Count > 0)
             {
-                string selection = "ObjectType='" + DrawingObjectType.ParkingArea.ToString() + "'";
+                string selection = "ObjectType='" + DrawingObjectType.Parking_Location.ToString() + "'";
                 if (cboBuilding.Text != string.Empty && cboBuilding.Text != "All")
                 {
                     // Filters on the building value, not its display text. Single quotes are
@@ -176,7 +176,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         // Narrows the filtered table to one building/location pair and to rows
                         // whose ObjectFace is 'Parking Area', so other shapes in that location add
                         // nothing to the total.
-                        DT_Parking.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.ParkingArea.ToString() + "' and ObjectDir ='" + dtParkingLoc.Rows[i]["ObjectDir"].ToString().Replace("'", "''") + "'and Objvalue4 ='" + dtParkingLoc.Rows[i]["Objvalue4"].ToString().Replace("'", "''") + "' and ObjectFace='Parking Area'";
+                        DT_Parking.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Parking_Location.ToString() + "' and ObjectDir ='" + dtParkingLoc.Rows[i]["ObjectDir"].ToString().Replace("'", "''") + "'and Objvalue4 ='" + dtParkingLoc.Rows[i]["Objvalue4"].ToString().Replace("'", "''") + "' and ObjectFace='Parking Area'";
                         dtAllParking = DT_Parking.DefaultView.ToTable();
                         if (dtAllParking != null && dtAllParking.Rows.Count > 0)
                         {

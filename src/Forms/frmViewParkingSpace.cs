@@ -67,7 +67,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             cboTypeofParkingSpace.MouseWheel += new MouseEventHandler(combo_MouseWheel);
             cboParkingLocation.MouseWheel += new MouseEventHandler(combo_MouseWheel);
             FillCombos();
-            _Project.ObjType = DrawingObjectType.Parking;
+            _Project.ObjType = DrawingObjectType.MarkingParkingSpace;
             DataTable dtDetails = _Project.GetMarkObjDetails();
             if (dtDetails != null && dtDetails.Rows.Count > 0)
             {
@@ -105,7 +105,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void FillGridDetails()
         {
             dgvParking.Rows.Clear();
-            _Project.ObjType = DrawingObjectType.Parking;
+            _Project.ObjType = DrawingObjectType.MarkingParkingSpace;
             DataTable dt = _Project.GetMarkObjDetails();
                 // Nothing is shown when there are no marks or no parking type is selected yet; the
                 // grid stays empty rather than failing.
@@ -422,7 +422,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             // the middle of area measurement.
             btnClose.Enabled = false;
             #region Filland show location combo
-            _Project.ObjType = DrawingObjectType.Parking;
+            _Project.ObjType = DrawingObjectType.MarkingParkingSpace;
             DataTable dt = _Project.GetMarkObjDetails();
             if (dt != null && dt.Rows.Count > 0)
             {

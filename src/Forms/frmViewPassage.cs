@@ -77,12 +77,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             // the current selection.
             if (this.cboFloor.Text != "All")
             {
-                _Project.ObjType = DrawingObjectType.PassageBalloon;
+                _Project.ObjType = DrawingObjectType.PASSAGE;
                 DataTable dtCorridorDetaiils = _Project.GetMarkObjDetails();
 
                 if (dtCorridorDetaiils != null && dtCorridorDetaiils.Rows.Count > 0)
                 {
-                    dtCorridorDetaiils.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.PassageBalloon.ToString() + "' and ObjValue4 ='" + cboBuilding.SelectedValue.ToString() + "' and ObjValue3 = '" + cboFloor.Text + "'";
+                    dtCorridorDetaiils.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.PASSAGE.ToString() + "' and ObjValue4 ='" + cboBuilding.SelectedValue.ToString() + "' and ObjValue3 = '" + cboFloor.Text + "'";
                     dtCorridorDetaiils = dtCorridorDetaiils.DefaultView.ToTable();
 
                     DataTable dtDistinctName = new DataTable();
@@ -175,13 +175,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             dgvCorridorDetails.Rows.Clear();
 
             VerifyInfo info = new VerifyInfo();
-            _Project.ObjType = DrawingObjectType.PassageBalloon;
+            _Project.ObjType = DrawingObjectType.PASSAGE;
             DataTable dt = _Project.GetMarkObjDetails();
             if (dt != null && dt.Rows.Count > 0)
             {
                 // Only area rows are selected here. "All" or an empty combo adds no condition for
                 // that level, so every building, floor or corridor is included.
-                string strCondition = "ObjectType='" + DrawingObjectType.PassageBalloon.ToString() + "' and ObjectFace='Area'";
+                string strCondition = "ObjectType='" + DrawingObjectType.PASSAGE.ToString() + "' and ObjectFace='Area'";
                 if (cboBuilding.Text != "" && cboBuilding.Text != "All")
                 {
                     strCondition += " and ObjValue4 ='" + cboBuilding.SelectedValue.ToString() + "'";
@@ -223,7 +223,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         // finds that corridor's width rows. It reuses dt's own view, so dt's
                         // filter and sort change here and are set again on the next pass of the
                         // loop.
-                        dt.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.PassageBalloon.ToString() + "' and ObjValue2='" + dtDistinct.Rows[i]["ObjValue2"].ToString() + "' and  ObjectFace ='Width' and ObjValue4 ='" + dtDistinct.Rows[i]["ObjValue4"].ToString() + "' and ObjValue3='" + dtDistinct.Rows[i]["ObjValue3"] + "'";
+                        dt.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.PASSAGE.ToString() + "' and ObjValue2='" + dtDistinct.Rows[i]["ObjValue2"].ToString() + "' and  ObjectFace ='Width' and ObjValue4 ='" + dtDistinct.Rows[i]["ObjValue4"].ToString() + "' and ObjValue3='" + dtDistinct.Rows[i]["ObjValue3"] + "'";
                         dt.DefaultView.Sort = "ObjValue6";
                         dtnew = dt.DefaultView.ToTable();
                         if (dtnew != null && dtnew.Rows.Count > 0)

@@ -184,14 +184,14 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             private void FillGridDetails()
             {
                 dgvProjection.Rows.Clear();
-                _Project.ObjType = DrawingObjectType.ProjectionArea;
+                _Project.ObjType = DrawingObjectType.ProjectionInOpenSpace;
                 DataTable dtProjBarDetails = _Project.GetMarkObjDetails();
                 if (dtProjBarDetails != null && dtProjBarDetails.Rows.Count > 0)
                 {
 
                     // The filter always keeps only projection-area objects. Each selected combo
                     // that is not "All" adds one more equality condition.
-                    string filterExpression = "ObjectType='" + DrawingObjectType.ProjectionArea.ToString() + "'";
+                    string filterExpression = "ObjectType='" + DrawingObjectType.ProjectionInOpenSpace.ToString() + "'";
 
                     if (cboBuilding.Text != "" && cboBuilding.Text != "All")
                     {
@@ -292,7 +292,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             // This looks up the Area row for this projection. Only the first match
                             // is measured, and the area is converted from drawing units and
                             // rounded for display.
-                            dtProjBarDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.ProjectionArea.ToString() + "' and Objvalue2='" + FilterValue(dtdisplaybar.Rows[i]["Objvalue2"].ToString()) + "' and  ObjectFace ='Area' and  Objvalue4 ='" + FilterValue(dtdisplaybar.Rows[i]["Objvalue4"].ToString()) + "' and Objvalue3 = '" + FilterValue(dtdisplaybar.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue5 = '" + FilterValue(dtdisplaybar.Rows[i]["Objvalue5"].ToString()) + "'";
+                            dtProjBarDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.ProjectionInOpenSpace.ToString() + "' and Objvalue2='" + FilterValue(dtdisplaybar.Rows[i]["Objvalue2"].ToString()) + "' and  ObjectFace ='Area' and  Objvalue4 ='" + FilterValue(dtdisplaybar.Rows[i]["Objvalue4"].ToString()) + "' and Objvalue3 = '" + FilterValue(dtdisplaybar.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue5 = '" + FilterValue(dtdisplaybar.Rows[i]["Objvalue5"].ToString()) + "'";
                             dtProjAreaDrawDesc = dtProjBarDetails.DefaultView.ToTable();
                             if (dtProjAreaDrawDesc != null && dtProjAreaDrawDesc.Rows.Count > 0)
                             {
@@ -304,7 +304,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             }
 
                             DataTable dtcountProjLengthDrawDesc = new DataTable();
-                            dtProjBarDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.ProjectionArea.ToString() + "' and Objvalue2='" + FilterValue(dtdisplaybar.Rows[i]["Objvalue2"].ToString()) + "' and  ObjectFace ='Length' and  Objvalue4 ='" + FilterValue(dtdisplaybar.Rows[i]["Objvalue4"].ToString()) + "' and Objvalue3 = '" + FilterValue(dtdisplaybar.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue5 = '" + FilterValue(dtdisplaybar.Rows[i]["Objvalue5"].ToString()) + "'";
+                            dtProjBarDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.ProjectionInOpenSpace.ToString() + "' and Objvalue2='" + FilterValue(dtdisplaybar.Rows[i]["Objvalue2"].ToString()) + "' and  ObjectFace ='Length' and  Objvalue4 ='" + FilterValue(dtdisplaybar.Rows[i]["Objvalue4"].ToString()) + "' and Objvalue3 = '" + FilterValue(dtdisplaybar.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue5 = '" + FilterValue(dtdisplaybar.Rows[i]["Objvalue5"].ToString()) + "'";
                             dtcountProjLengthDrawDesc = dtProjBarDetails.DefaultView.ToTable();
 
                             if (dtcountProjLengthDrawDesc != null && dtcountProjLengthDrawDesc.Rows.Count > 0)
@@ -338,7 +338,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
 
                             DataTable dtcountProjWidthDrawDesc = new DataTable();
-                            dtProjBarDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.ProjectionArea.ToString() + "' and Objvalue2='" + FilterValue(dtdisplaybar.Rows[i]["Objvalue2"].ToString()) + "' and ObjectFace ='Width' and Objvalue4 ='" + FilterValue(dtdisplaybar.Rows[i]["Objvalue4"].ToString()) + "' and Objvalue3 = '" + FilterValue(dtdisplaybar.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue5 = '" + FilterValue(dtdisplaybar.Rows[i]["Objvalue5"].ToString()) + "'";
+                            dtProjBarDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.ProjectionInOpenSpace.ToString() + "' and Objvalue2='" + FilterValue(dtdisplaybar.Rows[i]["Objvalue2"].ToString()) + "' and ObjectFace ='Width' and Objvalue4 ='" + FilterValue(dtdisplaybar.Rows[i]["Objvalue4"].ToString()) + "' and Objvalue3 = '" + FilterValue(dtdisplaybar.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue5 = '" + FilterValue(dtdisplaybar.Rows[i]["Objvalue5"].ToString()) + "'";
                             dtcountProjWidthDrawDesc = dtProjBarDetails.DefaultView.ToTable();
                             if (dtcountProjWidthDrawDesc != null && dtcountProjWidthDrawDesc.Rows.Count > 0)
                             {

@@ -182,7 +182,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         {
             if (cboFloorName.Text != "All")
             {
-                _Project.ObjType = DrawingObjectType.Projectioninopenspace;
+                _Project.ObjType = DrawingObjectType.Refuge;
                 DataTable _Dt = _Project.GetMarkObjDetails();
 
                 if (_Dt != null && _Dt.Rows.Count > 0)
@@ -219,14 +219,14 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void FillGridDetails()
         {
             dgvRefuge.Rows.Clear();
-            _Project.ObjType = DrawingObjectType.Projectioninopenspace;
+            _Project.ObjType = DrawingObjectType.Refuge;
 
             DataTable _DtObj = _Project.GetMarkObjDetails();
 
             if (_DtObj != null && _DtObj.Rows.Count > 0)
             {
 
-                string _StrFilter = "ObjectType='" + DrawingObjectType.Projectioninopenspace.ToString() + "'";
+                string _StrFilter = "ObjectType='" + DrawingObjectType.Refuge.ToString() + "'";
 
                 if (cboBuilding.Text!= "" && cboBuilding.Text != "All")
                 {
@@ -322,7 +322,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         dgvRefuge.Rows[i].Cells[2].Value = dtTest.Rows[i]["Objvalue2"].ToString();
 
                         DataTable _DtObjArea = new DataTable();
-                        _DtObj.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Projectioninopenspace.ToString() + "' and Objvalue2='" + dtTest.Rows[i]["Objvalue2"].ToString() + "' and  ObjectFace ='Area' and  Objvalue4 ='" + dtTest.Rows[i]["Objvalue4"].ToString() + "' and Objvalue3 = '" + dtTest.Rows[i]["Objvalue3"].ToString() + "'";
+                        _DtObj.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Refuge.ToString() + "' and Objvalue2='" + dtTest.Rows[i]["Objvalue2"].ToString() + "' and  ObjectFace ='Area' and  Objvalue4 ='" + dtTest.Rows[i]["Objvalue4"].ToString() + "' and Objvalue3 = '" + dtTest.Rows[i]["Objvalue3"].ToString() + "'";
                         _DtObjArea = _DtObj.DefaultView.ToTable();
                         if (_DtObjArea != null && _DtObjArea.Rows.Count > 0)
                         {
@@ -334,7 +334,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         }
 
                         DataTable _DtObjLenPoint1 = new DataTable();
-                        _DtObj.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Projectioninopenspace.ToString() + "' and Objvalue2='" + dtTest.Rows[i]["Objvalue2"].ToString() + "' and  ObjectFace ='Length' and  Objvalue4 ='" + dtTest.Rows[i]["Objvalue4"].ToString() + "' and Objvalue3 = '" + dtTest.Rows[i]["Objvalue3"].ToString() + "'";
+                        _DtObj.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Refuge.ToString() + "' and Objvalue2='" + dtTest.Rows[i]["Objvalue2"].ToString() + "' and  ObjectFace ='Length' and  Objvalue4 ='" + dtTest.Rows[i]["Objvalue4"].ToString() + "' and Objvalue3 = '" + dtTest.Rows[i]["Objvalue3"].ToString() + "'";
                         _DtObjLenPoint1 = _DtObj.DefaultView.ToTable();
 
                         if (_DtObjLenPoint1 != null && _DtObjLenPoint1.Rows.Count > 0)
@@ -368,7 +368,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         }
 
                         DataTable _DtObjWidPoint1 = new DataTable();
-                        _DtObj.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Projectioninopenspace.ToString() + "' and Objvalue2='" + dtTest.Rows[i]["Objvalue2"].ToString() + "' and  ObjectFace ='Width' and  Objvalue4 ='" + dtTest.Rows[i]["Objvalue4"].ToString() + "' and Objvalue3 = '" + dtTest.Rows[i]["Objvalue3"].ToString() + "'";
+                        _DtObj.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Refuge.ToString() + "' and Objvalue2='" + dtTest.Rows[i]["Objvalue2"].ToString() + "' and  ObjectFace ='Width' and  Objvalue4 ='" + dtTest.Rows[i]["Objvalue4"].ToString() + "' and Objvalue3 = '" + dtTest.Rows[i]["Objvalue3"].ToString() + "'";
                         _DtObjWidPoint1 = _DtObj.DefaultView.ToTable();
 
                         if (_DtObjWidPoint1 != null && _DtObjWidPoint1.Rows.Count > 0)

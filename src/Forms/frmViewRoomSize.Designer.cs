@@ -80,14 +80,14 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void FillcboRoomType()
         {
             RoomType rt = new RoomType();
-            _Project.ObjType = DrawingObjectType.ROOM;
+            _Project.ObjType = DrawingObjectType.IsRoomLink;
             DataTable dt = _Project.GetMarkObjDetails();
             if (dt != null && dt.Rows.Count > 0)
             {
                 if (cboFloorName.Text.Trim() != "All")
-                    dt.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.ROOM + "' and objvalue4 ='" + cboBuilding.SelectedValue.ToString().Replace("'", "''") + "' and objvalue3 = '" + cboFloorName.Text.Trim().Replace("'", "''") + "'";
+                    dt.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.IsRoomLink + "' and objvalue4 ='" + cboBuilding.SelectedValue.ToString().Replace("'", "''") + "' and objvalue3 = '" + cboFloorName.Text.Trim().Replace("'", "''") + "'";
                 else
-                    dt.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.ROOM + "' and objvalue4 ='" + cboBuilding.SelectedValue.ToString().Replace("'", "''") + "'";
+                    dt.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.IsRoomLink + "' and objvalue4 ='" + cboBuilding.SelectedValue.ToString().Replace("'", "''") + "'";
                 dt = dt.DefaultView.ToTable();
                 DataTable dtDistinctTypes = new DataTable();
                 dtDistinctTypes = dt.DefaultView.ToTable(true, new string[] { "objvalue5" });
@@ -177,16 +177,16 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             RoomType rt = new RoomType();
             dgvRoomSize.Rows.Clear();
 
-            _Project.LibraryType = DrawingObjectType.LIBRARY_ROOM;
+            _Project.LibraryType = DrawingObjectType.MarkedObject;
             DataTable dtLib = _Project.GetMarkObjDetailsFromLibrary();
-            _Project.ObjType = DrawingObjectType.ROOM;
+            _Project.ObjType = DrawingObjectType.IsRoomLink;
             DataTable dt = _Project.GetMarkObjDetails();
 
             if (dt != null && dt.Rows.Count > 0)
             {
 
 
-                string strFilter = "ObjectType='" + DrawingObjectType.ROOM + "' and ObjValue2 <>'' ";
+                string strFilter = "ObjectType='" + DrawingObjectType.IsRoomLink + "' and ObjValue2 <>'' ";
                 if (cboBuilding.Text.Trim() != "" && cboBuilding.Text.Trim() != "All")
                 {
                     strFilter = strFilter + " and ObjValue4 ='" + cboBuilding.SelectedValue.ToString().Replace("'", "''") + "'";
@@ -274,7 +274,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         dgvRoomSize.Rows.Add();
                         dgvRoomSize.Rows[j].Cells[0].Value = dtSort.Rows[j]["ObjValue3"].ToString();
 
-                        dt.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.ROOM + "' and ObjValue2='" + dtSort.Rows[j]["ObjValue2"].ToString().Replace("'", "''") + "' and ObjectFace ='Area' and ObjValue4 ='" +
+                        dt.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.IsRoomLink + "' and ObjValue2='" + dtSort.Rows[j]["ObjValue2"].ToString().Replace("'", "''") + "' and ObjectFace ='Area' and ObjValue4 ='" +
                                                                            dtSort.Rows[j]["ObjValue4"].ToString().Replace("'", "''") + "' and ObjValue3 = '" + dtSort.Rows[j]["ObjValue3"].ToString().Replace("'", "''") + "'";
                         DataTable dt1Area = dt.DefaultView.ToTable();
                         if (dt1Area != null && dt1Area.Rows.Count > 0)
@@ -284,7 +284,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             dgvRoomSize.Rows[j].Cells[4].Value = CommonFunction.ToRoundingString(CommonFunction.GetAreaInSqMeter(vi.Area, CommonFunction.DRAWING_UNIT));
                             _Project.CadObj.RemoveDrawnLine(vi.Handle);
                         }
-                        dt.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.ROOM + "' and ObjValue2='" + dtSort.Rows[j]["ObjValue2"].ToString().Replace("'", "''") + "' and ObjectFace ='Width' and ObjValue4 ='" +
+                        dt.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.IsRoomLink + "' and ObjValue2='" + dtSort.Rows[j]["ObjValue2"].ToString().Replace("'", "''") + "' and ObjectFace ='Width' and ObjValue4 ='" +
                                                                            dtSort.Rows[j]["ObjValue4"].ToString().Replace("'", "''") + "' and ObjValue3 = '" + dtSort.Rows[j]["ObjValue3"].ToString().Replace("'", "''") + "'";
                         DataTable dt1Width = dt.DefaultView.ToTable();
                         if (dt1Width != null && dt1Width.Rows.Count > 0)
@@ -368,12 +368,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             dgvOpeningDetails.Rows.Clear();
             if (Global.DrawingPreparationMode == "CADNEUTRAL")
             {
-                _Project.ObjType = DrawingObjectType.OPENING;
+                _Project.ObjType = DrawingObjectType.IsRoomLinkOpening;
                 DataTable dt = _Project.GetMarkObjDetails();
 
                 if (dt != null && dt.Rows.Count > 0)
                 {
-                    dt.DefaultView.RowFilter = "ObjectType ='" + DrawingObjectType.OPENING + "' and ObjValue6='" + _RoomName.Replace("'", "''") + "' and ObjValue3='" + _FloorName.Replace("'", "''") + "' and ObjValue4='" + cboBuilding.SelectedValue.ToString().Replace("'", "''") + "' and ObjectFace ='Area'";
+                    dt.DefaultView.RowFilter = "ObjectType ='" + DrawingObjectType.IsRoomLinkOpening + "' and ObjValue6='" + _RoomName.Replace("'", "''") + "' and ObjValue3='" + _FloorName.Replace("'", "''") + "' and ObjValue4='" + cboBuilding.SelectedValue.ToString().Replace("'", "''") + "' and ObjectFace ='Area'";
                     DataTable dt1 = dt.DefaultView.ToTable();
                     dt.DefaultView.Sort = "ObjValue6 Asc";
                     dt = dt.DefaultView.ToTable();
@@ -398,7 +398,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             }
             else
             {
-                _Project.LibraryType = DrawingObjectType.LIBRARY_ROOM;
+                _Project.LibraryType = DrawingObjectType.MarkedObject;
                 DataTable dtLib = _Project.GetMarkObjDetailsFromLibrary();
 
                 if (dtLib != null && dtLib.Rows.Count > 0)
@@ -406,12 +406,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     DataRow[] dr = dtLib.Select("LibObjName='" + _RoomName.Replace("'", "''") + "'");
                     if (dr != null && dr.Length > 0)
                     {
-                        _Project.ObjType = DrawingObjectType.OPENING;
+                        _Project.ObjType = DrawingObjectType.IsRoomLinkOpening;
                         DataTable dt = _Project.GetMarkObjDetails();
                         if (dt != null && dt.Rows.Count > 0)
                         {
 
-                            dt.DefaultView.RowFilter = "ObjectType ='" + DrawingObjectType.OPENING + "' and ObjValue6='" + dr[0]["LibObjCode"].ToString().Replace("'", "''") + "' and ObjValue3='" + _FloorName.Replace("'", "''") + "' and ObjValue4='" + cboBuilding.SelectedValue.ToString().Replace("'", "''") + "' and ObjectFace ='Area'";
+                            dt.DefaultView.RowFilter = "ObjectType ='" + DrawingObjectType.IsRoomLinkOpening + "' and ObjValue6='" + dr[0]["LibObjCode"].ToString().Replace("'", "''") + "' and ObjValue3='" + _FloorName.Replace("'", "''") + "' and ObjValue4='" + cboBuilding.SelectedValue.ToString().Replace("'", "''") + "' and ObjectFace ='Area'";
                             DataTable dt1 = dt.DefaultView.ToTable();
                             dt.DefaultView.Sort = "ObjValue6 Asc";
                             dt = dt.DefaultView.ToTable();
@@ -426,7 +426,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                 dgvOpeningDetails.Rows.Add();
                                 ot.ReadOpeningType(Global.DataStaticFilePath, dt1.Rows[i]["ObjValue5"].ToString(), "");
                                 dgvOpeningDetails.Rows[i].Cells[0].Value = ot.DisplayName;
-                                _Project.LibraryType = DrawingObjectType.LIBRARY_OPENING;
+                                _Project.LibraryType = DrawingObjectType.OpeningItems;
                                 DataTable dtOLib = _Project.GetMarkObjDetailsFromLibrary();
                                 if (dtOLib != null && dtOLib.Rows.Count > 0)
                                 {

@@ -152,7 +152,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             dgvSiteDetails.Rows.Clear();
 
             //Get neighbouring details
-            _Project.ObjType = DrawingObjectType.MARK_COLL;
+            _Project.ObjType = DrawingObjectType.Site;
 
             // Empty or null mark data skips every section and leaves the controls as the last
             // selection set them.
@@ -164,7 +164,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                 // Rows come sorted by ObjValue11 so the faces appear in marked order; _Type is
                 // pasted into the filter, so a quote in a combo key would break the expression.
-                _drSite = _dtMarkInfo.Select("ObjectType='" + DrawingObjectType.MARK_COLL + "' and ObjectDir='Site' and ObjValue8 ='" + _Type + "'", "ObjValue11 ASC");
+                _drSite = _dtMarkInfo.Select("ObjectType='" + DrawingObjectType.Site + "' and ObjectDir='Site' and ObjValue8 ='" + _Type + "'", "ObjValue11 ASC");
 
                 // When nothing is tagged with the chosen type, GROSS alone falls back to every
                 // site mark regardless of type, so a drawing marked without a type still lists its
@@ -172,7 +172,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 if (_drSite == null || _drSite.Length == 0)
                 {
                     if (_Type == "GROSS")
-                        _drSite = _dtMarkInfo.Select("ObjectType='" + DrawingObjectType.MARK_COLL + "' and ObjectDir='Site'");
+                        _drSite = _dtMarkInfo.Select("ObjectType='" + DrawingObjectType.Site + "' and ObjectDir='Site'");
                 }
 
                 if (_drSite != null && _drSite.Length > 0)
@@ -268,12 +268,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     double _TotalPlotDeduction = 0;
 
                     //Get plot area deduction details
-                    _Project.ObjType = DrawingObjectType.MARK_COLL;
+                    _Project.ObjType = DrawingObjectType.Site;
 
                     DataTable _dtPlotAreaDeduDetails = _Project.GetMarkObjDetails();
                     if (_dtPlotAreaDeduDetails != null && _dtPlotAreaDeduDetails.Rows.Count > 0)
                     {
-                        _dtPlotAreaDeduDetails.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.MARK_COLL + "' and ObjectDir='Site Deduction' and ObjValue12 <>''";
+                        _dtPlotAreaDeduDetails.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.Site + "' and ObjectDir='Site Deduction' and ObjValue12 <>''";
                         // Distinct faces only, so a face marked with several deduction pieces is
                         // asked for once and not summed twice; rows with an empty ObjValue12 are
                         // left out.

@@ -62,7 +62,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void FillcboStaircase()
         {
             StaircaseDetails oStaircase = new StaircaseDetails();
-            _Project.ObjType = DrawingObjectType.Label;
+            _Project.ObjType = DrawingObjectType.acdet_Staircase;
             DataTable dtMark = _Project.GetMarkObjDetails();
             if (dtMark != null && dtMark.Rows.Count > 0)
             {
@@ -184,7 +184,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void FillStaircaseGridDetails()
         {
             dgvStaircase.Rows.Clear();
-            _Project.ObjType = DrawingObjectType.Label;
+            _Project.ObjType = DrawingObjectType.acdet_Staircase;
             DataTable dtMark = _Project.GetMarkObjDetails();
             if (dtMark != null && dtMark.Rows.Count > 0)
             {
@@ -338,7 +338,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             txtAreaofStaircase.Text = string.Empty;
             txtNoofFlight.Text = string.Empty;
             VerifyInfo verify = new VerifyInfo();
-            _Project.ObjType = DrawingObjectType.Label;
+            _Project.ObjType = DrawingObjectType.acdet_Staircase;
             DataTable AutoMark = _Project.GetMarkObjDetails();
 
             if (AutoMark != null && AutoMark.Rows.Count > 0)
@@ -349,7 +349,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                 // Only the first Area of Staircase mark found for this building, floor and
                 // staircase is measured.
-                AutoMark.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.Label + "' and Objvalue4='" + cboBuilding.SelectedValue.ToString() + "'and "
+                AutoMark.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.acdet_Staircase + "' and Objvalue4='" + cboBuilding.SelectedValue.ToString() + "'and "
                     + "ObjValue3='" + cboFloorName.Text.ToString() + "'and Objvalue2='" + cboStaircaseName.Text.ToString() + "'" +
                     "and ObjectFace='Area of Staircase'";
                 DataTable dtArea = AutoMark.DefaultView.ToTable();
@@ -370,7 +370,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     cboConstructionType.Enabled = true;
                 }
 
-                string RowFliter = "ObjectType='" + DrawingObjectType.Label + "' and ObjValue6 Like '%Flight%'";
+                string RowFliter = "ObjectType='" + DrawingObjectType.acdet_Staircase + "' and ObjValue6 Like '%Flight%'";
                 // An empty selection or "All" drops that part of the filter, widening the rows to
                 // every building, staircase or floor.
                 if (cboBuilding.Text != "" && cboBuilding.Text != "All")
@@ -538,14 +538,14 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             txtClearHaedRoomHeight.Text = string.Empty;
             txtNoofMidLanding.Text = string.Empty;
             VerifyInfo verify=new VerifyInfo();
-            _Project.ObjType = DrawingObjectType.Label;
+            _Project.ObjType = DrawingObjectType.acdet_Staircase;
             DataTable AutoMark = _Project.GetMarkObjDetails();
             if (AutoMark != null && AutoMark.Rows.Count > 0)
             {
                 // The clear headroom uses only the Start and End Level marks that belong to no
                 // flight or landing, so ObjValue6 is empty. It is measured only when at least two
                 // exist.
-                AutoMark.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Label + "' and Objvalue4='" + cboBuilding.SelectedValue.ToString() + "'and "
+                AutoMark.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.acdet_Staircase + "' and Objvalue4='" + cboBuilding.SelectedValue.ToString() + "'and "
                     + "ObjValue3='" + cboFloorName.Text + "'and Objvalue2='" + cboStaircaseName.Text + "'" +
                     "and Objvalue6='' " +
                     "and (ObjectFace='Start Level' or ObjectFace='End Level')";
@@ -556,7 +556,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     txtClearHaedRoomHeight.Text = CommonFunction.GetLengthInMeters(verify.MinDistance, CommonFunction.DRAWING_UNIT).ToRoundingString();
                     _Project.CadObj.RemoveDrawnLine(verify.Handle);
                 }
-                string RowFliter = "ObjectType='" + DrawingObjectType.Label + "' and ObjValue6 Like 'Intermediate Landing%'";
+                string RowFliter = "ObjectType='" + DrawingObjectType.acdet_Staircase + "' and ObjValue6 Like 'Intermediate Landing%'";
                 if (cboBuilding.Text != "" && cboBuilding.Text != "All")
                 {
                     RowFliter += " and Objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "'";
@@ -683,7 +683,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 cboFloorName.DataSource = Dt;
                 cboFloorName.SelectedIndex = 0;
             }
-            _Project.ObjType = DrawingObjectType.Label;
+            _Project.ObjType = DrawingObjectType.acdet_Staircase;
             DataTable dtMark = _Project.GetMarkObjDetails();
             if (dtMark != null && dtMark.Rows.Count > 0)
             {

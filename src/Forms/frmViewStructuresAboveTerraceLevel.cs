@@ -149,13 +149,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void FillGridDetails()
         {
             dgvStructures.Rows.Clear();
-            _Project.ObjType = DrawingObjectType.CellingHeight;
+            _Project.ObjType = DrawingObjectType.POLYLINE;
             DataTable dtLoaded = _Project.GetMarkObjDetails();
             if (dtLoaded != null && dtLoaded.Rows.Count > 0)
             {
                 // Only ceiling height marks are listed. The building and type filters are added
                 // only when a specific entry is chosen, not for "All" or an empty selection.
-                string objFilter = "ObjectType='" + DrawingObjectType.CellingHeight.ToString() + "'";
+                string objFilter = "ObjectType='" + DrawingObjectType.POLYLINE.ToString() + "'";
                 
                 if (cboBuilding.Text != "" && cboBuilding.Text != "All")
                 {
@@ -202,7 +202,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         // Narrows the already filtered copy to the Start Level and End Level marks
                         // of the structure in this row. Every value is matched with quotes
                         // doubled, so a name containing an apostrophe still forms a valid filter.
-                        dtLoaded.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.CellingHeight.ToString() + "' and objvalue2='" + dtLines.Rows[j]["objvalue2"].ToString().Replace("'", "''") + "'" + "and  objvalue4 ='" + dtLines.Rows[j]["objvalue4"].ToString().Replace("'", "''") + "' and objvalue5='" + dtLines.Rows[j]["objvalue5"].ToString().Replace("'", "''") + "' and (ObjectFace='Start Level' or ObjectFace='End Level')";
+                        dtLoaded.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.POLYLINE.ToString() + "' and objvalue2='" + dtLines.Rows[j]["objvalue2"].ToString().Replace("'", "''") + "'" + "and  objvalue4 ='" + dtLines.Rows[j]["objvalue4"].ToString().Replace("'", "''") + "' and objvalue5='" + dtLines.Rows[j]["objvalue5"].ToString().Replace("'", "''") + "' and (ObjectFace='Start Level' or ObjectFace='End Level')";
                         dtFinds = dtLoaded.DefaultView.ToTable();
                         // A height is shown only when exactly two marks are found; with one, none
                         // or more than two, the height cell is left empty and no distance is

@@ -1,7 +1,12 @@
+using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using GarmeDor.AutoPlan.Author;
+using GarmeDor.AutoPlan.AuthorDll;
 using GarmeDor.AutoPlan.AuthorDll.Forms;
 using GarmeDor.AutoPlan.CADLibrary;
+using GarmeDor.AutoPlan.DL.XML;
 using Xunit;
 
 namespace AutoPlan.Tests.Jobs
@@ -16,18 +21,101 @@ namespace AutoPlan.Tests.Jobs
             form.Close();
         }
 
+
+        private static string Cell(Form form, string grid, int row, int column)
+        {
+            return Find<DataGridView>(form, grid).Rows[row].Cells[column].Value.ToString();
+        }
+
+        private static void SelectFloor(Form form, int index)
+        {
+            Find<ComboBox>(form, "cboFloor").SelectedIndex = index;
+            Application.DoEvents();
+        }
+
         [Fact]
-        public void BuildingBoundaryIsMarkedForTheFloor()
+        public void BuildingBoundaryWaitsForTheGrossSite()
+        {
+            Open<frmMain>(DrawingObjectType._Building_Boundary, "clMark");
+            Assert.Equal(new[] { "Mark site boundary before marking Building boundary" }, Messages);
+            Assert.Empty(Application.OpenForms.OfType<frmMarkBuildingBoundary>());
+        }
+
+        [Fact]
+        public void BuildingBoundaryIsMarkedPerFloorAndViewedWithItsArea()
         {
             MarkGrossSite();
             frmMarkBuildingBoundary form = Open<frmMarkBuildingBoundary>(DrawingObjectType._Building_Boundary, "clMark");
-            Assert.Empty(Messages);
+            for (int row = 0; row < 3; row++)
+            {
+                Pick("SELECT 18");
+                ClickCell(form, "dgvBuildingBoundary", row, "clMark");
+            }
+            Assert.Equal(new[] { "GROUND FLOOR", "FIRST FLOOR", "ROOF" },
+                Marks(DrawingObjectType.FloorBoundary).Where(r => (string)r["ObjValue4"] == "Building 1").Select(r => r["ObjectDir"]));
+
+            frmViewBuildingBoundary view = Open<frmViewBuildingBoundary>(DrawingObjectType._Building_Boundary, "clView");
+            // 20 x 24 m with a rear arc of bulge 0.2 (radius 26 m): 480 + 26.88.
+            Assert.Equal("GROUND FLOOR", Cell(view, "dgvBuildingBoundary", 0, 1));
+            Assert.Equal("506.88", Cell(view, "dgvBuildingBoundary", 0, 2));
+        }
+
+        [Fact]
+        public void BuildingAreaIsViewedOnlyOnceEveryFloorHasItsOuterLine()
+        {
+            MarkGrossSite();
+            frmBuildingArea form = Open<frmBuildingArea>(DrawingObjectType._Building_Area, "clMark");
             Pick("SELECT 18");
-            ClickCell(form, "dgvBuildingBoundary", 0, "clMark");
-            DataGridView grid = Find<DataGridView>(form, "dgvBuildingBoundary");
-            System.Console.WriteLine(string.Join("|", Messages));
-            foreach (DataGridViewRow r in grid.Rows) System.Console.WriteLine(string.Join(",", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value)));
-            foreach (var r in Marks(DrawingObjectType.FloorBoundary)) System.Console.WriteLine(string.Join(",", r.ItemArray));
+            ClickCell(form, "dgvBuildingArea", 0, "clMark");
+            DataRow mark = Marks(DrawingObjectType.BUILDING_AREA).Single();
+            Assert.Equal("GROUND FLOOR", mark["ObjectFace"]);
+            Assert.Equal("BuildingOuterLine", mark["ObjectDir"]);
+
+            Open<frmMain>(DrawingObjectType._Building_Area, "clView");
+            Assert.Equal("Please mark the following", Messages.Last());
+
+            form = Open<frmBuildingArea>(DrawingObjectType._Building_Area, "clMark");
+            SelectFloor(form, 1);
+            Pick("SELECT 18");
+            ClickCell(form, "dgvBuildingArea", 0, "clMark");
+            frmViewBuildingArea view = Open<frmViewBuildingArea>(DrawingObjectType._Building_Area, "clView");
+            Assert.Equal("FIRST FLOOR", Cell(view, "dgvFloorMarking", 1, 1));
+            Assert.Equal("506.88", Cell(view, "dgvFloorMarking", 1, 2));
+        }
+
+        [Fact]
+        public void FloorLevelWaitsForTheGroundLine()
+        {
+            frmMarkBuildingLevel form = Open<frmMarkBuildingLevel>(DrawingObjectType._Building_Level, "clMark");
+            Pick("SELECT 142");
+            ClickCell(form, "dgvFloorLevel", 0, "clMark");
+            Assert.Equal(new[] { "Please Mark Ground Line" }, Messages);
+            Assert.Empty(Marks(DrawingObjectType.SECTION));
+        }
+
+        [Fact]
+        public void BuildingLevelsAreMarkedInSectionAndViewedAsHeights()
+        {
+            frmMarkBuildingLevel form = Open<frmMarkBuildingLevel>(DrawingObjectType._Building_Level, "clMark");
+            Pick("SELECT 140");
+            ClickCell(form, "dgvFloorLevelbuilding", 0, "clbBuildingMark");
+            Pick("SELECT 141");
+            ClickCell(form, "dgvFloorLevelbuilding", 1, "clbBuildingMark");
+            Pick("SELECT 142");
+            ClickCell(form, "dgvFloorLevel", 0, "clMark");
+            Pick("SELECT 143");
+            ClickCell(form, "dgvFloorLevel", 2, "clMark");
+            SelectFloor(form, 1);
+            Pick("SELECT 143");
+            ClickCell(form, "dgvFloorLevel", 0, "clMark");
+            Pick("SELECT 141");
+            ClickCell(form, "dgvFloorLevel", 2, "clMark");
+
+            frmViewBuildingLevel view = Open<frmViewBuildingLevel>(DrawingObjectType._Building_Level, "clView");
+            Assert.Equal("7.00", Cell(view, "dgvBuildingLevel", 0, 1));
+            Assert.Equal("0.60", Cell(view, "dgvBuildingLevel", 0, 3));
+            Assert.Equal("2.70", Cell(view, "dgvBuildingLevel", 0, 5));
+            Assert.Equal("3.30", Cell(view, "dgvBuildingLevel", 1, 3));
         }
     }
 }

@@ -202,8 +202,9 @@ namespace GarmeDor.AutoPlan.Author
             }
             frmLocateSitePDFViewer form = new frmLocateSitePDFViewer();
             form.MasterPlanFilePath = Global.MasterPlanFilePath;
-            form.MasterPlanFileName = System.IO.Path.GetFileNameWithoutExtension(Global.MasterPlanFileName);
-            form.MasterPlanFileExt = System.IO.Path.GetExtension(Global.MasterPlanFileName);
+            // The master plan is a PDF file; its name comes without the extension.
+            form.MasterPlanFileName = Global.MasterPlanFileName;
+            form.MasterPlanFileExt = ".pdf";
             form.SiteLocationFilePath = Global.DrawingFilePath;
             form.SiteLocationFileName = "SiteLocation";
             form.SiteLocationFileExt = ".png";

@@ -115,6 +115,11 @@ namespace GarmeDor.AutoPlan.DL.XML
             {
                 result.Columns.Add("FloorCount", typeof(int));
             }
+            // The views join on this table and read the level as Field<Int64>("FloorLevel").
+            if (result.Columns.Contains("FloorLevel"))
+            {
+                result.Columns["FloorLevel"].DataType = typeof(long);
+            }
             if (floors == null)
             {
                 return result;

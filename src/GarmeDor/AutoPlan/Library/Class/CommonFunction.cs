@@ -275,6 +275,8 @@ namespace GarmeDor.AutoPlan.Library.Class
         /// </summary>
         public static void CloseMarkingForms(Form form)
         {
+            // Every marking and viewing form calls this first in Load, before its grids get rows.
+            GridCellReplacement.Watch(form);
             List<Form> toClose = new List<Form>();
             foreach (Form open in Application.OpenForms)
             {

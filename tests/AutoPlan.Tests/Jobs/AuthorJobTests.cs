@@ -1,0 +1,274 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarmeDor.AutoPlan.Author;
+using GarmeDor.AutoPlan.AuthorDll.Forms;
+using GarmeDor.AutoPlan.CADLibrary;
+using GarmeDor.AutoPlan.DL.XML;
+using GarmeDor.AutoPlan.Library.Class;
+using GarmeDor.AutoPlan.Utilities.GarmeDorBPService;
+using ICSharpCode.SharpZipLib.Zip;
+using Xunit;
+
+namespace AutoPlan.Tests.Jobs
+{
+    /// <summary>
+    /// The author's menu (authorities, rule sets, APZ conversion, site location) and the marking
+    /// check of the Verify menu. No licence file exists: the jobs go as far as the licence lets them.
+    /// The rule repository is a folder of the test project, so the shipped data stays untouched.
+    /// </summary>
+    public class AuthorJobTests : JobTest
+    {
+        private readonly string _Rules;
+        private readonly List<Timer> _DialogTimers = new List<Timer>();
+        private Exception _DialogError;
+
+        public AuthorJobTests()
+        {
+            _Rules = Folder + Path.DirectorySeparatorChar + "Rules" + Path.DirectorySeparatorChar;
+            Global.DataRulePath = _Rules;
+        }
+
+        [Fact]
+        public void AuthorityIsSavedUnderTheEmptyLicenceNumberWithoutALicence()
+        {
+            SaveAuthority(7, "TestCity");
+
+            DataRow row = Authorities().Single();
+            Assert.Equal("1", row["AuthorityId"].ToString());
+            Assert.Equal("7", row["AuthorityCode"].ToString());
+            Assert.Equal("TestCity", row["AuthorityName"].ToString());
+            Assert.Equal("", row["ArchitectLicNo"].ToString());
+        }
+
+        [Fact]
+        public void EditedAuthorityReplacesItsRow()
+        {
+            SaveAuthority(7, "TestCity");
+
+            OnDialog<frmAuthority>(form =>
+            {
+                Handle(form, "dgvAuthorityDetails_CellContentDoubleClick", new DataGridViewCellEventArgs(0, 0));
+                Find<Control>(form, "txtAuthorityName").Text = "NewCity";
+                Handle(form, "btnSave_Click", EventArgs.Empty);
+            });
+            Menu("mnuAuthority");
+            EndDialogs();
+
+            DataRow row = Authorities().Single();
+            Assert.Equal("1", row["AuthorityId"].ToString());
+            Assert.Equal("NewCity", row["AuthorityName"].ToString());
+        }
+
+        [Fact]
+        public void UploadedRuleSetIsUnpackedAndRecordedForTheAuthority()
+        {
+            SaveAuthority(7, "TestCity");
+            // A rule-set file (.apc) is a zip of the rule tables; the shipped rule set is one.
+            string apc = Folder + Path.DirectorySeparatorChar + "R12.apc";
+            new FastZip().CreateZip(apc, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Rules", Program.DefaultRuleSet), false, null);
+
+            OnDialog<frmRuleSet>(form =>
+            {
+                ComboBox authority = Find<ComboBox>(form, "cboAuthority");
+                authority.SelectedIndex = 0;
+                Handle(form, "cboAuthority_SelectionChangeCommitted", EventArgs.Empty);
+                Handle(form, "btnAddRule_Click", EventArgs.Empty);
+                // What btnRuleBrowseFile_Click does once the file dialog returns the file.
+                Find<Control>(form, "txtRuleSetFilePath").Text = apc;
+                typeof(frmRuleSet).GetMethod("ExtractRuleSetData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                Find<Control>(form, "txtRuleSetCode").Text = "12";
+                Handle(form, "btnSave_Click", EventArgs.Empty);
+            });
+            Menu("mnuRuleSet");
+            EndDialogs();
+
+            RuleSetMaster register = new RuleSetMaster();
+            DataRow row = register.Get(_Rules + register.FileName, "").Rows.Cast<DataRow>().Single();
+            Assert.Equal("7", row["AuthorityCode"].ToString());
+            Assert.Equal("12", row["RuleSetCode"].ToString());
+            Assert.Equal(_Rules + "R12\\", row["RuleSetPath"].ToString());
+            Assert.True(File.Exists(_Rules + "R12" + Path.DirectorySeparatorChar + new ConfigurationDetails().RuleFileName));
+        }
+
+        [Fact]
+        public void PlainApzArchiveBecomesAnAuthorProject()
+        {
+            string target = ConvertApz(WriteApz("Plan1", null));
+
+            string project = target + Path.DirectorySeparatorChar + "AuthorPortal" + Path.DirectorySeparatorChar + "Plan1" + Path.DirectorySeparatorChar;
+            Assert.Equal("Project generated successfully.Open the project from the saved path.", Messages.Last());
+            Assert.True(File.Exists(project + "Plan1.aap"));
+            Assert.True(File.Exists(project + "Plan.dwg"));
+        }
+
+        [Fact]
+        public void EncryptedApzArchiveStopsWithoutTheLicenceKey()
+        {
+            string target = ConvertApz(WriteApz("Plan2", "secret"));
+
+            Assert.Contains("Invalid APZ: Error occured while opening apz file", Messages);
+            Assert.False(Directory.Exists(target + Path.DirectorySeparatorChar + "AuthorPortal" + Path.DirectorySeparatorChar + "Plan2"));
+        }
+
+        [Fact]
+        public void SiteLocationIsCapturedFromThePortalMasterPlan()
+        {
+            const int authorityCode = 7;
+            string portal = Folder + Path.DirectorySeparatorChar + "portal" + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(portal + "MasterPlans" + Path.DirectorySeparatorChar + authorityCode);
+            File.WriteAllText(portal + "MasterPlans" + Path.DirectorySeparatorChar + authorityCode + Path.DirectorySeparatorChar + "CityPlan.pdf", "%PDF-1.4");
+            Environment.SetEnvironmentVariable(BPPortal.FolderVariable, portal);
+            Global.AuthorityCode = authorityCode;
+            Global.DataRuleSetPath = _Rules + "R12" + Path.DirectorySeparatorChar;
+            try
+            {
+                OnDialog<frmLocateSitePDFViewer>(viewer =>
+                {
+                    Assert.Equal(Global.DataRuleSetPath + "CityPlan.pdf", viewer.Controls.Find("pnlPDFContainer", true).Single().Controls.OfType<PDFView.PDFViewer>().Single().FileName);
+                    Handle(viewer, "btnExtract_Click", EventArgs.Empty);
+                    Handle(viewer, "btnCancel_Click", EventArgs.Empty);
+                });
+                OnDialog<frmPictureBoxView>(picture => Handle(picture, "btnSave_Click", EventArgs.Empty));
+                Menu("mnuLocateSite");
+                EndDialogs();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable(BPPortal.FolderVariable, null);
+            }
+
+            Assert.Equal("Site Location saved", Messages.Single());
+            using (Image image = Image.FromFile(Global.DrawingFilePath + "SiteLocation.png"))
+            {
+                Assert.True(image.Width > 0);
+            }
+        }
+
+        [Fact]
+        public void CheckMarkingsListsTheMandatoryMarksUntilTheyAreMarked()
+        {
+            Menu("mnuCheckMarkings");
+            Assert.Equal("Please mark the following\n * Site Boundary\n\n * Section for Block A\n", Messages.Last());
+
+            frmMarkSiteBoundary form = Open<frmMarkSiteBoundary>(DrawingObjectType._Site_Boundary, "clMark");
+            Pick("SELECT 11");
+            ClickCell(form, "dgvSiteBoundaryMarking", 0, "clSiteMark");
+            Menu("mnuCheckMarkings");
+
+            // The drawing bound and the other basic checks are only listed once every mandatory
+            // mark of the rule set is in.
+            Assert.Equal("Please mark the following\n * Section for Block A\n", Messages.Last());
+        }
+
+        /// <summary>Saves an authority through the Authority menu, as the user does.</summary>
+        private void SaveAuthority(int code, string name)
+        {
+            OnDialog<frmAuthority>(form =>
+            {
+                Assert.Equal("", Find<Control>(form, "txtArchitectLicenseNo").Text);
+                Find<Control>(form, "txtAuthorityCode").Text = code.ToString();
+                Find<Control>(form, "txtAuthorityName").Text = name;
+                Handle(form, "btnSave_Click", EventArgs.Empty);
+            });
+            Menu("mnuAuthority");
+            EndDialogs();
+        }
+
+        private DataRow[] Authorities()
+        {
+            AuthorityMaster authorities = new AuthorityMaster();
+            return authorities.Get(_Rules + authorities.FileName, "").Rows.Cast<DataRow>().ToArray();
+        }
+
+        /// <summary>
+        /// An .apz archive as the portal hands out: approjinfo.apx (no UserFilePath) and the
+        /// drawing, encrypted with the password when one is given.
+        /// </summary>
+        private string WriteApz(string name, string password)
+        {
+            DataTable info = new DataTable("ProjectInfo");
+            info.Columns.Add("UserFilePath");
+            info.Rows.Add("");
+            StringWriter xml = new StringWriter();
+            info.WriteXml(xml, XmlWriteMode.WriteSchema);
+
+            string apz = Folder + Path.DirectorySeparatorChar + name + ".apz";
+            using (ZipOutputStream zip = new ZipOutputStream(File.Create(apz)) { Password = password })
+            {
+                AddEntry(zip, "approjinfo.apx", System.Text.Encoding.UTF8.GetBytes(xml.ToString()));
+                AddEntry(zip, "Plan.dwg", File.ReadAllBytes(Global.DrawingFilePath + "Plan.dwg"));
+            }
+            return apz;
+        }
+
+        private static void AddEntry(ZipOutputStream zip, string name, byte[] content)
+        {
+            zip.PutNextEntry(new ZipEntry(name));
+            zip.Write(content, 0, content.Length);
+        }
+
+        /// <summary>
+        /// Converts the archive through the APZ to AAP Converter into a new folder and returns it.
+        /// The file and folder dialogs are answered as their handlers take the answers.
+        /// </summary>
+        private string ConvertApz(string apz)
+        {
+            string target = Folder + Path.DirectorySeparatorChar + "Converted";
+            Directory.CreateDirectory(target);
+            OnDialog<frmAPZtoAAPConverter>(form =>
+            {
+                Find<CheckedListBox>(form, "chklbFiles").Items.Add(apz, true);
+                Find<Control>(form, "txtSavePath").Text = target;
+                Answer = "Yes";
+                Handle(form, "btnConvert_Click", EventArgs.Empty);
+                Answer = "OK";
+            });
+            Menu("mnuAPZtoAAPConverter");
+            EndDialogs();
+            return target;
+        }
+
+        /// <summary>
+        /// When a dialog of type T shows, runs act on it inside the dialog's loop and closes it.
+        /// Each dialog gets its own timer, so a dialog opened by act is served too.
+        /// </summary>
+        private void OnDialog<T>(Action<T> act) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                try
+                {
+                    act(dialog);
+                }
+                catch (Exception ex)
+                {
+                    _DialogError = _DialogError ?? ex;
+                }
+                if (!dialog.IsDisposed && dialog.Visible)
+                    dialog.DialogResult = DialogResult.Cancel;
+            };
+            timer.Start();
+            _DialogTimers.Add(timer);
+        }
+
+        /// <summary>Stops the dialog timers; a failure inside a dialog fails the test.</summary>
+        private void EndDialogs()
+        {
+            _DialogTimers.ForEach(t => t.Dispose());
+            _DialogTimers.Clear();
+            if (_DialogError != null)
+                throw new InvalidOperationException("Failed inside the dialog", _DialogError);
+        }
+    }
+}

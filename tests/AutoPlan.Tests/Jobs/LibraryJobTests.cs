@@ -1,0 +1,115 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using GarmeDor.AutoPlan.AuthorDll.Forms;
+using GarmeDor.AutoPlan.CADLibrary;
+using GarmeDor.AutoPlan.Library.Class;
+using Xunit;
+using LibraryFile = GarmeDor.AutoPlan.DL.XML.Library;
+
+namespace AutoPlan.Tests.Jobs
+{
+    /// <summary>The libraries of the main menu: an item is marked, added to the list and kept in the project's library file.</summary>
+    public class LibraryJobTests : JobTest
+    {
+        private T OpenLibrary<T>(string menu) where T : Form
+        {
+            Menu(menu);
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        /// <summary>The library file's rows of one library type.</summary>
+        private DataRow[] Library(DrawingObjectType type)
+        {
+            LibraryFile library = new LibraryFile();
+            DataSet data = library.GetDataSet(Global.DrawingFilePath + library.FileName);
+            DataTable table = data == null ? null : data.Tables[library.LibraryDetailsTableName];
+            return table == null ? new DataRow[0] : table.Select("LibraryType='" + type + "'");
+        }
+
+        private static void Type(Form form, string textBox, string text)
+        {
+            Find<Control>(form, textBox).Text = text;
+            Handle(form, "txtname_KeyUp", new KeyEventArgs(Keys.A));
+        }
+
+        [Fact]
+        public void OpeningIsMarkedAndListedWithItsArea()
+        {
+            frmLibraryOpening form = OpenLibrary<frmLibraryOpening>("mnuOpeningLibrary");
+            Type(form, "txtWidth", "1");
+            Type(form, "txtHeight", "2");
+            Type(form, "txtName", "D");
+            Pick("SELECT 182");
+            ClickCell(form, "dgvOpeningMarking", 0, "clMark");
+            Handle(form, "btnAddLibrary_Click", EventArgs.Empty);
+
+            DataRow item = Library(DrawingObjectType.OpeningLibrary).Single();
+            Assert.Equal(new object[] { "D12", "D", "Area" }, new[] { item["LibObjCode"], item["LibObjName"], item["LibMarkingObject"] });
+            DataGridViewRow row = Find<DataGridView>(form, "dgvOpeningLibrary").Rows.Cast<DataGridViewRow>().Single();
+            Assert.Equal("0.40", row.Cells["clArea"].Value);
+            Assert.Equal("1.00 X 2.00", row.Cells["clDimensions"].Value);
+        }
+
+        [Fact]
+        public void OpeningIsNotAddedBeforeItsAreaIsMarked()
+        {
+            frmLibraryOpening form = OpenLibrary<frmLibraryOpening>("mnuOpeningLibrary");
+            Type(form, "txtName", "W");
+            Handle(form, "btnAddLibrary_Click", EventArgs.Empty);
+            Assert.Equal("Mark the Area", Messages.Last());
+            Assert.Empty(Find<DataGridView>(form, "dgvOpeningLibrary").Rows);
+        }
+
+        [Fact]
+        public void RoomIsMarkedIntoTheRoomLibrary()
+        {
+            frmLibraryRoomSize form = OpenLibrary<frmLibraryRoomSize>("mnuRoomLibrary");
+            Type(form, "txtRoomName", "Bedroom");
+            // The room library takes names in capitals.
+            Pick("SELECT 1A");
+            ClickCell(form, "dgvRoomSizeMarking", 0, "clMark");
+            Handle(form, "btnAddLibrary_Click", EventArgs.Empty);
+
+            DataRow item = Library(DrawingObjectType.RoomSpaceLibrary).Single();
+            Assert.Equal(new object[] { "RL_BEDROOM", "BEDROOM", "Area" }, new[] { item["LibObjCode"], item["LibObjName"], item["LibMarkingObject"] });
+            Assert.Equal("RL_BEDROOM", Find<DataGridView>(form, "dgvRoomSizeLibrary").Rows.Cast<DataGridViewRow>().Single().Cells["clRoomkey"].Value);
+        }
+
+        [Fact]
+        public void PremisesIsMarkedIntoThePremisesLibrary()
+        {
+            frmLibraryPremises form = OpenLibrary<frmLibraryPremises>("mnuPremisesLibrary");
+            Type(form, "txtName", "Flat A");
+            Pick("SELECT 18");
+            ClickCell(form, "dgvPremises", 0, "clMark");
+            Handle(form, "btnAdd_Click", EventArgs.Empty);
+
+            DataRow item = Library(DrawingObjectType.LibraryPremises).Single();
+            Assert.Equal(new object[] { "PL_Flat A", "Flat A", "Builtup Area" }, new[] { item["LibObjCode"], item["LibObjName"], item["LibMarkingObject"] });
+            Assert.Equal("PL_Flat A", Find<DataGridView>(form, "dgvPremisesShow").Rows.Cast<DataGridViewRow>().Single().Cells["clkeyname"].Value);
+        }
+
+        [Fact]
+        public void LoftSectionNeedsAllFourLevels()
+        {
+            frmLibraryLoft form = OpenLibrary<frmLibraryLoft>("mnuLoftLibrary");
+            Type(form, "txtName", "L1");
+            Pick("SELECT 186", "SELECT 187", "SELECT 185");
+            for (int level = 0; level < 3; level++)
+            {
+                ClickCell(form, "dgvLoftLevel", level, "clMark");
+            }
+            Handle(form, "btnAdd_Click", EventArgs.Empty);
+            Assert.Equal("Please mark the Room Ceiling Level", Messages.Last());
+            Assert.Empty(Find<DataGridView>(form, "dgvLoftLevelShow").Rows);
+
+            Pick("SELECT 188");
+            ClickCell(form, "dgvLoftLevel", 3, "clMark");
+            Handle(form, "btnAdd_Click", EventArgs.Empty);
+            Assert.Equal(4, Library(DrawingObjectType.LoftLibrary).Count(r => (string)r["LibObjCode"] == "L1"));
+            Assert.Equal("L1", Find<DataGridView>(form, "dgvLoftLevelShow").Rows.Cast<DataGridViewRow>().Single().Cells["clkeyname"].Value);
+        }
+    }
+}
