@@ -816,7 +816,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
         }
 
         /// <summary>
-        /// Returns true only when every file in DrawingFile has a DrawingBound mark whose
+        /// Returns true only when every file in DrawingFile has a drawing bound (DrawingFile) mark whose
         /// ObjectFace equals that file name. It stops at the first file without one. With no files
         /// it returns true.
         /// </summary>
@@ -825,7 +825,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             bool isMarkAvailable = true;
             for (int i = 0; i < _Project.CadObj.DrawingFile.Length; i++)
             {
-                _Project.ObjType = DrawingObjectType.DrawingBound;
+                _Project.ObjType = DrawingObjectType.DrawingFile;
                 DataTable dt = _Project.GetMarkObjDetails();
                 if (dt != null && dt.Rows.Count > 0)
                 {

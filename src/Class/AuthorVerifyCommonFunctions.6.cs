@@ -418,7 +418,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
         }
 
         /// <summary>
-        /// Returns the handle of the first MarkDrawingArea on the given face, or an empty string
+        /// Returns the handle of the first drawing bound (DrawingFile) mark on the given face, or an empty string
         /// when there is none.
         /// </summary>
         public static string GetDrawingBound(string _ObjectFace)
@@ -429,7 +429,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
 
             if (dtobjhandle != null && dtobjhandle.Rows.Count > 0)
             {
-                DataRow[] dr = dtobjhandle.Select("ObjectType='" + CADLibrary.DrawingObjectType.MarkDrawingArea.ToString() + "' and ObjectFace='" + _ObjectFace + "'");
+                DataRow[] dr = dtobjhandle.Select("ObjectType='" + CADLibrary.DrawingObjectType.DrawingFile.ToString() + "' and ObjectFace='" + _ObjectFace + "'");
                 if (dr != null && dr.Length > 0)
                 {
                     result = dr[0]["ObjHandle"].ToString();

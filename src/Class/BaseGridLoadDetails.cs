@@ -949,7 +949,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     _Project.CadObj.ShowDrawingFile(_FrmMarkLoft.Handle);
 
                     // Checking RoomSize Marking
-                    _Project.ObjType = DrawingObjectType._RoomSize;
+                    _Project.ObjType = DrawingObjectType.IsRoomLink;
                     System.Data.DataTable _RoomSizeTable;
                     _RoomSizeTable = _Project.GetMarkObjDetails();
                     // There is no null check on this table, unlike the road and site tables above.
@@ -985,7 +985,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     _Project.CadObj.ShowDrawingFile(_FrmMarkCupboard.Handle);
 
                     // Checking RoomSize Marking
-                    _Project.ObjType = DrawingObjectType._RoomSize;
+                    _Project.ObjType = DrawingObjectType.IsRoomLink;
                     System.Data.DataTable _CupboardTable;
                     _CupboardTable = _Project.GetMarkObjDetails();
                     // Cupboard uses the same room-size rule as Loft.
@@ -1573,7 +1573,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
 
                             // The marks are read again, so this table still holds every row before
                             // the RowFilters below are applied.
-                            _Project.ObjType = DrawingObjectType._Stack_Parking;
+                            _Project.ObjType = DrawingObjectType.StackParkingMark;
                             System.Data.DataTable _Table1= _Project.GetMarkObjDetails();
                             if (_Table1 != null && _Table1.Rows.Count > 0)
                             {
@@ -1633,7 +1633,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 }
                             }
 
-                            _Project.ObjType = DrawingObjectType._Four_Wheeler_Parking;
+                            _Project.ObjType = DrawingObjectType.CarParkingMark;
                             System.Data.DataTable _Table3 = _Project.GetMarkObjDetails();
                             if (_Table3 != null && _Table3.Rows.Count > 0)
                             {
@@ -1729,7 +1729,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 }
                             }
 
-                            _Project.ObjType = DrawingObjectType._Truck_Parking;
+                            _Project.ObjType = DrawingObjectType.TruckParkingMark;
                             System.Data.DataTable _Table3 = _Project.GetMarkObjDetails();
                             if (_Table3 != null && _Table3.Rows.Count > 0)
                             {
@@ -1782,7 +1782,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 }
                             }
 
-                            _Project.ObjType = DrawingObjectType._Visitor_Parking;
+                            _Project.ObjType = DrawingObjectType.VisitorParkingMark;
                             System.Data.DataTable _Table3 = _Project.GetMarkObjDetails();
                             if (_Table3 != null && _Table3.Rows.Count > 0)
                             {
@@ -1835,7 +1835,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 }
                             }
 
-                            _Project.ObjType = DrawingObjectType._Loading_Unloading_Space;
+                            _Project.ObjType = DrawingObjectType.LoadingAndUnloadingSpace;
                             System.Data.DataTable _Table3 = _Project.GetMarkObjDetails();
                             if (_Table3 != null && _Table3.Rows.Count > 0)
                             {

@@ -100,13 +100,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             DataTable _RoomType = new System.Data.DataTable();
             _RoomType.Columns.Add("KeyName", typeof(String));
             _RoomType.Columns.Add("DisplayName", typeof(String));
-            _Project.ObjType = DrawingObjectType.MARKING_ROOM_PROFILE;
+            _Project.ObjType = DrawingObjectType.IsRoomLink;
             DataTable dt = _Project.GetMarkObjDetails();
             if (dt != null && dt.Rows.Count > 0)
             {
                 // The room-type list is built from the room-profile markings of this building
                 // (objvalue4) and floor (objvalue3). Each distinct objvalue5 is one room-type key.
-                dt.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.MARKING_ROOM_PROFILE.ToString() + "' and objvalue4 ='" + _BuildingName + "' and objvalue3 = '" + _FloorName + "'";
+                dt.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.IsRoomLink.ToString() + "' and objvalue4 ='" + _BuildingName + "' and objvalue3 = '" + _FloorName + "'";
                 dt = dt.DefaultView.ToTable();
                 // Passing true gives distinct rows only, so a type used by many rooms shows once.
                 DataTable dt_distinctroomtypes = dt.DefaultView.ToTable(true, "objvalue5");
@@ -169,7 +169,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             DataTable _RoomName = new System.Data.DataTable();
             _RoomName.Columns.Add("KeyName", typeof(String));
             _RoomName.Columns.Add("Name", typeof(String));
-            _Project.ObjType = DrawingObjectType.MARKING_ROOM_PROFILE;
+            _Project.ObjType = DrawingObjectType.IsRoomLink;
             DataTable dt = _Project.GetMarkObjDetails();
             if (dt != null)
             {
@@ -178,9 +178,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     // "All" drops the objvalue5 test. Only 'Area' faces are listed, so each room
                     // is counted once.
                     if (_RoomType != "All")
-                        dt.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.MARKING_ROOM_PROFILE.ToString() + "' and objvalue4 ='" + _BuildingName + "' and objvalue3 = '" + _FloorName + "' and objvalue5='" + _RoomType + "' and ObjectFace='Area'";
+                        dt.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.IsRoomLink.ToString() + "' and objvalue4 ='" + _BuildingName + "' and objvalue3 = '" + _FloorName + "' and objvalue5='" + _RoomType + "' and ObjectFace='Area'";
                     else
-                        dt.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.MARKING_ROOM_PROFILE.ToString() + "' and objvalue4 ='" + _BuildingName + "' and objvalue3 = '" + _FloorName + "' and ObjectFace='Area'";
+                        dt.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.IsRoomLink.ToString() + "' and objvalue4 ='" + _BuildingName + "' and objvalue3 = '" + _FloorName + "' and ObjectFace='Area'";
                     dt = dt.DefaultView.ToTable();
                     DataTable dt_distinctroomname = dt.DefaultView.ToTable(true, "Objvalue2");
                     // In CADNEUTRAL mode the raw Objvalue2 code is both key and label. In the
@@ -240,7 +240,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             DataTable _Room = new System.Data.DataTable();
             _Room.Columns.Add("KeyName", typeof(String));
             _Room.Columns.Add("DisplayName", typeof(String));
-            _Project.ObjType = DrawingObjectType.MARKING_ROOM_PROFILE;
+            _Project.ObjType = DrawingObjectType.IsRoomLink;
             DataTable dt = _Project.GetMarkObjDetails();
 
             if (dt != null)
@@ -251,9 +251,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     if (_RoomType != "" && _RoomName != "")
                     {
                         if (_RoomType != "All")
-                            dt.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.MARKING_ROOM_PROFILE.ToString() + "' and objvalue4 ='" + _BuildingName + "' and objvalue3 = '" + _FloorName + "' and objvalue5='" + _RoomType + "'  and objvalue2='" + _RoomName + "' and ObjectFace='Area'";
+                            dt.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.IsRoomLink.ToString() + "' and objvalue4 ='" + _BuildingName + "' and objvalue3 = '" + _FloorName + "' and objvalue5='" + _RoomType + "'  and objvalue2='" + _RoomName + "' and ObjectFace='Area'";
                         else
-                            dt.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.MARKING_ROOM_PROFILE.ToString() + "' and objvalue4 ='" + _BuildingName + "' and objvalue3 = '" + _FloorName + "'  and objvalue2='" + _RoomName + "' and ObjectFace='Area'";
+                            dt.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.IsRoomLink.ToString() + "' and objvalue4 ='" + _BuildingName + "' and objvalue3 = '" + _FloorName + "'  and objvalue2='" + _RoomName + "' and ObjectFace='Area'";
 
                         dt_Room = dt.DefaultView.ToTable();
                         if (dt_Room != null)

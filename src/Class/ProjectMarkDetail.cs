@@ -275,7 +275,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             #region Marking-Object-Map
 
             // With more than one drawing sheet, the target sheet is found by object mapping. With
-            // a single sheet, it comes from the first DRAWING_BOUND row or the layout rule below.
+            // a single sheet, it comes from the first drawing bound (DrawingFile) row or the layout rule below.
             if (CadObj.DrawingFile.Length > 1)
             {
                 string _ObjectFace = string.Empty;
@@ -317,7 +317,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 }
                 else
                 {
-                    if (ObjType.ToString() == DrawingObjectType.DRAWING_BOUND.ToString())
+                    if (ObjType.ToString() == DrawingObjectType.DrawingFile.ToString())
                         _DrawingName = ObjFace;
                     else
                         _DrawingName = DrawingZoomInBound("");
@@ -1394,11 +1394,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             try
             {
                 string _Type = string.Empty;
-                // Types containing ROOM map to the ROOM library and types containing PREMISES map
+                // Types containing ROOM map to the room library and types containing PREMISES map
                 // to BUILT_UP_AREA. Any other type leaves _Type empty, and the filter then matches
                 // only rows with an empty LibraryType.
-                if (_ObjectType.ToString().Contains("ROOM"))
-                    _Type = DrawingObjectType.ROOM.ToString();
+                if (_ObjectType.ToString().ToUpper().Contains("ROOM"))
+                    _Type = DrawingObjectType.RoomSpaceLibrary.ToString();
                 if (_ObjectType.ToString().Contains("PREMISES"))
                     _Type = DrawingObjectType.BUILT_UP_AREA.ToString();
 
@@ -3629,7 +3629,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
 
                 // Drawing bound markings carry the sheet name as their face, so that sheet is used
                 // directly without mapping.
-                if (_DrawingObjectType.ToString().Contains(DrawingObjectType.DRAWING_BOUND.ToString()))
+                if (_DrawingObjectType.ToString().Contains(DrawingObjectType.DrawingFile.ToString()))
                 {
                     CadObj.ShowMarkingDrawingFile(_ObjectFace);
                     _TempEmpty = false;
@@ -3812,14 +3812,14 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 return _OK;
             }
             #endregion
-            // When a sheet is chosen, the view zooms to its DRAWING_BOUND marking if one exists.
+            // When a sheet is chosen, the view zooms to its drawing bound (DrawingFile) marking if one exists.
             if (_OK)
             {
                 GarmeDor.AutoPlan.DL.XML.ObjectHandle _SearchXMLObj = new GarmeDor.AutoPlan.DL.XML.ObjectHandle();
                 System.Data.DataTable _Dt = _SearchXMLObj.Get(Global.DrawingFilePath + _SearchXMLObj.FileName, string.Empty);
                 if (_Dt != null && _Dt.Rows.Count > 0)
                 {
-                    _Dt.DefaultView.RowFilter = "ObjectType='DRAWING_BOUND' and ObjectFace='" + _DrawingName + "'";
+                    _Dt.DefaultView.RowFilter = "ObjectType='DrawingFile' and ObjectFace='" + _DrawingName + "'";
                     System.Data.DataTable _Dt2 = _Dt.DefaultView.ToTable();
                     if (_Dt2 != null && _Dt2.Rows.Count > 0)
                     {
@@ -3972,7 +3972,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 System.Data.DataTable _Dt = _SearchXMLObj.Get(Global.DrawingFilePath + _SearchXMLObj.FileName, string.Empty);
                 if (_Dt != null && _Dt.Rows.Count > 0)
                 {
-                    _Dt.DefaultView.RowFilter = "ObjectType='DRAWING_BOUND' and ObjectFace='" + _DrawingName + "'";
+                    _Dt.DefaultView.RowFilter = "ObjectType='DrawingFile' and ObjectFace='" + _DrawingName + "'";
                     System.Data.DataTable _Dt2 = _Dt.DefaultView.ToTable();
                     if (_Dt2 != null && _Dt2.Rows.Count > 0)
                     {
@@ -4000,12 +4000,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             System.Data.DataTable _Dt = _XML.Get(Global.DrawingFilePath + _XML.FileName, string.Empty);
             if (_Dt != null && _Dt.Rows.Count > 0)
             {
-                // With no name, the first DRAWING_BOUND row decides both the zoom and the returned
+                // With no name, the first drawing bound (DrawingFile) row decides both the zoom and the returned
                 // sheet. An empty result means no bound is marked.
                 if (!string.IsNullOrEmpty(_DrawingName))
-                    _Dt.DefaultView.RowFilter = "ObjectType='DRAWING_BOUND' and ObjectFace='" + _DrawingName + "'";
+                    _Dt.DefaultView.RowFilter = "ObjectType='DrawingFile' and ObjectFace='" + _DrawingName + "'";
                 else
-                    _Dt.DefaultView.RowFilter = "ObjectType='DRAWING_BOUND'";
+                    _Dt.DefaultView.RowFilter = "ObjectType='DrawingFile'";
 
                 System.Data.DataTable _Dt2 = _Dt.DefaultView.ToTable();
 

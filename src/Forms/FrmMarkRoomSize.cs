@@ -1212,7 +1212,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             //Opening Type
             OpeningType _OpeningType = new OpeningType();
             GarmeDor.AutoPlan.DL.XML.Library _Library = new GarmeDor.AutoPlan.DL.XML.Library();
-            _Project.LibraryType = DrawingObjectType.OpeningItems;
+            _Project.LibraryType = DrawingObjectType.OpeningLibrary;
             tblList = _Project.GetMarkObjDetailsFromLibrary();
             if (tblList != null && tblList.Rows.Count > 0)
             {
@@ -1249,7 +1249,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void cboOpeningType_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cboOpeningType.SelectedValue == null) return;
-            _Project.LibraryType = DrawingObjectType.OpeningItems;
+            _Project.LibraryType = DrawingObjectType.OpeningLibrary;
             DataTable tblList = _Project.GetMarkObjDetailsFromLibrary();
             if (tblList != null && tblList.Rows.Count > 0)
             {
@@ -1416,7 +1416,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         string _DrawingName = string.Empty;
                         // Only the drawing name returned through the out parameter is used. The
                         // handle saved is the one kept in the grid row.
-                        _ObjHandle = _Project.GetMarkLibraryHandle(out _LibObjHandle, out _DrawingName, DrawingObjectType.OpeningItems, "Area", dgvOpening.Rows[i].Cells[clOpeningNameCode.Name].Value.ToString());
+                        _ObjHandle = _Project.GetMarkLibraryHandle(out _LibObjHandle, out _DrawingName, DrawingObjectType.OpeningLibrary, "Area", dgvOpening.Rows[i].Cells[clOpeningNameCode.Name].Value.ToString());
                         _Project.ObjectDetailsSave(dgvOpening.Rows[i].Cells[ClHandle.Name].Value.ToString(), _DrawingName, dgvOpening.Rows[i].Cells[clDrawingName.Name].Value.ToString(), DrawingObjectType.IsRoomLinkOpening.ToString(), "Area", dgvOpening.Rows[i].Cells[clLocationCode.Name].Value.ToString(), dgvOpening.Rows[i].Cells[clOpeningNameCode.Name].Value.ToString(), cboFloorName.Text.ToString().Trim(), cboBuilding.SelectedValue.ToString(), dgvOpening.Rows[i].Cells[clOpeningType.Name].Value.ToString(), txtRoomkey.Text.Trim(), string.Empty, string.Empty, string.Empty, dgvOpening.Rows[i].Cells[clNumbers.Name].Value.ToString(), "", "", "", "", "");
                     }
                 }
@@ -1473,7 +1473,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void cboOpeningName_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cboOpeningType.SelectedValue == null || cboOpeningName.SelectedValue == null) { return; }
-            _Project.LibraryType = DrawingObjectType.OpeningItems;
+            _Project.LibraryType = DrawingObjectType.OpeningLibrary;
             DataTable tblList = _Project.GetMarkObjDetailsFromLibrary();
             if (tblList != null && tblList.Rows.Count > 0)
             {
@@ -1558,7 +1558,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     dgvOpening.Rows[i].Cells[clOpeningNameCode.Name].Value = tblList.Rows[i]["ObjValue2"].ToString();
                     // The opening's display name is looked up from the opening library by its
                     // code. If the code is missing there, the cell stays empty.
-                    _Project.LibraryType = DrawingObjectType.OpeningItems;
+                    _Project.LibraryType = DrawingObjectType.OpeningLibrary;
                     DataTable _tb = _Project.GetMarkObjDetailsFromLibrary();
                     if (_tb != null && _tb.Rows.Count > 0)
                     {

@@ -68,7 +68,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 {
                     int _Result = 0;
                     _Project.CadObj.ShowDrawingFile(this.Handle);
-                    _Project.ObjType = DrawingObjectType.RoomSpace;
+                    _Project.ObjType = DrawingObjectType.IsRoomLink;
                     _Project.ObjFace = "Area";
                     // The level-different flag of the library room travels in ObjDir, and
                     // ObjValue2 to ObjValue5 carry room key, floor, building and room type; the
@@ -93,7 +93,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     {
                         // ObjType is set again before reading details in case the pick changed it
                         // on the shared project object.
-                        _Project.ObjType = DrawingObjectType.RoomSpace;
+                        _Project.ObjType = DrawingObjectType.IsRoomLink;
                         DataTable dtMarkObjDetails = _Project.GetMarkObjDetails();
                         if (dtMarkObjDetails != null && dtMarkObjDetails.Rows.Count > 0)
                         {
@@ -181,6 +181,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private void frmLibraryRoomSize_Load(object sender, EventArgs e)
         {
+            GridCellReplacement.Watch(this);
             cboRoomType.MouseWheel += new System.Windows.Forms.MouseEventHandler(combo_MouseWheel);
             cboOpeningType.MouseWheel += new System.Windows.Forms.MouseEventHandler(combo_MouseWheel);
             cboOpeningName.MouseWheel += new System.Windows.Forms.MouseEventHandler(combo_MouseWheel);
@@ -622,13 +623,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         {
             bool _status = false;
-            _Project.ObjType = DrawingObjectType.RoomSpace;
+            _Project.ObjType = DrawingObjectType.IsRoomLink;
             DataTable dtMarkObjDetails = _Project.GetMarkObjDetails();
             if (dtMarkObjDetails != null && dtMarkObjDetails.Rows.Count > 0)
             {
                 // The key is matched against objvalue2, the slot btnSelect_Click fills with the
                 // room key when placing a library room.
-                dtMarkObjDetails.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.RoomSpace + "' and objvalue2 ='" + _Keyname + "'";
+                dtMarkObjDetails.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.IsRoomLink + "' and objvalue2 ='" + _Keyname + "'";
                 dtMarkObjDetails = dtMarkObjDetails.DefaultView.ToTable();
                 if (dtMarkObjDetails.Rows.Count > 0)
                 {
@@ -1354,7 +1355,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
             OpeningType objct = new OpeningType();
             Library objL = new Library();
-            _Project.LibraryType = DrawingObjectType.OpeningsLibrary;
+            _Project.LibraryType = DrawingObjectType.OpeningLibrary;
             DataTable dtt = _Project.GetMarkObjDetailsFromLibrary();
             if (dtt != null && dtt.Rows.Count > 0)
             {
@@ -1389,7 +1390,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             // Setting SelectedIndex to -1 or rebinding fires this with no value, which returns
             // early.
             if (cboOpeningType.SelectedValue == null) return;
-            _Project.LibraryType = DrawingObjectType.OpeningsLibrary;
+            _Project.LibraryType = DrawingObjectType.OpeningLibrary;
             DataTable dtt = _Project.GetMarkObjDetailsFromLibrary();
             if (dtt != null && dtt.Rows.Count > 0)
             {
@@ -1597,7 +1598,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void cboOpeningName_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cboOpeningType.SelectedValue == null || cboOpeningName.SelectedValue == null) return;
-            _Project.LibraryType = DrawingObjectType.OpeningsLibrary;
+            _Project.LibraryType = DrawingObjectType.OpeningLibrary;
             DataTable dtt = _Project.GetMarkObjDetailsFromLibrary();
             if (dtt != null && dtt.Rows.Count > 0)
             {
@@ -1694,7 +1695,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     {
 
 
-                        _Project.LibraryType = DrawingObjectType.OpeningsLibrary;
+                        _Project.LibraryType = DrawingObjectType.OpeningLibrary;
                         DataTable dtT = _Project.GetMarkObjDetailsFromLibrary();
                         if (dtT != null && dtT.Rows.Count > 0)
                         {
@@ -1766,7 +1767,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     DataTable dtM = dtt.DefaultView.ToTable();
                     if (dtM != null && dtM.Rows.Count > 0)
                     {
-                        _Project.ObjectDetailsSave(dtM.Rows[0]["LibObjHandle"].ToString(), dtM.Rows[0]["OriginalHandle"].ToString(), dtM.Rows[0]["DrawingName"].ToString(), DrawingObjectType.RoomSpace.ToString(), "Floor Level", dgvRoomSizeLibrary.Rows[dgvRoomSizeLibrary.CurrentRow.Index].Cells[clLevelDifferent.Name].Value.ToString(),
+                        _Project.ObjectDetailsSave(dtM.Rows[0]["LibObjHandle"].ToString(), dtM.Rows[0]["OriginalHandle"].ToString(), dtM.Rows[0]["DrawingName"].ToString(), DrawingObjectType.IsRoomLink.ToString(), "Floor Level", dgvRoomSizeLibrary.Rows[dgvRoomSizeLibrary.CurrentRow.Index].Cells[clLevelDifferent.Name].Value.ToString(),
                                                     _RoomName, _FloorName, _BuildingName,
                                                     _RoomType, "-", "", "", "", "", "", "", "", "", "");
 
@@ -1775,7 +1776,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     DataTable dtC = dtt.DefaultView.ToTable();
                     if (dtC != null && dtC.Rows.Count > 0)
                     {
-                        _Project.ObjectDetailsSave(dtC.Rows[0]["LibObjHandle"].ToString(), dtC.Rows[0]["OriginalHandle"].ToString(), dtC.Rows[0]["DrawingName"].ToString(), DrawingObjectType.RoomSpace.ToString(), "Ceiling Level", dgvRoomSizeLibrary.Rows[dgvRoomSizeLibrary.CurrentRow.Index].Cells[clLevelDifferent.Name].Value.ToString(),
+                        _Project.ObjectDetailsSave(dtC.Rows[0]["LibObjHandle"].ToString(), dtC.Rows[0]["OriginalHandle"].ToString(), dtC.Rows[0]["DrawingName"].ToString(), DrawingObjectType.IsRoomLink.ToString(), "Ceiling Level", dgvRoomSizeLibrary.Rows[dgvRoomSizeLibrary.CurrentRow.Index].Cells[clLevelDifferent.Name].Value.ToString(),
                                                     _RoomName, _FloorName, _BuildingName,
                                                     _RoomType, "-", "", "", "", "", "", "", "", "", "");
 
@@ -1802,7 +1803,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     DataTable dtM = dtt.DefaultView.ToTable();
                     if (dtM != null && dtM.Rows.Count > 0)
                     {
-                        _Project.ObjectDetailsSave(dtM.Rows[0]["LibObjHandle"].ToString(), dtM.Rows[0]["OriginalHandle"].ToString(), dtM.Rows[0]["DrawingName"].ToString(), DrawingObjectType.RoomSpace.ToString(), "Length", dgvRoomSizeLibrary.Rows[dgvRoomSizeLibrary.CurrentRow.Index].Cells[clLevelDifferent.Name].Value.ToString(),
+                        _Project.ObjectDetailsSave(dtM.Rows[0]["LibObjHandle"].ToString(), dtM.Rows[0]["OriginalHandle"].ToString(), dtM.Rows[0]["DrawingName"].ToString(), DrawingObjectType.IsRoomLink.ToString(), "Length", dgvRoomSizeLibrary.Rows[dgvRoomSizeLibrary.CurrentRow.Index].Cells[clLevelDifferent.Name].Value.ToString(),
                                                     _RoomName, _FloorName, _BuildingName,
                                                     _RoomType, "-", "", "", "", "", "", "", "", "", "");
 
@@ -1811,7 +1812,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     DataTable dtC = dtt.DefaultView.ToTable();
                     if (dtC != null && dtC.Rows.Count > 0)
                     {
-                        _Project.ObjectDetailsSave(dtC.Rows[0]["LibObjHandle"].ToString(), dtC.Rows[0]["OriginalHandle"].ToString(), dtC.Rows[0]["DrawingName"].ToString(), DrawingObjectType.RoomSpace.ToString(), "Width", dgvRoomSizeLibrary.Rows[dgvRoomSizeLibrary.CurrentRow.Index].Cells[clLevelDifferent.Name].Value.ToString(),
+                        _Project.ObjectDetailsSave(dtC.Rows[0]["LibObjHandle"].ToString(), dtC.Rows[0]["OriginalHandle"].ToString(), dtC.Rows[0]["DrawingName"].ToString(), DrawingObjectType.IsRoomLink.ToString(), "Width", dgvRoomSizeLibrary.Rows[dgvRoomSizeLibrary.CurrentRow.Index].Cells[clLevelDifferent.Name].Value.ToString(),
                                                     _RoomName, _FloorName, _BuildingName,
                                                     _RoomType, "-", "", "", "", "", "", "", "", "", "");
 

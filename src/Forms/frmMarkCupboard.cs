@@ -135,12 +135,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             if (cboRoomName.SelectedValue == null)
                 return roomtype;
 
-            _Project.ObjType = DrawingObjectType.areaboundary;
+            _Project.ObjType = DrawingObjectType.IsRoomLink;
             DataTable _dtMarked = _Project.GetMarkObjDetails();                        
 
             if (_dtMarked != null && _dtMarked.Rows.Count > 0)
             {
-                _dtMarked.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.areaboundary.ToString() + "'" +
+                _dtMarked.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.IsRoomLink.ToString() + "'" +
                     "and objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + cboFloor.Text + "' and objvalue2='" + cboRoomName.SelectedValue.ToString() + "'" +
                     " and objectFace ='Area'";
 
@@ -522,7 +522,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private void btnHighlightRoom_Click(object sender, EventArgs e)
         {
-            _Project.ObjType = DrawingObjectType.areaboundary;
+            _Project.ObjType = DrawingObjectType.IsRoomLink;
             DataTable dtMarked = _Project.GetMarkObjDetails();
 
             if (dtMarked != null && dtMarked.Rows.Count > 0)
@@ -532,7 +532,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 // so the check below skips highlighting.
                 if (cboRoomName.Items.Count > 0)
                 {
-                    dtMarked.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.areaboundary.ToString() + "' and objvalue2 ='" + cboRoomName.SelectedValue.ToString() + "' " +
+                    dtMarked.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.IsRoomLink.ToString() + "' and objvalue2 ='" + cboRoomName.SelectedValue.ToString() + "' " +
                     " and objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + cboFloor.Text + "'" +
                     " and ObjectFace ='Area'";
                     dt = dtMarked.DefaultView.ToTable();
@@ -548,7 +548,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     // area-boundary rows come back in the same order as the cboRooms entries; the
                     // count check above only guarantees there are enough rows, not that they line
                     // up.
-                    _Project.Highlight(DrawingObjectType.areaboundary, dt.Rows[cboRooms.SelectedIndex]["objectface"].ToString(), _condition, dt.Rows[cboRooms.SelectedIndex]["objectdir"].ToString(), dt.Rows[cboRooms.SelectedIndex]["objvalue2"].ToString(),
+                    _Project.Highlight(DrawingObjectType.IsRoomLink, dt.Rows[cboRooms.SelectedIndex]["objectface"].ToString(), _condition, dt.Rows[cboRooms.SelectedIndex]["objectdir"].ToString(), dt.Rows[cboRooms.SelectedIndex]["objvalue2"].ToString(),
                         dt.Rows[cboRooms.SelectedIndex]["objvalue3"].ToString(), dt.Rows[cboRooms.SelectedIndex]["objvalue4"].ToString(), dt.Rows[cboRooms.SelectedIndex]["objvalue5"].ToString(), dt.Rows[cboRooms.SelectedIndex]["objvalue6"].ToString(), "", "", "", "", "", "", "", "", "");
                     _Project.CadObj.ShowDrawingFile(this.Handle);
                     _Project.CadObj.GroupAndZoom();

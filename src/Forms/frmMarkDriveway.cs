@@ -319,6 +319,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         "Mark",
                         ""
                     });
+         // Mono opens the EditOnEnter editor on row 0 before the row's values are set; it is
+         // refreshed so leaving the grid doesn't write its empty text back into "Side1".
+         dgvDriveway.RefreshEdit();
 
 
          dgvDriveway.Update();
@@ -352,6 +355,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         "",
                         ""
                     });
+            dgvTurning.RefreshEdit();
             
 
             dgvTurning.Update();

@@ -203,13 +203,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         {
             string strRecepticleType = "";
             if (cboRoomName.SelectedValue == null) return strRecepticleType;
-            _Project.ObjType = DrawingObjectType.Room;
+            _Project.ObjType = DrawingObjectType.IsRoomLink;
             DataTable dtRecepticle = _Project.GetMarkObjDetails();
             if (dtRecepticle != null && dtRecepticle.Rows.Count > 0)
             {
                 // The room type is read from the marked room's Area record (objvalue5). It is
                 // empty when no room name is selected or no record matches.
-                dtRecepticle.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.Room + "'and objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + cboFloor.Text + "' and objvalue2='" + cboRoomName.SelectedValue.ToString() + "' and objectFace ='Area'";
+                dtRecepticle.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.IsRoomLink + "'and objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + cboFloor.Text + "' and objvalue2='" + cboRoomName.SelectedValue.ToString() + "' and objectFace ='Area'";
                 DataTable dtTempRecepticle = dtRecepticle.DefaultView.ToTable();
                 if (dtTempRecepticle != null && dtTempRecepticle.Rows.Count > 0)
                 {
@@ -551,7 +551,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         /// </summary>
         private void btnHighlightRoom_Click(object sender, EventArgs e)
         {
-            _Project.ObjType = DrawingObjectType.Room;
+            _Project.ObjType = DrawingObjectType.IsRoomLink;
             DataTable dtRoom = _Project.GetMarkObjDetails();
             if (dtRoom != null && dtRoom.Rows.Count > 0)
             {
@@ -560,7 +560,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 {
                     // Only Area faces of the selected room name in the current building and floor
                     // are included. Row order is taken to match the order of cboRooms.
-                    dtRoom.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.Room + "' and objvalue2 ='" + cboRoomName.SelectedValue.ToString() + "'  and objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + cboFloor.Text + "' and ObjectFace ='Area'";
+                    dtRoom.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.IsRoomLink + "' and objvalue2 ='" + cboRoomName.SelectedValue.ToString() + "'  and objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + cboFloor.Text + "' and ObjectFace ='Area'";
                     dtTempRoom = dtRoom.DefaultView.ToTable();
                 }
                 // The room rows are indexed by cboRooms.SelectedIndex. This check needs at least
@@ -569,7 +569,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 {
                     btnHighlightRoom.Text = btnHighlightRoom.Text == Global.HighlightCaption ? Global.UnHighlightCaption : Global.HighlightCaption;
                     bool blnStatus = (btnHighlightRoom.Text == Global.HighlightCaption ? false : true);
-                    _Project.Highlight(DrawingObjectType.Room, dtTempRoom.Rows[cboRooms.SelectedIndex]["objectface"].ToString(), blnStatus, dtTempRoom.Rows[cboRooms.SelectedIndex]["objectdir"].ToString(), dtTempRoom.Rows[cboRooms.SelectedIndex]["objvalue2"].ToString(), dtTempRoom.Rows[cboRooms.SelectedIndex]["objvalue3"].ToString(), dtTempRoom.Rows[cboRooms.SelectedIndex]["objvalue4"].ToString(), dtTempRoom.Rows[cboRooms.SelectedIndex]["objvalue5"].ToString(), dtTempRoom.Rows[cboRooms.SelectedIndex]["objvalue6"].ToString(), "", "", "", "", "", "", "", "", "");
+                    _Project.Highlight(DrawingObjectType.IsRoomLink, dtTempRoom.Rows[cboRooms.SelectedIndex]["objectface"].ToString(), blnStatus, dtTempRoom.Rows[cboRooms.SelectedIndex]["objectdir"].ToString(), dtTempRoom.Rows[cboRooms.SelectedIndex]["objvalue2"].ToString(), dtTempRoom.Rows[cboRooms.SelectedIndex]["objvalue3"].ToString(), dtTempRoom.Rows[cboRooms.SelectedIndex]["objvalue4"].ToString(), dtTempRoom.Rows[cboRooms.SelectedIndex]["objvalue5"].ToString(), dtTempRoom.Rows[cboRooms.SelectedIndex]["objvalue6"].ToString(), "", "", "", "", "", "", "", "", "");
                     _Project.CadObj.ShowDrawingFile(this.Handle);
                     _Project.CadObj.GroupAndZoom();
                 }
@@ -610,7 +610,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void AddLoftSectionToCombo()
         {
             cboLoftSection.DataSource = null;
-            _Project.LibraryType = DrawingObjectType.LibFace;
+            _Project.LibraryType = DrawingObjectType.LoftLibrary;
             DataTable dtLoft = _Project.GetMarkObjDetailsFromLibrary();
             if (dtLoft != null && dtLoft.Rows.Count > 0)
             {
@@ -798,10 +798,10 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     {
                         string strLayer = string.Empty;
                         string iHandle = string.Empty;
-                        _Project.ObjectDetailsSave(_Project.GetMarkLibraryHandle(out strLayer, out iHandle, DrawingObjectType.LibFace, "Loft Slab Bottom Level", _Project.ObjDir), iHandle, strLayer, _Project.ObjType.ToString(), "Loft Slab Bottom Level", _Project.ObjDir, _Project.ObjValue2, _Project.ObjValue3, _Project.ObjValue4, _Project.ObjValue5, _Project.ObjValue6, "", "", "", "", "", "", "", "", "");
-                        _Project.ObjectDetailsSave(_Project.GetMarkLibraryHandle(out strLayer, out iHandle, DrawingObjectType.LibFace, "Loft Slab Top Level", _Project.ObjDir), iHandle, strLayer, _Project.ObjType.ToString(), "Loft Slab Top Level", _Project.ObjDir, _Project.ObjValue2, _Project.ObjValue3, _Project.ObjValue4, _Project.ObjValue5, _Project.ObjValue6, "", "", "", "", "", "", "", "", "");
-                        _Project.ObjectDetailsSave(_Project.GetMarkLibraryHandle(out strLayer, out iHandle, DrawingObjectType.LibFace, "Room Floor Level", _Project.ObjDir), iHandle, strLayer, _Project.ObjType.ToString(), "Room Floor Level", _Project.ObjDir, _Project.ObjValue2, _Project.ObjValue3, _Project.ObjValue4, _Project.ObjValue5, _Project.ObjValue6, "", "", "", "", "", "", "", "", "");
-                        _Project.ObjectDetailsSave(_Project.GetMarkLibraryHandle(out strLayer, out iHandle, DrawingObjectType.LibFace, "Room Ceiling Level", _Project.ObjDir), iHandle, strLayer, _Project.ObjType.ToString(), "Room Ceiling Level", _Project.ObjDir, _Project.ObjValue2, _Project.ObjValue3, _Project.ObjValue4, _Project.ObjValue5, _Project.ObjValue6, "", "", "", "", "", "", "", "", "");
+                        _Project.ObjectDetailsSave(_Project.GetMarkLibraryHandle(out strLayer, out iHandle, DrawingObjectType.LoftLibrary, "Loft Slab Bottom Level", _Project.ObjDir), iHandle, strLayer, _Project.ObjType.ToString(), "Loft Slab Bottom Level", _Project.ObjDir, _Project.ObjValue2, _Project.ObjValue3, _Project.ObjValue4, _Project.ObjValue5, _Project.ObjValue6, "", "", "", "", "", "", "", "", "");
+                        _Project.ObjectDetailsSave(_Project.GetMarkLibraryHandle(out strLayer, out iHandle, DrawingObjectType.LoftLibrary, "Loft Slab Top Level", _Project.ObjDir), iHandle, strLayer, _Project.ObjType.ToString(), "Loft Slab Top Level", _Project.ObjDir, _Project.ObjValue2, _Project.ObjValue3, _Project.ObjValue4, _Project.ObjValue5, _Project.ObjValue6, "", "", "", "", "", "", "", "", "");
+                        _Project.ObjectDetailsSave(_Project.GetMarkLibraryHandle(out strLayer, out iHandle, DrawingObjectType.LoftLibrary, "Room Floor Level", _Project.ObjDir), iHandle, strLayer, _Project.ObjType.ToString(), "Room Floor Level", _Project.ObjDir, _Project.ObjValue2, _Project.ObjValue3, _Project.ObjValue4, _Project.ObjValue5, _Project.ObjValue6, "", "", "", "", "", "", "", "", "");
+                        _Project.ObjectDetailsSave(_Project.GetMarkLibraryHandle(out strLayer, out iHandle, DrawingObjectType.LoftLibrary, "Room Ceiling Level", _Project.ObjDir), iHandle, strLayer, _Project.ObjType.ToString(), "Room Ceiling Level", _Project.ObjDir, _Project.ObjValue2, _Project.ObjValue3, _Project.ObjValue4, _Project.ObjValue5, _Project.ObjValue6, "", "", "", "", "", "", "", "", "");
                         // Refreshes the grid so the row turns into "Unmark" with a Highlight
                         // button.
                         ShowMarkedDetailsToGrid();

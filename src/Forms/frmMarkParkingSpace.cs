@@ -75,7 +75,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
             // GetMarkObjDetails returns the rows for whatever ObjType is set on _Project at that
             // moment. That is why every lookup in this form sets ObjType first. FillDrivewayName
-            // switches it to DrivewayLine, so it must be set back to MarkingParkingSpace before
+            // switches it to Driveway, so it must be set back to MarkingParkingSpace before
             // any later lookup.
             _Project.ObjType = DrawingObjectType.MarkingParkingSpace;
             DataTable dtMark = _Project.GetMarkObjDetails();
@@ -1241,7 +1241,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     strDrivewayRoadType = "HMV";
                 }
 
-                _Project.ObjType = DrawingObjectType.DrivewayLine;
+                _Project.ObjType = DrawingObjectType.Driveway;
                 DataTable dt = _Project.GetMarkObjDetails();
                 if (dt != null && dt.Rows.Count > 0)                    
                 {

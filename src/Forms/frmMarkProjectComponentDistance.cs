@@ -387,7 +387,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     SepticTankType _Stype = new SepticTankType();
                     _Stype.ReadSepticTankType(Global.DataStaticFilePath, "", "", cboLocation1.Text.ToString());
 
-                    dt.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.SepticStructure + "' and Objvalue5='" + _Stype.TypeName + "'";
+                    dt.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.SepticTank + "' and Objvalue5='" + _Stype.TypeName + "'";
                     DataTable dt1 = dt.DefaultView.ToTable();
 
                     if (dt1 != null && dt1.Rows.Count > 0)
@@ -545,7 +545,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     SepticTankType _Stype = new SepticTankType();
                     _Stype.ReadSepticTankType(Global.DataStaticFilePath, "", "", cboLocation2.Text.ToString());
 
-                    dt.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.SepticStructure + "' and Objvalue5='" + _Stype.TypeName + "'";
+                    dt.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.SepticTank + "' and Objvalue5='" + _Stype.TypeName + "'";
                     DataTable dt1 = dt.DefaultView.ToTable();
 
                     if (dt1 != null && dt1.Rows.Count > 0)

@@ -357,10 +357,10 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 return;
             // The grid always gets three rows, in the order structure, start level and end level.
             // The fourth value is the key of the selected type or level.
-            dgvRainWaterHarvesting.Rows.Add(cboRainType.Text, "Mark", "", cboRainType.SelectedValue.ToString()); ;//Storage Structure
+            dgvRainWaterHarvesting.Rows.Add(cboRainType.Text, "Mark", ""); ;//Storage Structure
 
-            dgvRainWaterHarvesting.Rows.Add("Start Level", "Mark", "","Start Level"); // Start of Construction
-            dgvRainWaterHarvesting.Rows.Add("End Level", "Mark", "","End Level"); // End of Construction
+            dgvRainWaterHarvesting.Rows.Add("Start Level", "Mark", ""); // Start of Construction
+            dgvRainWaterHarvesting.Rows.Add("End Level", "Mark", ""); // End of Construction
             dgvRainWaterHarvesting.Update();
             // In highlight-only mode the Mark/Unmark column is hidden, because the cell click
             // handler ignores it.

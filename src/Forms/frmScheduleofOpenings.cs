@@ -34,24 +34,24 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         }
 
         /// <summary>
-        /// Every marked opening area (OPENING, face 'Area') is measured and counted under its
-        /// type (ObjValue5), name (ObjValue2) and rounded area, one grid row per group in the
-        /// order first met. Outside CADNEUTRAL mode ObjValue2 is the library code, shown by its
-        /// library name.
+        /// Every opening linked to a room (IsRoomLinkOpening, face 'Area', its number in ObjValue10)
+        /// is measured and counted under its type (ObjValue5), name (ObjValue2) and rounded area,
+        /// one grid row per group in the order first met. Outside CADNEUTRAL mode ObjValue2 is the
+        /// library code, shown by its library name.
         /// </summary>
         private void FillGridDetails()
         {
             btnClose.Enabled = false;
             dgvScheduleofOpenings.Rows.Clear();
 
-            _Project.ObjType = DrawingObjectType.OPENING;
+            _Project.ObjType = DrawingObjectType.IsRoomLinkOpening;
             DataTable _DtMarks = _Project.GetMarkObjDetails();
             if (_DtMarks != null && _DtMarks.Rows.Count > 0)
             {
                 DataTable _DtLibrary = null;
                 if (Global.DrawingPreparationMode != "CADNEUTRAL")
                 {
-                    _Project.LibraryType = DrawingObjectType.LIBRARY_OPENING;
+                    _Project.LibraryType = DrawingObjectType.OpeningLibrary;
                     _DtLibrary = _Project.GetMarkObjDetailsFromLibrary();
                 }
 
@@ -66,16 +66,17 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                     string _Name = GetOpeningName(_Opening["ObjValue2"].ToString(), _DtLibrary);
                     string _Key = _Opening["ObjValue5"].ToString() + "|" + _Name + "|" + _Area;
+                    int _Count = CommonFunction.IntVal(_Opening["ObjValue10"].ToString());
                     int _Row;
                     if (_RowOfGroup.TryGetValue(_Key, out _Row))
                     {
-                        dgvScheduleofOpenings.Rows[_Row].Cells[3].Value = (int)dgvScheduleofOpenings.Rows[_Row].Cells[3].Value + 1;
+                        dgvScheduleofOpenings.Rows[_Row].Cells[3].Value = (int)dgvScheduleofOpenings.Rows[_Row].Cells[3].Value + _Count;
                     }
                     else
                     {
                         OpeningType _OpeningType = new OpeningType();
                         _OpeningType.ReadOpeningType(Global.DataStaticFilePath, _Opening["ObjValue5"].ToString(), "");
-                        _RowOfGroup.Add(_Key, dgvScheduleofOpenings.Rows.Add(_OpeningType.DisplayName, _Name, _Area, 1));
+                        _RowOfGroup.Add(_Key, dgvScheduleofOpenings.Rows.Add(_OpeningType.DisplayName, _Name, _Area, _Count));
                     }
                 }
             }

@@ -1192,7 +1192,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             }
             else if (CommonFunction.IntVal(txtNoofFlight.Text) == 0)
             {
-                if (cboFloor.Text != dgvStaircase.Rows[_EditRowIndex].Cells[clEndFloor.Name].Value.ToString())
+                if (cboFloor.SelectedValue.ToString() != dgvStaircase.Rows[_EditRowIndex].Cells[clEndFloor.Name].Value.ToString())
                 {
                     CommonFunction.ShowMessageBox("Enter " + lblFlightNumber.Text, this.Text, Library.Forms.enumMessageIcon.Information, Library.Forms.enumMessageButton.OK);
                     txtNoofFlight.Focus();

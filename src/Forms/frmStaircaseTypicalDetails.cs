@@ -356,7 +356,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     dgvTypicalDetails.Rows[_TFloors[0].IndexNo].Cells[clLevel.Name].Value = _typicalfirstFloor;
                     for (int i = 1; i < _TFloors.Count(); i++)
                     {
-                        foreach (DataGridViewRow _row in dgvTypicalDetails.Rows)
+                        foreach (DataGridViewRow _row in dgvTypicalDetails.Rows.Cast<DataGridViewRow>().ToList())
                         {
                             // Other members are found by rebuilding their original name as type
                             // word + space + absolute level, for example "FLOOR 4". A row whose
@@ -482,13 +482,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             // current staircase and floor, "STAIRCASE" means a whole staircase, and anything else
             // is treated as a floor of the current staircase.
             if (_Name.ToUpper().Contains("FLIGHT"))
-                _MarkedData = AuthorVerifyCommonFunctions.CheckMarkedDataInObjectFile(DrawingObjectType.Staircase_FlightName,
+                _MarkedData = AuthorVerifyCommonFunctions.CheckMarkedDataInObjectFile(DrawingObjectType.acdet_Staircase,
                 "", "", _StaircaseName, _FloorName, _BuildingName, "", _Name, "", "", "", "");
             else if (_Name.ToUpper().Contains("STAIRCASE"))
-                _MarkedData = AuthorVerifyCommonFunctions.CheckMarkedDataInObjectFile(DrawingObjectType.Staircase_FlightName,
+                _MarkedData = AuthorVerifyCommonFunctions.CheckMarkedDataInObjectFile(DrawingObjectType.acdet_Staircase,
                 "", "", _Name, "", _BuildingName, "", "", "", "", "", "");
             else
-                _MarkedData = AuthorVerifyCommonFunctions.CheckMarkedDataInObjectFile(DrawingObjectType.Staircase_FlightName,
+                _MarkedData = AuthorVerifyCommonFunctions.CheckMarkedDataInObjectFile(DrawingObjectType.acdet_Staircase,
                     "", "", _StaircaseName, _Name, _BuildingName, "", "", "", "", "", "");
             if (_MarkedData)
             {

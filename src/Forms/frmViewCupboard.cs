@@ -168,7 +168,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             dgvCupboard.Rows.Clear();
             // ObjType selects which marks GetMarkObjDetails returns, so it must be set before that
             // call.
-            _Project.ObjType = DrawingObjectType.MARK_ROOM_CUPBOARD;
+            _Project.ObjType = DrawingObjectType.cupboard;
             DataTable xdt = _Project.GetMarkObjDetails();
             if (xdt != null)
             {
@@ -272,7 +272,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                                 // The area mark is found by its ObjectFace text
                                                 // together with building, floor, room and cupboard.
                                                 // Only the first matching row is used.
-                                                xdt.DefaultView.RowFilter = " ObjectType='" + (DrawingObjectType.MARK_ROOM_CUPBOARD).ToString() + "' and Objvalue6='" + EscapeFilterValue(roomname) + "' and  ObjectFace ='Cupboard Area' and  Objvalue4 ='" + EscapeFilterValue(cboBuilding.SelectedValue.ToString()) + "' and Objvalue3 = '" + EscapeFilterValue(xdtfloor.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue2='" + EscapeFilterValue(cupboardname) + "'";
+                                                xdt.DefaultView.RowFilter = " ObjectType='" + (DrawingObjectType.cupboard).ToString() + "' and Objvalue6='" + EscapeFilterValue(roomname) + "' and  ObjectFace ='Cupboard Area' and  Objvalue4 ='" + EscapeFilterValue(cboBuilding.SelectedValue.ToString()) + "' and Objvalue3 = '" + EscapeFilterValue(xdtfloor.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue2='" + EscapeFilterValue(cupboardname) + "'";
                                                 xdtarea = xdt.DefaultView.ToTable();
                                                 if (xdtarea != null)
                                                 {
@@ -293,7 +293,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                                                 //To fill length
                                                 DataTable xdtlen = new DataTable();
-                                                xdt.DefaultView.RowFilter = " ObjectType='" + (DrawingObjectType.MARK_ROOM_CUPBOARD).ToString() + "' and Objvalue6='" + EscapeFilterValue(roomname) + "' and  ObjectFace ='Cupboard Length' and  Objvalue4 ='" + EscapeFilterValue(cboBuilding.SelectedValue.ToString()) + "' and Objvalue3 = '" + EscapeFilterValue(xdtfloor.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue2='" + EscapeFilterValue(cupboardname) + "'";
+                                                xdt.DefaultView.RowFilter = " ObjectType='" + (DrawingObjectType.cupboard).ToString() + "' and Objvalue6='" + EscapeFilterValue(roomname) + "' and  ObjectFace ='Cupboard Length' and  Objvalue4 ='" + EscapeFilterValue(cboBuilding.SelectedValue.ToString()) + "' and Objvalue3 = '" + EscapeFilterValue(xdtfloor.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue2='" + EscapeFilterValue(cupboardname) + "'";
                                                 xdtlen = xdt.DefaultView.ToTable();
                                                 if (xdtlen != null)
                                                 {
@@ -327,7 +327,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                                                 // To fill width
                                                 DataTable xdtwid = new DataTable();
-                                                xdt.DefaultView.RowFilter = " ObjectType='" + (DrawingObjectType.MARK_ROOM_CUPBOARD).ToString() + "' and Objvalue6='" + EscapeFilterValue(roomname) + "' and  ObjectFace ='Cupboard Width' and  Objvalue4 ='" + EscapeFilterValue(cboBuilding.SelectedValue.ToString()) + "' and Objvalue3 = '" + EscapeFilterValue(xdtfloor.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue2='" + EscapeFilterValue(cupboardname) + "'";
+                                                xdt.DefaultView.RowFilter = " ObjectType='" + (DrawingObjectType.cupboard).ToString() + "' and Objvalue6='" + EscapeFilterValue(roomname) + "' and  ObjectFace ='Cupboard Width' and  Objvalue4 ='" + EscapeFilterValue(cboBuilding.SelectedValue.ToString()) + "' and Objvalue3 = '" + EscapeFilterValue(xdtfloor.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue2='" + EscapeFilterValue(cupboardname) + "'";
                                                 xdtwid = xdt.DefaultView.ToTable();
                                                 if (xdtwid != null)
                                                 {
@@ -410,7 +410,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         /// </summary>
         private string[] GetRoomName(string _Floorname, string _BuildingName, string _RoomType)
         {
-            _Project.ObjType = DrawingObjectType.MARK_ROOM_CUPBOARD;
+            _Project.ObjType = DrawingObjectType.cupboard;
             DataTable dt = _Project.GetMarkObjDetails();
             string[] Doors = new string[0];
             if (dt != null)
@@ -445,7 +445,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private string[] GetCupboardName(string _FloorName, string _BuildingName, string _RoomName)
         {
             string[] Doorname = new string[0];
-            _Project.ObjType = DrawingObjectType.MARK_ROOM_CUPBOARD;
+            _Project.ObjType = DrawingObjectType.cupboard;
             DataTable dt = _Project.GetMarkObjDetails();
             dt.DefaultView.RowFilter = "Objvalue3='" + EscapeFilterValue(_FloorName) + "' and Objvalue4='" + EscapeFilterValue(_BuildingName) + "' and Objvalue6='" + EscapeFilterValue(_RoomName) + "'";
             dt = dt.DefaultView.ToTable();

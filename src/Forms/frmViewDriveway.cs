@@ -225,11 +225,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             Driveway driveApproach = new Driveway();
             dgvDriveway.Rows.Clear();
             int i = 0;
-            _Project.ObjType = DrawingObjectType.DrivewayName;
+            _Project.ObjType = DrawingObjectType.Driveway;
             DataTable all = _Project.GetMarkObjDetails();
             if (all != null && all.Rows.Count > 0)
             {
-                string fiter = "ObjectType='" + DrawingObjectType.DrivewayName.ToString() + "'";
+                string fiter = "ObjectType='" + DrawingObjectType.Driveway.ToString() + "'";
                 if (cboLocation.Text.Trim() != "" && cboLocation.Text.Trim()  != "All")
                 {
                     fiter += " and ObjectDir ='" + cboLocation.SelectedValue.ToString().Replace("'", "''") + "'";
@@ -277,7 +277,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         dgvDriveway.Rows[i].Cells[4].Value = dtBuild.Rows[j]["Objvalue2"].ToString();
 
                         // Distance
-                        all.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.DrivewayName.ToString() + "' and Objvalue2='" + dtBuild.Rows[j]["Objvalue2"].ToString().Replace("'", "''") + "' and Objvalue4 ='" + dtBuild.Rows[j]["Objvalue4"].ToString().Replace("'", "''") + "' and Objvalue3 = '" + dtBuild.Rows[j]["Objvalue3"].ToString().Replace("'", "''") + "' and Objvalue5 = '" + dtBuild.Rows[j]["Objvalue5"].ToString().Replace("'", "''") + "' and (ObjectFace='Side1' or ObjectFace='Side2')";
+                        all.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Driveway.ToString() + "' and Objvalue2='" + dtBuild.Rows[j]["Objvalue2"].ToString().Replace("'", "''") + "' and Objvalue4 ='" + dtBuild.Rows[j]["Objvalue4"].ToString().Replace("'", "''") + "' and Objvalue3 = '" + dtBuild.Rows[j]["Objvalue3"].ToString().Replace("'", "''") + "' and Objvalue5 = '" + dtBuild.Rows[j]["Objvalue5"].ToString().Replace("'", "''") + "' and (ObjectFace='Side1' or ObjectFace='Side2')";
                         DataTable dtDistance = all.DefaultView.ToTable();
                         if (dtDistance != null && dtDistance.Rows.Count > 1)
                         {
@@ -329,7 +329,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             string location = driveApproach.KeyName;
             driveApproach.ReadDrivewayType(Global.DataStaticFilePath, "", dgvDriveway.Rows[e.RowIndex].Cells[3].Value.ToString());
             string type = driveApproach.KeyName;
-            int count = CommonFunction.IntVal(ClsMarkCommonFunctions.MarkedObjectCount(_Project, DrawingObjectType.DrivewayName, "", "", type, "", location, "", "", "", "", "", ""));
+            int count = CommonFunction.IntVal(ClsMarkCommonFunctions.MarkedObjectCount(_Project, DrawingObjectType.Driveway, "", "", type, "", location, "", "", "", "", "", ""));
             string buildName = (dgvDriveway.Rows[e.RowIndex].Cells[1].Value.ToString() != "-") ? dgvDriveway.Rows[e.RowIndex].Cells[1].Value.ToString() : "";
             string floorName = (dgvDriveway.Rows[e.RowIndex].Cells[2].Value.ToString() != "-") ? dgvDriveway.Rows[e.RowIndex].Cells[2].Value.ToString() : "";
             FillTurningDetails(location, type, dgvDriveway.Rows[e.RowIndex].Cells[4].Value.ToString(),buildName,floorName);
@@ -344,11 +344,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         {
             dgvTurningDetails.Rows.Clear();
 
-            _Project.ObjType = DrawingObjectType.DrivewayName;
+            _Project.ObjType = DrawingObjectType.Driveway;
             DataTable all = _Project.GetMarkObjDetails();
             if (all != null && all.Rows.Count > 0)
             {
-                string fiter = "ObjectType='" + DrawingObjectType.DrivewayName.ToString() + "' and ObjValue8 Like 'Turning%'";
+                string fiter = "ObjectType='" + DrawingObjectType.Driveway.ToString() + "' and ObjValue8 Like 'Turning%'";
                 if (_Location != "" && _Location != "All")
                 {
                     fiter += " and ObjectDir ='" + _Location.Replace("'", "''") + "'";
@@ -390,7 +390,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         // Only the first filtered row's name, type and location are used here,
                         // with no building or floor. Each turning is therefore looked up under the
                         // driveway that was double-clicked.
-                        dtDriveway.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.DrivewayName.ToString() + "' and ObjValue2='" + dtDriveway.Rows[0]["ObjValue2"].ToString().Replace("'", "''") + "' and ObjValue5='" + dtDriveway.Rows[0]["ObjValue5"].ToString().Replace("'", "''") + "' and ObjectDir='" + dtDriveway.Rows[0]["ObjectDir"].ToString().Replace("'", "''") + "' and ObjValue8='" + dtTurning.Rows[i]["ObjValue8"].ToString().Replace("'", "''") + "' and ObjectFace='Inner Radius'";
+                        dtDriveway.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.Driveway.ToString() + "' and ObjValue2='" + dtDriveway.Rows[0]["ObjValue2"].ToString().Replace("'", "''") + "' and ObjValue5='" + dtDriveway.Rows[0]["ObjValue5"].ToString().Replace("'", "''") + "' and ObjectDir='" + dtDriveway.Rows[0]["ObjectDir"].ToString().Replace("'", "''") + "' and ObjValue8='" + dtTurning.Rows[i]["ObjValue8"].ToString().Replace("'", "''") + "' and ObjectFace='Inner Radius'";
                         DataTable dtInnerRadius = dtDriveway.DefaultView.ToTable();
                         if (dtInnerRadius != null && dtInnerRadius.Rows.Count > 0)
                         {
@@ -399,7 +399,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             dInnerRadius = CommonFunction.GetLengthInMeters(CommonFunction.Val(dtInnerRadius.Rows[0]["ObjLength"].ToString()), CommonFunction.DRAWING_UNIT) * CommonFunction.DRAFTING_SCALE / CommonFunction.SiteplanScaleFactor;
                         }
 
-                        dtDriveway.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.DrivewayName.ToString() + "' and ObjValue2='" + dtDriveway.Rows[0]["ObjValue2"].ToString().Replace("'", "''") + "' and ObjValue5='" + dtDriveway.Rows[0]["ObjValue5"].ToString().Replace("'", "''") + "' and ObjectDir='" + dtDriveway.Rows[0]["ObjectDir"].ToString().Replace("'", "''") + "' and ObjValue8='" + dtTurning.Rows[i]["ObjValue8"].ToString().Replace("'", "''") + "' and ObjectFace='Outer Radius'";
+                        dtDriveway.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.Driveway.ToString() + "' and ObjValue2='" + dtDriveway.Rows[0]["ObjValue2"].ToString().Replace("'", "''") + "' and ObjValue5='" + dtDriveway.Rows[0]["ObjValue5"].ToString().Replace("'", "''") + "' and ObjectDir='" + dtDriveway.Rows[0]["ObjectDir"].ToString().Replace("'", "''") + "' and ObjValue8='" + dtTurning.Rows[i]["ObjValue8"].ToString().Replace("'", "''") + "' and ObjectFace='Outer Radius'";
                         DataTable dtOuterRadius = dtDriveway.DefaultView.ToTable();
                         if (dtOuterRadius != null && dtOuterRadius.Rows.Count > 0)
                         {

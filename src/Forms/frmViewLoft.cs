@@ -192,7 +192,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         {
             dgvLoft.Rows.Clear();
             VerifyInfo _VerifyInfo = new VerifyInfo();
-            _Project.ObjType = DrawingObjectType.HATCH_LOFT;
+            _Project.ObjType = DrawingObjectType.Loft;
             DataTable dtObject = _Project.GetMarkObjDetails();
             if (dtObject != null && dtObject.Rows.Count > 0)
             {
@@ -288,7 +288,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                         // The area comes only from the mark whose face is 'Loft
                                         // Area'. If no such mark exists, the area cell stays
                                         // empty.
-                                        dtObject.DefaultView.RowFilter = " ObjectType='" + (DrawingObjectType.HATCH_LOFT).ToString() + "' and Objvalue6='" + FilterValue(strRoomName) + "' and  ObjectFace ='Loft Area' and  Objvalue4 ='" + FilterValue(cboBuilding.SelectedValue.ToString()) + "' and Objvalue3 = '" + FilterValue(dt.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue2='" + FilterValue(strLoftName) + "'";
+                                        dtObject.DefaultView.RowFilter = " ObjectType='" + (DrawingObjectType.Loft).ToString() + "' and Objvalue6='" + FilterValue(strRoomName) + "' and  ObjectFace ='Loft Area' and  Objvalue4 ='" + FilterValue(cboBuilding.SelectedValue.ToString()) + "' and Objvalue3 = '" + FilterValue(dt.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue2='" + FilterValue(strLoftName) + "'";
                                         dtTable = dtObject.DefaultView.ToTable();
                                         if (dtTable != null && dtTable.Rows.Count > 0)
                                         {
@@ -304,7 +304,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                             _Project.CadObj.RemoveDrawnLine(_VerifyInfo.Handle);
                                         }
                                         DataTable dt1Table = new DataTable();
-                                        dtObject.DefaultView.RowFilter = " ObjectType='" + (DrawingObjectType.HATCH_LOFT).ToString() + "' and Objvalue6='" + FilterValue(strRoomName) + "' and Objvalue4 ='" + FilterValue(cboBuilding.SelectedValue.ToString()) + "' and Objvalue3 = '" + FilterValue(dt.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue2='" + FilterValue(strLoftName) + "' and (Objectface='Loft Slab Top Level' or Objectface='Room Ceiling Level')";
+                                        dtObject.DefaultView.RowFilter = " ObjectType='" + (DrawingObjectType.Loft).ToString() + "' and Objvalue6='" + FilterValue(strRoomName) + "' and Objvalue4 ='" + FilterValue(cboBuilding.SelectedValue.ToString()) + "' and Objvalue3 = '" + FilterValue(dt.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue2='" + FilterValue(strLoftName) + "' and (Objectface='Loft Slab Top Level' or Objectface='Room Ceiling Level')";
                                         dt1Table = dtObject.DefaultView.ToTable();
                                         // Height needs two marks: the loft slab top level and the
                                         // room ceiling level. If there are fewer than two, the
@@ -317,7 +317,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                             _Project.CadObj.RemoveDrawnLine(_VerifyInfo.Handle);
                                         }
                                         DataTable dtCeiling = new DataTable();
-                                        dtObject.DefaultView.RowFilter = " ObjectType='" + (DrawingObjectType.HATCH_LOFT).ToString() + "' and Objvalue6='" + FilterValue(strRoomName) + "' and  Objvalue4 ='" + FilterValue(cboBuilding.SelectedValue.ToString()) + "' and Objvalue3 = '" + FilterValue(dt.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue2='" + FilterValue(strLoftName) + "' and (Objectface='Loft Slab Bottom Level' or Objectface='Room Floor Level')";
+                                        dtObject.DefaultView.RowFilter = " ObjectType='" + (DrawingObjectType.Loft).ToString() + "' and Objvalue6='" + FilterValue(strRoomName) + "' and  Objvalue4 ='" + FilterValue(cboBuilding.SelectedValue.ToString()) + "' and Objvalue3 = '" + FilterValue(dt.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue2='" + FilterValue(strLoftName) + "' and (Objectface='Loft Slab Bottom Level' or Objectface='Room Floor Level')";
                                         dtCeiling = dtObject.DefaultView.ToTable();
                                         // Clear height is measured the same way, between the loft
                                         // slab bottom level and the room floor level.
@@ -395,7 +395,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         /// </summary>
         private string[] GetRoomName(string _Floorname, string _BuildingName, string _RoomType)
         {
-            _Project.ObjType = DrawingObjectType.HATCH_LOFT;
+            _Project.ObjType = DrawingObjectType.Loft;
             DataTable dt = _Project.GetMarkObjDetails();
             // The list starts empty rather than null, so callers can loop over it without a null
             // check when nothing matches.
@@ -428,7 +428,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private string[] GetLoftName(string _FloorName, string _BuildingName, string _RoomName)
         {
             string[] strLoftName = new string[0];
-            _Project.ObjType = DrawingObjectType.HATCH_LOFT;
+            _Project.ObjType = DrawingObjectType.Loft;
             // Unlike GetRoomName, there is no null check on the returned table before setting the
             // filter.
             DataTable dt = _Project.GetMarkObjDetails();

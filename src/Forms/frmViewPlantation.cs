@@ -52,14 +52,14 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
             btnClose.Enabled = false;
             VerifyInfo verifyCount = new VerifyInfo();
-            _Project.ObjType = DrawingObjectType.ePlantation;
+            _Project.ObjType = DrawingObjectType.PLANTATION;
 
             System.Data.DataTable dtPlantation = _Project.GetMarkObjDetails();
             if (dtPlantation != null && dtPlantation.Rows.Count > 0)
             {
                 if (cboLocation.Text.ToString() == "Marginal Open Space")
                 {
-                    dtPlantation.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.ePlantation.ToString() + "' and ObjectFace='Plantation' and ObjectDir='" + cboLocation.Text.ToString() + "'";
+                    dtPlantation.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.PLANTATION.ToString() + "' and ObjectFace='Plantation' and ObjectDir='" + cboLocation.Text.ToString() + "'";
                     System.Data.DataTable dtPlantationDefaultview = dtPlantation.DefaultView.ToTable();
 
                     if (dtPlantationDefaultview != null && dtPlantationDefaultview.Rows.Count > 0)
@@ -75,7 +75,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                 // This table already holds only rows with ObjectFace 'Plantation'
                                 // from the earlier filter, so narrowing by ObjValue5 is enough
                                 // here.
-                                dtPlantationDefaultview.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.ePlantation.ToString() + "' and ObjectDir='" + cboLocation.Text.ToString() + "' and ObjValue5='" + dtsortedlist.Rows[loclist]["ObjValue5"].ToString() + "'";
+                                dtPlantationDefaultview.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.PLANTATION.ToString() + "' and ObjectDir='" + cboLocation.Text.ToString() + "' and ObjValue5='" + dtsortedlist.Rows[loclist]["ObjValue5"].ToString() + "'";
                                 System.Data.DataTable dtPlantsortedlist = dtPlantationDefaultview.DefaultView.ToTable();
 
                                 if (dtPlantsortedlist != null && dtPlantsortedlist.Rows.Count > 0)
@@ -127,7 +127,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 }
                 else
                 {
-                    dtPlantation.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.ePlantation.ToString() + "' and ObjectFace='Plantation' and ObjectDir='" + cboLocation.Text.ToString() + "'";
+                    dtPlantation.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.PLANTATION.ToString() + "' and ObjectFace='Plantation' and ObjectDir='" + cboLocation.Text.ToString() + "'";
                     System.Data.DataTable dtPlantationView = dtPlantation.DefaultView.ToTable();
 
                     if (dtPlantationView != null && dtPlantationView.Rows.Count > 0)
@@ -152,7 +152,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                                 // Rows must match the building (ObjValue4) and the floor
                                 // (ObjValue3) at the same time.
-                                dtPlantationView.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.ePlantation.ToString() + "' and ObjectDir='" + cboLocation.Text.ToString() + "' and ObjValue4='" + selectedBuilding[indexNo] + "' and ObjValue3='" + floor + "'";
+                                dtPlantationView.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.PLANTATION.ToString() + "' and ObjectDir='" + cboLocation.Text.ToString() + "' and ObjValue4='" + selectedBuilding[indexNo] + "' and ObjValue3='" + floor + "'";
                                 System.Data.DataTable dtPlantation1 = dtPlantationView.DefaultView.ToTable();
 
                                 if (dtPlantation1 != null && dtPlantation1.Rows.Count > 0)
@@ -165,7 +165,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                     {
                                         for (int loclist = 0; loclist < dtsortedlist.Rows.Count; loclist++)
                                         {
-                                            dtPlantation1.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.ePlantation.ToString() + "' and ObjectDir='" + cboLocation.Text.ToString() + "' and ObjValue5='" + dtsortedlist.Rows[loclist]["ObjValue5"].ToString() + "'";
+                                            dtPlantation1.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.PLANTATION.ToString() + "' and ObjectDir='" + cboLocation.Text.ToString() + "' and ObjValue5='" + dtsortedlist.Rows[loclist]["ObjValue5"].ToString() + "'";
                                             System.Data.DataTable dtPlantsortedlist = dtPlantation1.DefaultView.ToTable();
 
                                             if (dtPlantsortedlist != null && dtPlantsortedlist.Rows.Count > 0)

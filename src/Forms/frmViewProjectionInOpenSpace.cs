@@ -205,7 +205,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     }
                     if (cboTypeofProjection.Text != "" && cboTypeofProjection.Text != "All")
                     {
-                        filterExpression = filterExpression + " and Objvalue2 ='" + FilterValue(cboTypeofProjection.SelectedValue.ToString()) + "'";
+                        filterExpression = filterExpression + " and Objvalue5 ='" + FilterValue(cboTypeofProjection.SelectedValue.ToString()) + "'";
                     }
                     dtProjBarDetails.DefaultView.RowFilter = filterExpression;
                     // This replaces the table with a snapshot of the filtered rows. The per-row

@@ -85,7 +85,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             btnClose.Enabled = false;
             // Clears any previous rows so a second fill does not append duplicates.
             dgvRainWaterHarvesting.Rows.Clear();
-            _Project.ObjType = DrawingObjectType.RainWaterStructure;
+            _Project.ObjType = DrawingObjectType.RainWaterHarvestingStructure;
             DataTable dtMarkDetails = _Project.GetMarkObjDetails();
             if (dtMarkDetails != null && dtMarkDetails.Rows.Count > 0)
             {
@@ -101,14 +101,10 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 {
                     for (int i = 0; i < dtWaterTank.Rows.Count; i++)
                     {
-                        WaterTankType water = new WaterTankType();
-                        // A tank type file in the rule set folder takes precedence over the static
-                        // copy.
-                        if (File.Exists(Global.DataRuleSetPath + water.XmlFileName))
-                            water.ReadWaterTankType(Global.DataRuleSetPath + water.XmlFileName, dtWaterTank.Rows[i]["ObjValue5"].ToString(), "", "");
-                        else
-                            water.ReadWaterTankType(Global.DataStaticFilePath + water.StaticFileName, dtWaterTank.Rows[i]["ObjValue5"].ToString(), "", "");
-                        string strType = water.DisplayName;
+                        // The type's display name comes from the list the marking form offers.
+                        RainWaterHarvesting rainType = new RainWaterHarvesting();
+                        DataRow[] typeRows = rainType.Get(Global.DataStaticFilePath + rainType.FileName, "").Select("TypeName='" + EscapeFilterValue(dtWaterTank.Rows[i]["ObjValue5"].ToString()) + "'");
+                        string strType = typeRows.Length > 0 ? typeRows[0]["DisplayName"].ToString() : "";
                         // Tanks whose type has no display name are left out of the table entirely.
                         if (!String.IsNullOrEmpty(strType))
                         {
@@ -127,17 +123,17 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             // The filter picks out the marks that belong to the current tank. Any
                             // quote in a value is doubled first so the filter expression stays
                             // valid.
-                            dtMarkDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.RainWaterStructure.ToString() +
+                            dtMarkDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.RainWaterHarvestingStructure.ToString() +
                                 "' and objvalue2='" + EscapeFilterValue(dtWaterTank.Rows[i]["objvalue2"].ToString()) +
                                 "' and objvalue5='" + EscapeFilterValue(dtWaterTank.Rows[i]["objvalue5"].ToString()) +
                                 "' and ObjectDir='" + EscapeFilterValue(dtWaterTank.Rows[i]["ObjectDir"].ToString()) +
-                                "' and (ObjectFace='Bottom Level' or ObjectFace='Top Level')";
+                                "' and (ObjectFace='Start Level' or ObjectFace='End Level')";
                             dtDepthMarkDetails = dtMarkDetails.DefaultView.ToTable();
                             if (dtDepthMarkDetails != null && dtDepthMarkDetails.Rows.Count > 1)
                             {
                                 verify = _Project.CadObj.VerifyDistance(dtDepthMarkDetails.Rows[0]["ObjHandle"].ToString(), dtDepthMarkDetails.Rows[1]["ObjHandle"].ToString(), true);
                                 // Height is the distance between the first two rows found for the
-                                // Bottom Level and Top Level marks. With fewer than two marks, the
+                                // Start Level and End Level marks. With fewer than two marks, the
                                 // height stays 0 and its cell is left empty.
                                 dHeight = CommonFunction.GetLengthInMeters(verify.MinDistance, CommonFunction.DRAWING_UNIT) * CommonFunction.DRAFTING_SCALE / CommonFunction.SiteplanScaleFactor;
                                 // Removes the line that VerifyDistance drew, so the measurement
@@ -146,7 +142,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             }
                             double dFreeBoardHeight = 0;
                             DataTable dtFreeBoardMarkDetails = new DataTable();
-                            dtMarkDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.RainWaterStructure.ToString() +
+                            dtMarkDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.RainWaterHarvestingStructure.ToString() +
                                 "' and objvalue2='" + EscapeFilterValue(dtWaterTank.Rows[i]["objvalue2"].ToString()) +
                                 "' and objvalue5='" + EscapeFilterValue(dtWaterTank.Rows[i]["objvalue5"].ToString()) +
                                 "' and ObjectDir='" + EscapeFilterValue(dtWaterTank.Rows[i]["ObjectDir"].ToString()) +
@@ -167,7 +163,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             double dArea = 0;
                             double dVolume = 0;
                             DataTable dtAreaMarkDetails = new DataTable();
-                            dtMarkDetails.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.RainWaterStructure.ToString() +
+                            dtMarkDetails.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.RainWaterHarvestingStructure.ToString() +
                                 "' and ObjValue2='" + EscapeFilterValue(dtWaterTank.Rows[i]["ObjValue2"]?.ToString()) +
                                 "' and ObjValue5='" + EscapeFilterValue(dtWaterTank.Rows[i]["objvalue5"].ToString()) +
                                 "' and ObjectDir='" + EscapeFilterValue(dtWaterTank.Rows[i]["ObjectDir"].ToString()) +

@@ -329,7 +329,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             // Only the first Area-marked object for this building, floor and
                             // refuge is measured; further matches are ignored.
                             _VerInfo = _Project.CadObj.VerifyArea(_DtObjArea.Rows[0]["Objhandle"].ToString());
-                            dgvRefuge.Rows[i].Cells[5].Value = CommonFunction.ToRoundingString(CommonFunction.GetAreaInSqMeter(_VerInfo.Area, CommonFunction.DRAWING_UNIT));
+                            dgvRefuge.Rows[i].Cells[3].Value = CommonFunction.ToRoundingString(CommonFunction.GetAreaInSqMeter(_VerInfo.Area, CommonFunction.DRAWING_UNIT));
                             _Project.CadObj.RemoveDrawnLine(_VerInfo.Handle);
                         }
 
@@ -359,7 +359,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                 _VerInfo = _Project.CadObj.VerifyLength(_DtObjLenPoint1.Rows[0]["ObjHandle"].ToString());
                                 Dist = CommonFunction.GetLengthInMeters(_VerInfo.MinDistance, CommonFunction.DRAWING_UNIT);
                             }
-                            dgvRefuge.Rows[i].Cells[6].Value = CommonFunction.ToRoundingString(Dist);
+                            dgvRefuge.Rows[i].Cells[4].Value = CommonFunction.ToRoundingString(Dist);
                             // Removes the temporary line drawn during verification. When the
                             // stored length was used, _VerInfo still holds the result of an
                             // earlier verification in this row or a previous row, so that handle
@@ -390,7 +390,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                 _VerInfo = _Project.CadObj.VerifyLength(_DtObjWidPoint1.Rows[0]["ObjHandle"].ToString());
                                 Dist = CommonFunction.GetLengthInMeters(_VerInfo.MinDistance, CommonFunction.DRAWING_UNIT);
                             }
-                            dgvRefuge.Rows[i].Cells[7].Value = CommonFunction.ToRoundingString(Dist);
+                            dgvRefuge.Rows[i].Cells[5].Value = CommonFunction.ToRoundingString(Dist);
                             _Project.CadObj.RemoveDrawnLine(_VerInfo.Handle);
                         }
                     }

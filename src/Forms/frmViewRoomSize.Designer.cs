@@ -426,7 +426,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                 dgvOpeningDetails.Rows.Add();
                                 ot.ReadOpeningType(Global.DataStaticFilePath, dt1.Rows[i]["ObjValue5"].ToString(), "");
                                 dgvOpeningDetails.Rows[i].Cells[0].Value = ot.DisplayName;
-                                _Project.LibraryType = DrawingObjectType.OpeningItems;
+                                _Project.LibraryType = DrawingObjectType.OpeningLibrary;
                                 DataTable dtOLib = _Project.GetMarkObjDetailsFromLibrary();
                                 if (dtOLib != null && dtOLib.Rows.Count > 0)
                                 {

@@ -155,14 +155,14 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         {
             dgvSepticTank.Rows.Clear();
 
-            _Project.ObjType = DrawingObjectType.SEPTIC_TANK;
+            _Project.ObjType = DrawingObjectType.SepticTank;
             DataTable dtMarkingDetails = _Project.GetMarkObjDetails();
 
             if (dtMarkingDetails != null && dtMarkingDetails.Rows.Count > 0)
             {
                 // Rows are filtered by object type even though ObjType was set above, because
                 // GetMarkObjDetails may return other object types too.
-                string filterQuery = "ObjectType='" + DrawingObjectType.SEPTIC_TANK.ToString() + "'";
+                string filterQuery = "ObjectType='" + DrawingObjectType.SepticTank.ToString() + "'";
 
                 if (CboType.Text != "" && CboType.Text != "All")
                 {
@@ -201,7 +201,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         DataTable dtLength = new DataTable();
                         // The filter strings quote values with single quotes, so a name or type
                         // containing a quote breaks the RowFilter expression.
-                        dtMarkingDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.SEPTIC_TANK.ToString() + "' and objvalue2='" + dtSepticTank.Rows[i]["objvalue2"].ToString()  + "' and  ObjectFace ='Length' and Objvalue5='" + dtSepticTank.Rows[i]["objvalue5"].ToString() + "'";
+                        dtMarkingDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.SepticTank.ToString() + "' and objvalue2='" + dtSepticTank.Rows[i]["objvalue2"].ToString()  + "' and  ObjectFace ='Length' and Objvalue5='" + dtSepticTank.Rows[i]["objvalue5"].ToString() + "'";
                         dtLength = dtMarkingDetails.DefaultView.ToTable();
                         if (dtLength != null && dtLength.Rows.Count > 0)
                         {
@@ -233,7 +233,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
 
                         DataTable dtWidth = new DataTable();
-                        dtMarkingDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.SEPTIC_TANK.ToString() + "' and objvalue2='" + dtSepticTank.Rows[i]["objvalue2"].ToString() + "' and  ObjectFace ='Width' and objvalue5='" + dtSepticTank.Rows[i]["objvalue5"].ToString() + "'";
+                        dtMarkingDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.SepticTank.ToString() + "' and objvalue2='" + dtSepticTank.Rows[i]["objvalue2"].ToString() + "' and  ObjectFace ='Width' and objvalue5='" + dtSepticTank.Rows[i]["objvalue5"].ToString() + "'";
                         dtWidth = dtMarkingDetails.DefaultView.ToTable();
                         if (dtWidth != null && dtWidth.Rows.Count > 0)
                         {
@@ -259,7 +259,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         // tank name and type. It is the distance between the first two matching
                         // rows, so with only one mark the depth stays 0 and the cell is left
                         // blank.
-                        dtMarkingDetails.DefaultView.RowFilter =" ObjectType='" + DrawingObjectType.SEPTIC_TANK.ToString() + "' and objvalue2='" + dtSepticTank.Rows[i]["objvalue2"].ToString() + "' and objvalue5='" + dtSepticTank.Rows[i]["objvalue5"].ToString() + "' and (ObjectFace='Bottom Level' or ObjectFace='Top Level')";
+                        dtMarkingDetails.DefaultView.RowFilter =" ObjectType='" + DrawingObjectType.SepticTank.ToString() + "' and objvalue2='" + dtSepticTank.Rows[i]["objvalue2"].ToString() + "' and objvalue5='" + dtSepticTank.Rows[i]["objvalue5"].ToString() + "' and (ObjectFace='Bottom Level' or ObjectFace='Top Level')";
                         dtDepth1 = dtMarkingDetails.DefaultView.ToTable();
                         if (dtDepth1 != null && dtDepth1.Rows.Count > 1)
                         {
@@ -275,7 +275,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         DataTable dtArea = new DataTable();
                         // Only the internal area of marks typed 'TANK' is read, regardless of the
                         // current row's Objvalue5. Rows of other types get no volume.
-                        dtMarkingDetails.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.SEPTIC_TANK.ToString() + "' and ObjValue2='" + dtSepticTank.Rows[i]["ObjValue2"] + "' and ObjValue5='TANK' and ObjectFace='Internal Area'";
+                        dtMarkingDetails.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.SepticTank.ToString() + "' and ObjValue2='" + dtSepticTank.Rows[i]["ObjValue2"] + "' and ObjValue5='TANK' and ObjectFace='Internal Area'";
                         dtArea = dtMarkingDetails.DefaultView.ToTable();
                         if (dtArea != null && dtArea.Rows.Count > 0)
                         {

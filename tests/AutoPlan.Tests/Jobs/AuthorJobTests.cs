@@ -25,8 +25,6 @@ namespace AutoPlan.Tests.Jobs
     public class AuthorJobTests : JobTest
     {
         private readonly string _Rules;
-        private readonly List<Timer> _DialogTimers = new List<Timer>();
-        private Exception _DialogError;
 
         public AuthorJobTests()
         {
@@ -232,43 +230,6 @@ namespace AutoPlan.Tests.Jobs
             Menu("mnuAPZtoAAPConverter");
             EndDialogs();
             return target;
-        }
-
-        /// <summary>
-        /// When a dialog of type T shows, runs act on it inside the dialog's loop and closes it.
-        /// Each dialog gets its own timer, so a dialog opened by act is served too.
-        /// </summary>
-        private void OnDialog<T>(Action<T> act) where T : Form
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (sender, e) =>
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (dialog == null)
-                    return;
-                timer.Stop();
-                try
-                {
-                    act(dialog);
-                }
-                catch (Exception ex)
-                {
-                    _DialogError = _DialogError ?? ex;
-                }
-                if (!dialog.IsDisposed && dialog.Visible)
-                    dialog.DialogResult = DialogResult.Cancel;
-            };
-            timer.Start();
-            _DialogTimers.Add(timer);
-        }
-
-        /// <summary>Stops the dialog timers; a failure inside a dialog fails the test.</summary>
-        private void EndDialogs()
-        {
-            _DialogTimers.ForEach(t => t.Dispose());
-            _DialogTimers.Clear();
-            if (_DialogError != null)
-                throw new InvalidOperationException("Failed inside the dialog", _DialogError);
         }
     }
 }

@@ -29,6 +29,8 @@ namespace AutoPlan.Tests.Jobs
         /// <summary>The button the user presses in the next message boxes: "OK", "Yes", "No"...</summary>
         protected string Answer = "OK";
         private readonly Timer _AnswerMessages = new Timer { Interval = 50 };
+        private readonly List<Timer> _DialogTimers = new List<Timer>();
+        private Exception _DialogError;
 
         protected JobTest()
         {
@@ -126,6 +128,43 @@ namespace AutoPlan.Tests.Jobs
             ObjectHandle handles = new ObjectHandle();
             DataTable table = handles.Get(Global.DrawingFilePath + handles.FileName, "");
             return table == null ? new DataRow[0] : table.Select("ObjectType='" + type + "'");
+        }
+
+        /// <summary>
+        /// When a dialog of type T shows, runs act on it inside the dialog's loop and closes it.
+        /// Each dialog gets its own timer, so a dialog opened by act is served too.
+        /// </summary>
+        protected void OnDialog<T>(Action<T> act) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                try
+                {
+                    act(dialog);
+                }
+                catch (Exception ex)
+                {
+                    _DialogError = _DialogError ?? ex;
+                }
+                if (!dialog.IsDisposed && dialog.Visible)
+                    dialog.DialogResult = DialogResult.Cancel;
+            };
+            timer.Start();
+            _DialogTimers.Add(timer);
+        }
+
+        /// <summary>Stops the dialog timers; a failure inside a dialog fails the test.</summary>
+        protected void EndDialogs()
+        {
+            _DialogTimers.ForEach(t => t.Dispose());
+            _DialogTimers.Clear();
+            if (_DialogError != null)
+                throw new InvalidOperationException("Failed inside the dialog", _DialogError);
         }
 
         public void Dispose()

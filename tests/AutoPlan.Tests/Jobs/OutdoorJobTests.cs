@@ -38,6 +38,26 @@ namespace AutoPlan.Tests.Jobs
         }
 
         [Fact]
+        public void DrivewaySidesAreMarkedAndItsWidthIsShownInItsView()
+        {
+            frmMarkDriveway form = Open<frmMarkDriveway>(DrawingObjectType._Driveway, "clMark");
+            Find<ComboBox>(form, "CboLocation").SelectedValue = "SETBACK";
+            Find<ComboBox>(form, "cboDrivewayType").SelectedValue = "LMV";
+            EnterNumber(form, "txtNumber", "1");
+            Find<ComboBox>(form, "cboTrafficType").SelectedItem = "Two Way";
+            Find<ComboBox>(form, "cboParking").SelectedItem = "Not Applicable";
+            Pick("SELECT 1C1", "SELECT 1C2");
+            ClickCell(form, "dgvDriveway", 0, "clMark");
+            ClickCell(form, "dgvDriveway", 1, "clMark");
+            Assert.Equal(new[] { "Side1", "Side2" }, Marks(DrawingObjectType.Driveway).Select(m => m["ObjectFace"].ToString()).OrderBy(f => f));
+
+            frmViewDriveway view = Open<frmViewDriveway>(DrawingObjectType._Driveway, "clView");
+            Assert.Equal("Driveway 1", Cell(view, "dgvDriveway", 0, 4));
+            Assert.Equal("Two Way", Cell(view, "dgvDriveway", 0, 5));
+            Assert.Equal("2.50", Cell(view, "dgvDriveway", 0, 7));
+        }
+
+        [Fact]
         public void RampSideIsMarkedOnThePlot()
         {
             frmMarkRamp form = Open<frmMarkRamp>(DrawingObjectType._Ramp_Design, "clMark");
@@ -56,7 +76,7 @@ namespace AutoPlan.Tests.Jobs
         }
 
         [Fact]
-        public void PlantationAreaIsMarked()
+        public void PlantationAreaIsMarkedAndShownInItsView()
         {
             frmMarkPlantation form = Open<frmMarkPlantation>(DrawingObjectType._Plantation, "clMark");
             Find<ComboBox>(form, "cboLocation").SelectedItem = "Marginal Open Space";
@@ -66,27 +86,87 @@ namespace AutoPlan.Tests.Jobs
             // The plantation grid's clicks go to dgvPlantationMarking_CellContentClick.
             Handle(form, "dgvPlantationMarking_CellContentClick", new DataGridViewCellEventArgs(plantation.Columns["clMark"].Index, 0));
             Assert.Single(Marks(DrawingObjectType.PLANTATION));
+
+            frmViewPlantation view = Open<frmViewPlantation>(DrawingObjectType._Plantation, "clView");
+            Assert.Equal("Outdoor", Cell(view, "dgvPlantationDetails", 0, 3));
+            Assert.Equal("12.00", Cell(view, "dgvPlantationDetails", 0, 4));
         }
 
-        [Fact]
-        public void SepticTankIsMarked()
+        /// <summary>Marks the length (340, 3 m) and width (341, 2 m) of "Septic Tank 1".</summary>
+        private void MarkSepticTank()
         {
             frmMarkSepticTank form = Open<frmMarkSepticTank>(DrawingObjectType._SepticTank, "clMark");
             EnterNumber(form, "txtNumber", "1");
-            Pick("SELECT 1C8");
+            Pick("SELECT 340", "SELECT 341");
             ClickCell(form, "dgvDimensions", 0, "clMark");
-            Assert.Single(Marks(DrawingObjectType.SepticTank));
+            ClickCell(form, "dgvDimensions", 1, "clMark");
         }
 
         [Fact]
-        public void WaterTankIsMarked()
+        public void SepticTankIsMarkedAndShownInItsView()
+        {
+            MarkSepticTank();
+            Assert.Equal(2, Marks(DrawingObjectType.SepticTank).Length);
+
+            frmViewSepticTank view = Open<frmViewSepticTank>(DrawingObjectType._SepticTank, "clView");
+            Assert.Equal("Septic Tank", Cell(view, "dgvSepticTank", 0, 0));
+            Assert.Equal("Septic Tank 1", Cell(view, "dgvSepticTank", 0, 1));
+            Assert.Equal("3.00", Cell(view, "dgvSepticTank", 0, 2));
+            Assert.Equal("2.00", Cell(view, "dgvSepticTank", 0, 3));
+        }
+
+        [Fact]
+        public void DistanceFromSepticTankToTheBuildingIsMarked()
+        {
+            MarkSepticTank();
+
+            Menu("mnuProjectComponentDistance");
+            frmMarkProjectComponentDistance form = Application.OpenForms.OfType<frmMarkProjectComponentDistance>().Single();
+            Find<ComboBox>(form, "cboDistance").SelectedValue = "Distance between Structures and Building";
+            Find<ComboBox>(form, "cboLocation1").SelectedItem = "Septic Tank";
+            Find<ComboBox>(form, "cboLocation2").SelectedItem = "Building";
+            Find<ComboBox>(form, "cboComponent1").SelectedIndex = 0;
+            Find<ComboBox>(form, "cboComponent2").SelectedIndex = 0;
+            Pick("DIM 26,33 25,30");
+            ClickCell(form, "dgvProjectComponent", 0, "clMark");
+
+            Assert.Equal("Septic Tank 1", Marks(DrawingObjectType.ComponentDistance).Single()["ObjValue2"]);
+        }
+
+        [Fact]
+        public void WaterTankIsMarkedAndItsHeightIsShownInItsView()
         {
             frmMarkWaterTank form = Open<frmMarkWaterTank>(DrawingObjectType._WaterTank, "clMark");
             Find<ComboBox>(form, "cboLocation").SelectedItem = "Ground Level";
             EnterNumber(form, "txtNumber", "1");
-            Pick("SELECT 1C9");
+            Pick("SELECT 1C9", "SELECT 342", "SELECT 343");
             ClickCell(form, "dgvTank", 0, "clMark");
-            Assert.Single(Marks(DrawingObjectType.WaterTank));
+            ClickCell(form, "dgvTank", 1, "clMark");
+            ClickCell(form, "dgvTank", 3, "clMark");
+            Assert.Equal(3, Marks(DrawingObjectType.WaterTank).Length);
+
+            frmViewWaterTank view = Open<frmViewWaterTank>(DrawingObjectType._WaterTank, "clView");
+            Assert.Equal("Overhead Tank", Cell(view, "dgvWaterTank", 0, 1));
+            Assert.Equal("2.50", Cell(view, "dgvWaterTank", 0, 4));
+        }
+
+        [Fact]
+        public void RainWaterHarvestingPitIsMarkedAndShownInItsView()
+        {
+            frmMarkRainWaterHarvesting form = Open<frmMarkRainWaterHarvesting>(DrawingObjectType._Rain_Water_Harvesting, "clMark");
+            Find<ComboBox>(form, "cboLocation").SelectedItem = "Marginal Open Space";
+            Find<ComboBox>(form, "cboRainType").SelectedIndex = 0;
+            EnterNumber(form, "txtNoRainWater", "1");
+            Pick("SELECT 1C6", "SELECT 344", "SELECT 345");
+            ClickCell(form, "dgvRainWaterHarvesting", 0, "clMark");
+            ClickCell(form, "dgvRainWaterHarvesting", 1, "clMark");
+            ClickCell(form, "dgvRainWaterHarvesting", 2, "clMark");
+            Assert.Equal(new[] { "End Level", "Recharge Pit", "Start Level" }, Marks(DrawingObjectType.RainWaterHarvestingStructure).Select(m => m["ObjectFace"].ToString()).OrderBy(f => f));
+
+            Menu("mnuViewRainWaterHarvesting");
+            frmViewRainWaterHarvesting view = Application.OpenForms.OfType<frmViewRainWaterHarvesting>().Single();
+            Assert.Equal("Recharge Pit 1", Cell(view, "dgvRainWaterHarvesting", 0, 2));
+            Assert.Equal("3.00", Cell(view, "dgvRainWaterHarvesting", 0, 4));
         }
 
         /// <summary>Marks the area of "Covered Swimming Pool 1" (1CA, 3 x 8).</summary>

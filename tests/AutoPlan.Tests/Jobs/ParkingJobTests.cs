@@ -100,6 +100,17 @@ namespace AutoPlan.Tests.Jobs
         }
 
         [Fact]
+        public void CarParkingFormHighlightsTheImportedLot()
+        {
+            Imported(DrawingObjectType.CarParkingMark, "1CB", "Parking_Lot", "Marginal O/S & Lay-By", "Angular Parking", "", "Building 1", "Kurb Line");
+
+            frmMarkParking form = Open<frmMarkParking>(DrawingObjectType._Four_Wheeler_Parking, "clHighlight");
+
+            Assert.Equal(Global.UnHighlightCaption, Find<DataGridView>(form, "dgvParkingLotMark").Rows[0].Cells["clHighlight"].Value);
+            Assert.Contains("1CB", Cad.Highlighted);
+        }
+
+        [Fact]
         public void ParkingKindsWithoutAMarkingFormSayTheFeatureIsNotAvailable()
         {
             Open<Form>(DrawingObjectType._Four_Wheeler_Parking, "clMark");

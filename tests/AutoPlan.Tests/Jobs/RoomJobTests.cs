@@ -19,8 +19,11 @@ namespace AutoPlan.Tests.Jobs
             form.Close();
         }
 
-        /// <summary>Marks a kitchen (area 7 x 8, width line 7) on the ground floor and adds it.</summary>
-        private frmMarkRoomSize MarkKitchen()
+        /// <summary>
+        /// Marks a kitchen (area 7 x 8, width line 7) on the ground floor and adds it; with doors,
+        /// that many of the library opening (see AddDoorToLibrary) are listed in it first.
+        /// </summary>
+        private frmMarkRoomSize MarkKitchen(int doors = 0)
         {
             frmMarkRoomSize form = Open<frmMarkRoomSize>(DrawingObjectType._RoomSize, "clMark");
             Find<ComboBox>(form, "cboRoomType").SelectedValue = "KITCHEN";
@@ -29,8 +32,30 @@ namespace AutoPlan.Tests.Jobs
             Pick("SELECT 1B", "SELECT 180");
             ClickCell(form, "dgvRoomSizeMarking", 0, "clMark");
             ClickCell(form, "dgvRoomSizeMarking", 2, "clMark");
+            if (doors > 0)
+            {
+                Find<ComboBox>(form, "cboOpeningName").SelectedValue = "D12";
+                Find<TextBox>(form, "txtNumberofOpenings").Text = doors.ToString();
+                Handle(form, "btnOpeningAdd_Click", EventArgs.Empty);
+            }
             Handle(form, "btnAdd_Click", EventArgs.Empty);
             return form;
+        }
+
+        /// <summary>Adds opening D12 (outline 1 x 0.4) to the opening library.</summary>
+        private void AddDoorToLibrary()
+        {
+            Menu("mnuOpeningLibrary");
+            frmLibraryOpening library = Application.OpenForms.OfType<frmLibraryOpening>().Last();
+            foreach (string[] box in new[] { new[] { "txtWidth", "1" }, new[] { "txtHeight", "2" }, new[] { "txtName", "D" } })
+            {
+                Find<Control>(library, box[0]).Text = box[1];
+                Handle(library, "txtname_KeyUp", new KeyEventArgs(Keys.A));
+            }
+            Pick("SELECT 182");
+            ClickCell(library, "dgvOpeningMarking", 0, "clMark");
+            Handle(library, "btnAddLibrary_Click", EventArgs.Empty);
+            library.Close();
         }
 
         private DataRow Mark(DrawingObjectType type, string face)
@@ -47,6 +72,50 @@ namespace AutoPlan.Tests.Jobs
                 new[] { area["ObjValue2"], area["ObjValue3"], area["ObjValue4"], area["ObjValue5"], area["ObjValue6"] });
             Assert.Equal("Width", Marks(DrawingObjectType.IsRoomLink).Single(r => (string)r["ObjectFace"] != "Area")["ObjectFace"]);
             Assert.Equal("RM_Kitchen", Find<DataGridView>(form, "dgvRoomSizeLibrary").Rows.Cast<DataGridViewRow>().Single().Cells["clRoomkey"].Value);
+        }
+
+        [Fact]
+        public void RoomIsPlacedFromTheLibraryAndListedOnItsFloor()
+        {
+            Menu("mnuRoomLibrary");
+            frmLibraryRoomSize library = Application.OpenForms.OfType<frmLibraryRoomSize>().Last();
+            Find<TextBox>(library, "txtRoomName").Text = "BEDROOM";
+            Handle(library, "txtname_KeyUp", new KeyEventArgs(Keys.A));
+            Pick("SELECT 1A");
+            ClickCell(library, "dgvRoomSizeMarking", 0, "clMark");
+            Handle(library, "btnAddLibrary_Click", EventArgs.Empty);
+            library.Close();
+
+            frmMarkRoomSize form = Open<frmMarkRoomSize>(DrawingObjectType._RoomSize, "clMark");
+            Handle(form, "btnSelectFromLibrary_Click", EventArgs.Empty);
+            library = Application.OpenForms.OfType<frmLibraryRoomSize>().Last();
+            Pick("POINT 5,16");
+            Handle(library, "btnSelect_Click", EventArgs.Empty);
+            Handle(form, "frmMarkRoomSize_Activated", EventArgs.Empty);
+
+            DataRow area = Mark(DrawingObjectType.IsRoomLink, "Area");
+            Assert.Equal(new object[] { "RL_BEDROOM", "GROUND FLOOR", "Building 1" }, new[] { area["ObjValue2"], area["ObjValue3"], area["ObjValue4"] });
+            Assert.Equal("RL_BEDROOM", Find<DataGridView>(form, "dgvRoomSizeLibrary").Rows.Cast<DataGridViewRow>().Single().Cells["clRoomkey"].Value);
+        }
+
+        [Fact]
+        public void OpeningIsLinkedToTheRoomWithItsNumber()
+        {
+            AddDoorToLibrary();
+            MarkKitchen(2);
+            DataRow door = Mark(DrawingObjectType.IsRoomLinkOpening, "Area");
+            Assert.Equal(new object[] { "D12", "RM_Kitchen", "2" }, new[] { door["ObjValue2"], door["ObjValue6"], door["ObjValue10"] });
+        }
+
+        [Fact]
+        public void ScheduleOfOpeningsCountsTheOpeningsOfTheRooms()
+        {
+            AddDoorToLibrary();
+            MarkKitchen(2).Close();
+            frmScheduleofOpenings schedule = Open<frmScheduleofOpenings>(DrawingObjectType._Opening_Details, "clView");
+            DataGridViewRow row = Find<DataGridView>(schedule, "dgvScheduleofOpenings").Rows.Cast<DataGridViewRow>().Single();
+            // The example project is prepared CAD-neutral: openings are named by their code.
+            Assert.Equal(new object[] { "D12", "0.40", 2 }, new[] { row.Cells[1].Value, row.Cells[2].Value, row.Cells[3].Value });
         }
 
         [Fact]
@@ -75,6 +144,55 @@ namespace AutoPlan.Tests.Jobs
             Open<Form>(DrawingObjectType._Loft, "clMark");
             Assert.Equal("Mark Room Size before marking Loft", Messages.Last());
             Assert.Empty(Application.OpenForms.OfType<frmMarkLoft>().Where(f => f.Visible));
+        }
+
+        [Fact]
+        public void LoftIsMarkedOverTheRoomAndItsHeightsViewed()
+        {
+            MarkKitchen().Close();
+            Menu("mnuLoftLibrary");
+            frmLibraryLoft library = Application.OpenForms.OfType<frmLibraryLoft>().Last();
+            Find<Control>(library, "txtName").Text = "L1";
+            Handle(library, "txtname_KeyUp", new KeyEventArgs(Keys.A));
+            Pick("SELECT 186", "SELECT 187", "SELECT 185", "SELECT 188");
+            for (int level = 0; level < 4; level++)
+            {
+                ClickCell(library, "dgvLoftLevel", level, "clMark");
+            }
+            Handle(library, "btnAdd_Click", EventArgs.Empty);
+            library.Close();
+
+            frmMarkLoft form = Open<frmMarkLoft>(DrawingObjectType._Loft, "clMark");
+            Find<ComboBox>(form, "cboLoftSection").SelectedValue = "L1";
+            Find<TextBox>(form, "txtNoofLoft").Text = "1";
+            Handle(form, "txtNoofLoft_Validated", EventArgs.Empty);
+            Pick("SELECT 240");
+            ClickCell(form, "dgvLoft", 0, "clMark");
+            DataRow area = Mark(DrawingObjectType.Loft, "Loft Area");
+            Assert.Equal(new object[] { "L1", "Loft 1", "KITCHEN", "RM_Kitchen~1" }, new[] { area["ObjectDir"], area["ObjValue2"], area["ObjValue5"], area["ObjValue6"] });
+            form.Close();
+
+            frmViewLoft view = Open<frmViewLoft>(DrawingObjectType._Loft, "clView");
+            DataGridViewRow row = Find<DataGridView>(view, "dgvLoft").Rows.Cast<DataGridViewRow>().Single();
+            Assert.Equal(new object[] { "RM_Kitchen~1", "14.00", "0.65", "2.20" }, new[] { row.Cells[3].Value, row.Cells[5].Value, row.Cells[6].Value, row.Cells[7].Value });
+        }
+
+        [Fact]
+        public void CupboardIsMarkedInTheRoomAndItsAreaViewed()
+        {
+            MarkKitchen().Close();
+            frmMarkCupboard form = Open<frmMarkCupboard>(DrawingObjectType._Cupboard, "clMark");
+            Find<TextBox>(form, "txtNoofCupboard").Text = "1";
+            Handle(form, "txtNoofCupboard_Validated", EventArgs.Empty);
+            Pick("SELECT 241");
+            ClickCell(form, "dgvCupboard", 0, "clMark");
+            DataRow area = Mark(DrawingObjectType.cupboard, "Cupboard Area");
+            Assert.Equal(new object[] { "Cupboard 1", "KITCHEN", "RM_Kitchen~1" }, new[] { area["ObjValue2"], area["ObjValue5"], area["ObjValue6"] });
+            form.Close();
+
+            frmViewCupboard view = Open<frmViewCupboard>(DrawingObjectType._Cupboard, "clView");
+            DataGridViewRow row = Find<DataGridView>(view, "dgvCupboard").Rows.Cast<DataGridViewRow>().Single();
+            Assert.Equal(new object[] { "RM_Kitchen~1", "Cupboard 1", "1.20" }, new[] { row.Cells[3].Value, row.Cells[4].Value, row.Cells[6].Value });
         }
 
         [Fact]

@@ -1,8 +1,13 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using GarmeDor.AutoPlan.AuthorDll.Forms;
 using GarmeDor.AutoPlan.CADLibrary;
+using GarmeDor.AutoPlan.DL.XML;
+using GarmeDor.AutoPlan.Library.Class;
 using Xunit;
 
 namespace AutoPlan.Tests.Jobs
@@ -38,7 +43,7 @@ namespace AutoPlan.Tests.Jobs
         /// Enters a road in the road details form. The menu shows it modally, so it is opened the
         /// way mnuRoadDetails opens it and shown modeless.
         /// </summary>
-        protected void AddRoad(string name)
+        protected void AddRoad(string name, string category = null)
         {
             frmRoadDetails form = new frmRoadDetails();
             form._Project.CadObj = Project.CadObj;
@@ -48,6 +53,10 @@ namespace AutoPlan.Tests.Jobs
             DataRow road = roads.NewRow();
             road["NameofRoad"] = name;
             road["RoadClassification"] = "PUBLIC";
+            if (category != null)
+            {
+                road["RoadCategory"] = category;
+            }
             roads.Rows.Add(road);
             Handle(form, "btnSave_Click", System.EventArgs.Empty);
             form.Close();
@@ -160,6 +169,140 @@ namespace AutoPlan.Tests.Jobs
             site = Open<frmMarkSiteBoundary>(DrawingObjectType._Site_Boundary, "clMark");
             MarkSide(site, 2, "OPENSPACE", "Park", "14");
             Assert.True(Open<frmMarkBoundaryWallLevel>(DrawingObjectType._BoundaryWall, "clMark").Visible);
+        }
+
+        [Fact]
+        public void BoundaryWallLevelsAreMarkedForTheSideAndMeasuredInTheView()
+        {
+            MarkWallLevelsOnTheLeft();
+            Assert.Equal(new[] { "Left|Boundary Wall Top Level|Normal Section", "Left|End Level|", "Left|Road Level|Normal Section", "Left|Start Level|" },
+                Marks(DrawingObjectType.BoundaryWallMarking).Select(r => r["ObjectDir"] + "|" + r["ObjectFace"] + "|" + r["ObjValue5"]).OrderBy(v => v));
+
+            frmViewBoundaryWallLevel view = Open<frmViewBoundaryWallLevel>(DrawingObjectType._BoundaryWall, "clView");
+            DataGridViewRow row = Find<DataGridView>(view, "dgvBoundaryWallLevel").Rows[0];
+            Assert.Equal("Left", row.Cells[0].Value);
+            Assert.Equal(1.8, double.Parse(row.Cells[1].Value.ToString()), 2);
+            Assert.Equal(0.9, double.Parse(row.Cells[3].Value.ToString()), 2);
+            Assert.Empty(Messages);
+        }
+
+        [Fact]
+        public void UnmarkingASideRemovesItsBoundaryWallOnConfirmation()
+        {
+            MarkWallLevelsOnTheLeft();
+            frmMarkSiteBoundary site = Open<frmMarkSiteBoundary>(DrawingObjectType._Site_Boundary, "clMark");
+            Answer = "Yes";
+            ClickCell(site, "dgvSiteMarking", 1, "clMark");
+            Assert.Contains("This will Remove the corresponding Boundary wall marked items", Messages);
+            Assert.Empty(Marks(DrawingObjectType.BoundaryWallMarking));
+            Assert.DoesNotContain(Marks(DrawingObjectType.Site), r => r["ObjectFace"].ToString() == "Left");
+        }
+
+        /// <summary>Marks the site with three sides, then the road and wall top levels and the railing levels on the left side.</summary>
+        private void MarkWallLevelsOnTheLeft()
+        {
+            frmMarkSiteBoundary site = MarkGrossSite();
+            MarkSide(site, 0, "PLOT", "Plot 7", "12");
+            MarkSide(site, 1, "PLOT", "Plot 8", "13");
+            MarkSide(site, 2, "OPENSPACE", "Park", "14");
+            frmMarkBoundaryWallLevel wall = Open<frmMarkBoundaryWallLevel>(DrawingObjectType._BoundaryWall, "clMark");
+            Find<ComboBox>(wall, "cboDirection").Text = "Left";
+            Pick("SELECT 305");
+            ClickCell(wall, "dgvBoundryWallMarking", 0, "clHeightMark");
+            Pick("SELECT 306");
+            ClickCell(wall, "dgvBoundryWallMarking", 1, "clHeightMark");
+            Pick("SELECT 307");
+            ClickCell(wall, "dgvRailingAboveBoundaryWall", 0, "clRailMark");
+            Pick("SELECT 308");
+            ClickCell(wall, "dgvRailingAboveBoundaryWall", 1, "clRailMark");
+            wall.Close();
+        }
+
+        [Fact]
+        public void SidesOnTwoRoadsGetTheDefaultNamesWithoutAMultipleFrontRule()
+        {
+            frmMarkSiteBoundary site = MarkSiteOnTwoRoads();
+            Assert.False(Find<Button>(site, "btnReNameSiteBoundary").Visible);
+            Assert.Empty(Messages);
+            Assert.Equal(new[] { "Front|FRONT", "Left|LEFT" }, SideNames());
+        }
+
+        [Fact]
+        public void SidesOnTwoRoadsAreRenamedAsFrontsUnderATwoSideRule()
+        {
+            UseRuleSetWithTwoRoadFronts();
+            frmMarkSiteBoundary site = MarkSiteOnTwoRoads();
+            Button rename = Find<Button>(site, "btnReNameSiteBoundary");
+            Assert.True(rename.Visible);
+
+            List<string> offered = new List<string>();
+            OnDialog<frmRenameSiteBoundary>(dialog =>
+            {
+                // Each side is offered the one name the rule gives it; the user picks it.
+                foreach (string side in new[] { "cboFront", "cboLeft", "cboRight", "cboRear" })
+                {
+                    ComboBox names = Find<ComboBox>(dialog, side);
+                    offered.Add(string.Join(",", ((DataTable)names.DataSource).Rows.Cast<DataRow>().Select(r => r["KeyName"])));
+                    names.SelectedIndex = 0;
+                }
+                Handle(dialog, "btnSave_Click", EventArgs.Empty);
+            });
+            rename.PerformClick();
+            EndDialogs();
+            Assert.Equal(new[] { "FRONT1", "FRONT2", "REAR2", "REAR1" }, offered);
+            Assert.Empty(Messages);
+            Assert.Equal(new[] { "Front|FRONT1", "Left|FRONT2" }, SideNames());
+        }
+
+        /// <summary>Marks two roads and the site with its front on the first and its left side on the second.</summary>
+        private frmMarkSiteBoundary MarkSiteOnTwoRoads()
+        {
+            AddRoad("Main Road");
+            AddRoad("Side Street");
+            frmMarkRoad road = MarkRoadSides();
+            Find<ComboBox>(road, "cboRoadName").SelectedIndex = 1;
+            Pick("SELECT 309");
+            ClickCell(road, "dgvRoadMarking", 0, "clMark");
+            Pick("SELECT 30A");
+            ClickCell(road, "dgvRoadMarking", 1, "clMark");
+            road.Close();
+            Messages.Clear();
+
+            frmMarkSiteBoundary site = MarkGrossSite();
+            MarkSide(site, 0, "ROAD", "R1", "12");
+            MarkSide(site, 1, "ROAD", "R2", "13");
+            return site;
+        }
+
+        /// <summary>The side name (ObjValue7) of each marked gross side.</summary>
+        private string[] SideNames()
+        {
+            return Marks(DrawingObjectType.Site).Where(r => r["ObjectDir"].ToString() == "Site" && r["ObjValue8"].ToString() == "GROSS")
+                .Select(r => r["ObjectFace"] + "|" + r["ObjValue7"]).OrderBy(v => v).ToArray();
+        }
+
+        /// <summary>
+        /// The shipped rule set with the two-road-sides multiple front rule on and the side names it offers,
+        /// in the test's folder, used as the project's rule set.
+        /// </summary>
+        private void UseRuleSetWithTwoRoadFronts()
+        {
+            string rules = Path.Combine(Folder, "RS1001") + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(rules);
+            foreach (string file in Directory.GetFiles(Global.DataRuleSetPath))
+            {
+                File.Copy(file, rules + Path.GetFileName(file));
+            }
+            SetbackSettings settings = new SetbackSettings();
+            DataSet data = settings.GetDataSet(rules + settings.FileName);
+            data.Tables[settings.MultipleFrontTableName].Select("KeyName='TWOSIDE'")[0]["Active"] = "true";
+            DataTable sides = data.Tables[settings.SidesofSiteTableName];
+            foreach (string[] side in new[] { new[] { "1", "FRONT1" }, new[] { "2", "FRONT2" }, new[] { "3", "REAR2" }, new[] { "4", "REAR1" } })
+            {
+                sides.Rows.Add(side[0], side[1], side[1], "true");
+            }
+            data.WriteXml(rules + settings.FileName, XmlWriteMode.WriteSchema);
+            Global.DataRuleSetPath = rules;
         }
     }
 }
