@@ -195,12 +195,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void FillGridDetails()
         {
             dgvPremises.Rows.Clear();
-            _Project.ObjType = DrawingObjectType.Premises;
+            _Project.ObjType = DrawingObjectType.PMBuildingElement;
             DataTable _dtPre = _Project.GetMarkObjDetails();
 
             if (_dtPre != null && _dtPre.Rows.Count > 0)
             {
-                string _queryString = "ObjectType='" + DrawingObjectType.Premises.ToString() + "'";
+                string _queryString = "ObjectType='" + DrawingObjectType.PMBuildingElement.ToString() + "'";
 
                 if (cboBuilding.Text != "" && cboBuilding.Text != "All")
                 {
@@ -311,7 +311,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         dgvPremises.Rows[i].Cells[3].Value = _premDetails.DisplayName;
 
                         DataTable _dt = new DataTable();
-                        _dtPre.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Premises.ToString() + "' and objvalue2='" + _dtRow.Rows[i]["objvalue2"].ToString() + "' and  ObjectFace ='Builtup Area' and  objvalue4 ='" + _dtRow.Rows[i]["objvalue4"].ToString() + "' and objvalue3 = '" + _dtRow.Rows[i]["objvalue3"].ToString() + "'";
+                        _dtPre.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.PMBuildingElement.ToString() + "' and objvalue2='" + _dtRow.Rows[i]["objvalue2"].ToString() + "' and  ObjectFace ='Builtup Area' and  objvalue4 ='" + _dtRow.Rows[i]["objvalue4"].ToString() + "' and objvalue3 = '" + _dtRow.Rows[i]["objvalue3"].ToString() + "'";
                         _dt = _dtPre.DefaultView.ToTable();
                         if (_dt != null && _dt.Rows.Count > 0)
                         {
@@ -322,7 +322,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             _Project.CadObj.RemoveDrawnLine(_vrfyInfo.Handle);
                         }
                         DataTable _dtcarpetArea = new DataTable();
-                        _dtPre.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Premises.ToString() + "' and objvalue2='" + _dtRow.Rows[i]["objvalue2"].ToString() + "' and  ObjectFace ='Carpet Area' and  objvalue4 ='" + _dtRow.Rows[i]["objvalue4"].ToString() + "' and objvalue3 = '" + _dtRow.Rows[i]["objvalue3"].ToString() + "'";
+                        _dtPre.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.PMBuildingElement.ToString() + "' and objvalue2='" + _dtRow.Rows[i]["objvalue2"].ToString() + "' and  ObjectFace ='Carpet Area' and  objvalue4 ='" + _dtRow.Rows[i]["objvalue4"].ToString() + "' and objvalue3 = '" + _dtRow.Rows[i]["objvalue3"].ToString() + "'";
                         _dtcarpetArea = _dtPre.DefaultView.ToTable();
                         if (_dtcarpetArea != null && _dtcarpetArea.Rows.Count > 0)
                         {
@@ -491,7 +491,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 else
                     _preName = _lib.LibObjCode;
 
-                _Project.ObjType = DrawingObjectType.Premises;
+                _Project.ObjType = DrawingObjectType.PMBuildingElement;
                 DataTable _dt = _Project.GetMarkObjDetails();
                 if (_dt != null && _dt.Rows.Count > 0)
                 {

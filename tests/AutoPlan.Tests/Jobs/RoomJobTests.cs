@@ -243,6 +243,41 @@ namespace AutoPlan.Tests.Jobs
             Assert.Equal("Unmark", Find<DataGridView>(form, "dgvAccesspath").Rows[0].Cells["claccess_mark"].Value);
         }
 
+        /// <summary>Marks the built-up area (the building outline 18, 506.88 m2) of a two-level unit "Flat A" on its ground floor and adds the unit.</summary>
+        private frmMarkPremises MarkFlatBuiltupArea()
+        {
+            frmMarkPremises form = Open<frmMarkPremises>(DrawingObjectType._Premises, "clMark");
+            Handle(form, "chkMultiLevelUnit_Click", EventArgs.Empty);
+            Find<TextBox>(form, "txtUnitName").Text = "Flat A";
+            Handle(form, "txtUnitName_KeyUp", new KeyEventArgs(Keys.A));
+            Find<ComboBox>(form, "cboFloorStart").Text = "GROUND FLOOR";
+            Find<ComboBox>(form, "cboFloorEnd").Text = "FIRST FLOOR";
+            Find<ComboBox>(form, "cboLevel").Text = "GROUND FLOOR";
+            Pick("SELECT 18");
+            ClickCell(form, "dgvPremises", 0, "clMark");
+            Handle(form, "btnAdd_Click", EventArgs.Empty);
+            return form;
+        }
+
+        [Fact]
+        public void PremisesBuiltupAreaIsMarkedOnItsLevel()
+        {
+            frmMarkPremises form = MarkFlatBuiltupArea();
+            DataRow area = Mark(DrawingObjectType.PMBuildingElement, "Builtup Area");
+            Assert.Equal(new object[] { "TRUE", "Flat A", "GROUND FLOOR", "Building 1", "GROUND FLOOR~FIRST FLOOR" },
+                new[] { area["ObjectDir"], area["ObjValue2"], area["ObjValue3"], area["ObjValue4"], area["ObjValue10"] });
+            Assert.Equal("Flat A", Find<DataGridView>(form, "dgvPremisesShow").Rows.Cast<DataGridViewRow>().Single().Cells["clkeyname"].Value);
+        }
+
+        [Fact]
+        public void PremisesViewShowsTheBuiltupArea()
+        {
+            MarkFlatBuiltupArea().Close();
+            frmViewPremises view = Open<frmViewPremises>(DrawingObjectType._Premises, "clView");
+            DataGridViewRow row = Find<DataGridView>(view, "dgvPremises").Rows.Cast<DataGridViewRow>().Single();
+            Assert.Equal(new object[] { "GROUND FLOOR", "Flat A", "506.88" }, new[] { row.Cells[0].Value, row.Cells[1].Value, row.Cells[4].Value });
+        }
+
         [Fact]
         public void FireSafetyEquipmentBlockIsMarkedUnderItsItem()
         {
