@@ -975,7 +975,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             }
             else
             {
-                _Project.LibraryType = DrawingObjectType.MARKING_PREMISES_PROFILE;
+                _Project.LibraryType = DrawingObjectType.PMPremises;
                 DataTable dt = _Project.GetMarkObjDetailsFromLibrary();
                 if (dt != null && dt.Rows.Count > 0)
                 {
@@ -983,7 +983,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     int TotalRowCount = 0;
                     // Only the presence of the premises row matters here; its columns are not
                     // read.
-                    dt.DefaultView.RowFilter = "LibraryType ='" + DrawingObjectType.MARKING_PREMISES_PROFILE.ToString() + "' and   LibObjCode='" + _PremisesName + "'";
+                    dt.DefaultView.RowFilter = "LibraryType ='" + DrawingObjectType.PMPremises.ToString() + "' and   LibObjCode='" + _PremisesName + "'";
                     dt.DefaultView.Sort = "LibObjCode Asc";
                     dt = dt.DefaultView.ToTable();
                     if (dt != null)
@@ -996,7 +996,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                             {
                                 int TotalChildRowCount = PremisesDetails.Where(s => s.ChildName == _ChildDetail.ChildName).Count();
                                 TotalRowCount = TotalChildRowCount;
-                                _Project.LibraryType = DrawingObjectType.MARKING_LIBRARY_ROOM_PROFILE;
+                                _Project.LibraryType = DrawingObjectType.RoomSpaceLibrary;
                                 DataTable dt1 = _Project.GetMarkObjDetailsFromLibrary();
                                 if (dt1 != null && dt1.Rows.Count > 0)
                                 {

@@ -923,7 +923,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             dtStore.Columns.Add("KeyName", typeof(string));
             dtStore.Columns.Add("DisplayName", typeof(string));
             Library objLib = new Library();
-            _Project.LibraryType = DrawingObjectType.PMRoom;
+            _Project.LibraryType = DrawingObjectType.RoomSpaceLibrary;
             DataTable dtLibrary = _Project.GetMarkObjDetailsFromLibrary();
             if (dtLibrary != null && dtLibrary.Rows.Count > 0)
             {
@@ -968,7 +968,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             dtStore.Columns.Add("KeyName", typeof(string));
             dtStore.Columns.Add("DisplayName", typeof(string));
             Library objLib = new Library();
-            _Project.LibraryType = DrawingObjectType.PMRoom;
+            _Project.LibraryType = DrawingObjectType.RoomSpaceLibrary;
             DataTable dtLibrary = _Project.GetMarkObjDetailsFromLibrary();
             if (dtLibrary != null && dtLibrary.Rows.Count > 0)
             {
@@ -1852,11 +1852,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             foreach (Library lib in lstLibrary)
                             {
                                 objroom = _Project.CadObj.CopyObject(lib.ChildNameHandle);
-                                _Project.LibraryType = DrawingObjectType.PMRoom;
+                                _Project.LibraryType = DrawingObjectType.RoomSpaceLibrary;
                                 DataTable dtRoomLibrary = _Project.GetMarkObjDetailsFromLibrary();
                                 if (dtRoomLibrary != null && dtRoomLibrary.Rows.Count > 0)
                                 {
-                                    dtRoomLibrary.DefaultView.RowFilter = "LibraryType ='" + DrawingObjectType.PMRoom + "' and LibObjCode='" + dgvRoomDetails.Rows[i].Cells[clRoomNameKey.Name].Value.ToString() + "' and LibObjType='" + dgvRoomDetails.Rows[i].Cells[clRoomTypeKey.Name].Value.ToString() + "'";
+                                    dtRoomLibrary.DefaultView.RowFilter = "LibraryType ='" + DrawingObjectType.RoomSpaceLibrary + "' and LibObjCode='" + dgvRoomDetails.Rows[i].Cells[clRoomNameKey.Name].Value.ToString() + "' and LibObjType='" + dgvRoomDetails.Rows[i].Cells[clRoomTypeKey.Name].Value.ToString() + "'";
                                     dtRoomLibrary = dtRoomLibrary.DefaultView.ToTable();
                                     if (dtRoomLibrary != null && dtRoomLibrary.Rows.Count > 0)
                                     {

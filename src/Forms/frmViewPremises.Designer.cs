@@ -532,7 +532,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 {
                     int _count = 0;
                     int _cnt = 0;
-                    _Project.ObjType = DrawingObjectType.Room;
+                    _Project.ObjType = DrawingObjectType.PMAreaTextChild;
                     DataTable _dt = _Project.GetMarkObjDetails();
 
                     if (_dt != null && _dt.Rows.Count > 0)
@@ -560,12 +560,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                         VerifyInfo _vrfyInfo = new VerifyInfo();
 
-                        _Project.ObjType = DrawingObjectType.Room;
+                        _Project.ObjType = DrawingObjectType.PMAreaTextChild;
                         DataTable _dt1 = _Project.GetMarkObjDetails();
 
                         if (_dt1 != null && _dt1.Rows.Count > 0)
                         {
-                            _dt1.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Room.ToString() + "' and objvalue2='" + _dt.Rows[i]["objvalue2"].ToString() + "' and  ObjectFace ='Area' and  objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + _FloorName + "'";
+                            _dt1.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.PMAreaTextChild.ToString() + "' and objvalue2='" + _dt.Rows[i]["objvalue2"].ToString() + "' and  ObjectFace ='Area' and  objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + _FloorName + "'";
                             DataTable _dt2 = _dt1.DefaultView.ToTable();
 
                             if (_dt2 != null && _dt2.Rows.Count > 0)
@@ -577,7 +577,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                 _Project.CadObj.RemoveDrawnLine(_vrfyInfo.Handle);
                             }
 
-                            _dt1.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Room.ToString() + "' and objvalue2='" + _dt.Rows[i]["objvalue2"].ToString() + "' and  ObjectFace ='Width' and  objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + _FloorName + "'";
+                            _dt1.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.PMAreaTextChild.ToString() + "' and objvalue2='" + _dt.Rows[i]["objvalue2"].ToString() + "' and  ObjectFace ='Width' and  objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + _FloorName + "'";
                             DataTable _dt3 = _dt1.DefaultView.ToTable();
 
                             if (_dt3 != null && _dt3.Rows.Count > 0)

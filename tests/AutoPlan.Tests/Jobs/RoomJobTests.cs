@@ -279,6 +279,54 @@ namespace AutoPlan.Tests.Jobs
         }
 
         [Fact]
+        public void SingleLevelPremisesIsMarkedInTheLibraryAndViewed()
+        {
+            frmMarkPremises form = Open<frmMarkPremises>(DrawingObjectType._Premises, "clMark");
+            Find<TextBox>(form, "txtUnitName").Text = "Shop B";
+            Handle(form, "txtUnitName_KeyUp", new KeyEventArgs(Keys.A));
+            Find<ComboBox>(form, "cboFloorName").Text = "GROUND FLOOR";
+            Pick("SELECT 18");
+            ClickCell(form, "dgvPremises", 0, "clMark");
+            Handle(form, "btnAdd_Click", EventArgs.Empty);
+            DataRow area = Mark(DrawingObjectType.PMBuildingElement, "Builtup Area");
+            Assert.Equal(new object[] { "FALSE", "PM_Shop B", "GROUND FLOOR" }, new[] { area["ObjectDir"], area["ObjValue2"], area["ObjValue3"] });
+            form.Close();
+
+            frmViewPremises view = Open<frmViewPremises>(DrawingObjectType._Premises, "clView");
+            DataGridViewRow row = Find<DataGridView>(view, "dgvPremises").Rows.Cast<DataGridViewRow>().Single();
+            Assert.Equal(new object[] { "GROUND FLOOR", "PM_Shop B", "506.88" }, new[] { row.Cells[0].Value, row.Cells[1].Value, row.Cells[4].Value });
+        }
+
+        [Fact]
+        public void RoomPlacedInASingleLevelPremisesIsShownInTheView()
+        {
+            Menu("mnuRoomLibrary");
+            frmLibraryRoomSize library = Application.OpenForms.OfType<frmLibraryRoomSize>().Last();
+            Find<TextBox>(library, "txtRoomName").Text = "BEDROOM";
+            Handle(library, "txtname_KeyUp", new KeyEventArgs(Keys.A));
+            Pick("SELECT 1A");
+            ClickCell(library, "dgvRoomSizeMarking", 0, "clMark");
+            Handle(library, "btnAddLibrary_Click", EventArgs.Empty);
+            library.Close();
+
+            frmMarkPremises form = Open<frmMarkPremises>(DrawingObjectType._Premises, "clMark");
+            Find<TextBox>(form, "txtUnitName").Text = "Shop B";
+            Handle(form, "txtUnitName_KeyUp", new KeyEventArgs(Keys.A));
+            Find<ComboBox>(form, "cboFloorName").Text = "GROUND FLOOR";
+            Pick("SELECT 18");
+            ClickCell(form, "dgvPremises", 0, "clMark");
+            Pick("POINT 5,16");
+            Handle(form, "btnAddRoom_Click", EventArgs.Empty);
+            Handle(form, "btnAdd_Click", EventArgs.Empty);
+            form.Close();
+
+            frmViewPremises view = Open<frmViewPremises>(DrawingObjectType._Premises, "clView");
+            Handle(view, "dgvPremises_CellDoubleClick", new DataGridViewCellEventArgs(1, 0));
+            DataGridViewRow row = Find<DataGridView>(view, "dgvRoomDetails").Rows.Cast<DataGridViewRow>().Single();
+            Assert.Equal(new object[] { "GROUND FLOOR", "RL_BEDROOM", "100.00" }, new[] { row.Cells[0].Value, row.Cells[2].Value, row.Cells[4].Value });
+        }
+
+        [Fact]
         public void FireSafetyEquipmentBlockIsMarkedUnderItsItem()
         {
             Menu("mnuFireSafetyEquipments");
