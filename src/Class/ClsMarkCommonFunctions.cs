@@ -944,7 +944,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 {
                     int TotalChildRowCount = PremisesDetails.Where(s => s.ChildName == _ChildDetail.ChildName).Count();
                     TotalRowCount = TotalChildRowCount;
-                    _Project.LibraryType = DrawingObjectType.MARKING_LIBRARY_ROOM_PROFILE;
+                    _Project.LibraryType = DrawingObjectType.RoomSpaceLibrary;
                     DataTable dt = _Project.GetMarkObjDetailsFromLibrary();
                     if (dt != null && dt.Rows.Count > 0)
                     {

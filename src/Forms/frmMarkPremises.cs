@@ -2061,11 +2061,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 foreach (Library lib in lstLibrary)
                 {
                     objroom = lib.ChildNameHandle.ToString();
-                    _Project.LibraryType = DrawingObjectType.PMRoom;
+                    _Project.LibraryType = DrawingObjectType.RoomSpaceLibrary;
                     DataTable dtRoomLibrary = _Project.GetMarkObjDetailsFromLibrary();
                     if (dtRoomLibrary != null && dtRoomLibrary.Rows.Count > 0)
                     {
-                        dtRoomLibrary.DefaultView.RowFilter = "LibraryType ='" + DrawingObjectType.PMRoom + "' and LibObjCode='" + dgvRoomDetails.Rows[i].Cells[clRoomNameKey.Name].Value.ToString() + "' and LibObjType='" + dgvRoomDetails.Rows[i].Cells[clRoomTypeKey.Name].Value.ToString() + "'";
+                        dtRoomLibrary.DefaultView.RowFilter = "LibraryType ='" + DrawingObjectType.RoomSpaceLibrary + "' and LibObjCode='" + dgvRoomDetails.Rows[i].Cells[clRoomNameKey.Name].Value.ToString() + "' and LibObjType='" + dgvRoomDetails.Rows[i].Cells[clRoomTypeKey.Name].Value.ToString() + "'";
                         dtRoomLibrary = dtRoomLibrary.DefaultView.ToTable();
                         if (dtRoomLibrary != null && dtRoomLibrary.Rows.Count > 0)
                         {

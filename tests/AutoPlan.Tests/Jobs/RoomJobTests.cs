@@ -297,8 +297,8 @@ namespace AutoPlan.Tests.Jobs
             Assert.Equal(new object[] { "GROUND FLOOR", "PM_Shop B", "506.88" }, new[] { row.Cells[0].Value, row.Cells[1].Value, row.Cells[4].Value });
         }
 
-        [Fact]
-        public void RoomPlacedInASingleLevelPremisesIsShownInTheView()
+        /// <summary>Adds room BEDROOM (outline 1A, 100 m2) to the room library.</summary>
+        private void AddBedroomToLibrary()
         {
             Menu("mnuRoomLibrary");
             frmLibraryRoomSize library = Application.OpenForms.OfType<frmLibraryRoomSize>().Last();
@@ -308,7 +308,20 @@ namespace AutoPlan.Tests.Jobs
             ClickCell(library, "dgvRoomSizeMarking", 0, "clMark");
             Handle(library, "btnAddLibrary_Click", EventArgs.Empty);
             library.Close();
+        }
 
+        /// <summary>Double-clicks the unit in the premises view and returns its only room row.</summary>
+        private DataGridViewRow ViewedRoom()
+        {
+            frmViewPremises view = Open<frmViewPremises>(DrawingObjectType._Premises, "clView");
+            Handle(view, "dgvPremises_CellDoubleClick", new DataGridViewCellEventArgs(1, 0));
+            return Find<DataGridView>(view, "dgvRoomDetails").Rows.Cast<DataGridViewRow>().Single();
+        }
+
+        [Fact]
+        public void RoomPlacedInASingleLevelPremisesIsShownInTheView()
+        {
+            AddBedroomToLibrary();
             frmMarkPremises form = Open<frmMarkPremises>(DrawingObjectType._Premises, "clMark");
             Find<TextBox>(form, "txtUnitName").Text = "Shop B";
             Handle(form, "txtUnitName_KeyUp", new KeyEventArgs(Keys.A));
@@ -320,9 +333,29 @@ namespace AutoPlan.Tests.Jobs
             Handle(form, "btnAdd_Click", EventArgs.Empty);
             form.Close();
 
-            frmViewPremises view = Open<frmViewPremises>(DrawingObjectType._Premises, "clView");
-            Handle(view, "dgvPremises_CellDoubleClick", new DataGridViewCellEventArgs(1, 0));
-            DataGridViewRow row = Find<DataGridView>(view, "dgvRoomDetails").Rows.Cast<DataGridViewRow>().Single();
+            DataGridViewRow row = ViewedRoom();
+            Assert.Equal(new object[] { "GROUND FLOOR", "RL_BEDROOM", "100.00" }, new[] { row.Cells[0].Value, row.Cells[2].Value, row.Cells[4].Value });
+        }
+
+        [Fact]
+        public void RoomPlacedInAMultiLevelPremisesIsShownInTheView()
+        {
+            AddBedroomToLibrary();
+            frmMarkPremises form = Open<frmMarkPremises>(DrawingObjectType._Premises, "clMark");
+            Handle(form, "chkMultiLevelUnit_Click", EventArgs.Empty);
+            Find<TextBox>(form, "txtUnitName").Text = "Flat A";
+            Handle(form, "txtUnitName_KeyUp", new KeyEventArgs(Keys.A));
+            Find<ComboBox>(form, "cboFloorStart").Text = "GROUND FLOOR";
+            Find<ComboBox>(form, "cboFloorEnd").Text = "FIRST FLOOR";
+            Find<ComboBox>(form, "cboLevel").Text = "GROUND FLOOR";
+            Pick("SELECT 18");
+            ClickCell(form, "dgvPremises", 0, "clMark");
+            Pick("POINT 5,16");
+            Handle(form, "btnAddRoom_Click", EventArgs.Empty);
+            Handle(form, "btnAdd_Click", EventArgs.Empty);
+            form.Close();
+
+            DataGridViewRow row = ViewedRoom();
             Assert.Equal(new object[] { "GROUND FLOOR", "RL_BEDROOM", "100.00" }, new[] { row.Cells[0].Value, row.Cells[2].Value, row.Cells[4].Value });
         }
 
