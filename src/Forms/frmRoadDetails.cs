@@ -29,23 +29,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private void frmRoadDetails_Load(object sender, EventArgs e)
         {
-            _DtRoads = _RoadDetail.Get(Global.DrawingFilePath + _RoadDetail.FileName, "");
-            if (_DtRoads == null || _DtRoads.Columns.Count == 0)
-            {
-                _RoadDetail.Create(Global.DrawingFilePath + _RoadDetail.FileName, "");
-                _DtRoads = _RoadDetail.Data;
-            }
-            foreach (DataGridViewColumn _Column in dgvRoadDetails.Columns)
-            {
-                if (!_DtRoads.Columns.Contains(_Column.DataPropertyName))
-                    _DtRoads.Columns.Add(_Column.DataPropertyName);
-            }
-
             FillComboColumn(clRoadClassification, new RoadClassification());
             FillComboColumn(clRoadCategory, new RoadCategory());
-
-            dgvRoadDetails.AutoGenerateColumns = false;
-            dgvRoadDetails.DataSource = _DtRoads;
+            _DtRoads = ProjectDetailsGrid.Bind(_RoadDetail, dgvRoadDetails);
         }
 
         /// <summary>
@@ -65,60 +51,16 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             }
         }
 
-        /// <summary>
-        /// Every road needs a unique name. New roads get the next free code R1, R2, ...; the
-        /// codes of saved roads never change, so their marks stay linked.
-        /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
             dgvRoadDetails.EndEdit();
-            foreach (DataRow _Row in _DtRoads.Select())
-            {
-                _Row["NameofRoad"] = _Row["NameofRoad"].ToString().Trim();
-                if (_Row["NameofRoad"].ToString() == "")
-                {
-                    CommonFunction.ShowMessageBox("Please enter the Name of Road", this.Text, enumMessageIcon.Warning, enumMessageButton.OK);
-                    return;
-                }
-            }
-            int _LastCode = 0;
-            foreach (DataRow _Row in _DtRoads.Select())
-            {
-                string _Name = _Row["NameofRoad"].ToString();
-                if (_DtRoads.Select("NameofRoad='" + _Name.Replace("'", "''") + "'").Length > 1)
-                {
-                    CommonFunction.ShowMessageBox("Road " + _Name + " is entered more than once", this.Text, enumMessageIcon.Warning, enumMessageButton.OK);
-                    return;
-                }
-                string _Code = _Row["RoadDetailsCode"].ToString();
-                if (_Code.StartsWith("R"))
-                    _LastCode = Math.Max(_LastCode, CommonFunction.IntVal(_Code.Substring(1)));
-            }
-            foreach (DataRow _Row in _DtRoads.Select("RoadDetailsCode is null or RoadDetailsCode=''"))
-            {
-                _Row["RoadDetailsCode"] = "R" + (++_LastCode).ToString();
-            }
-            _DtRoads.AcceptChanges();
-            _RoadDetail.Save(_DtRoads, Global.DrawingFilePath + _RoadDetail.FileName);
-            CommonFunction.ShowMessageBox("Road Details saved", this.Text, enumMessageIcon.Information, enumMessageButton.OK);
+            ProjectDetailsGrid.Save(_RoadDetail, _DtRoads, "NameofRoad", "RoadDetailsCode", "R", "Road", this.Text);
         }
 
-        /// <summary>
-        /// A road that is already marked in the drawing cannot be removed here; it must be
-        /// unmarked first.
-        /// </summary>
         private void dgvRoadDetails_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            string _Code = Convert.ToString(e.Row.Cells[clRoadDetailsCode.Name].Value);
-            if (_Code == "")
-                return;
-            _Project.ObjType = DrawingObjectType.ROAD;
-            DataTable _DtMarks = _Project.GetMarkObjDetails();
-            if (_DtMarks != null && _DtMarks.Rows.Count > 0 && _DtMarks.Select("ObjValue2='" + _Code.Replace("'", "''") + "'").Length > 0)
-            {
-                CommonFunction.ShowMessageBox("Road " + e.Row.Cells[clNameofRoad.Name].Value + " is marked. Unmark it before removing", this.Text, enumMessageIcon.Warning, enumMessageButton.OK);
-                e.Cancel = true;
-            }
+            e.Cancel = ProjectDetailsGrid.RefuseDeletingMarked(_Project, DrawingObjectType.ROAD, Convert.ToString(e.Row.Cells[clRoadDetailsCode.Name].Value),
+                "Road", e.Row.Cells[clNameofRoad.Name].Value, this.Text);
         }
 
         /// <summary>
