@@ -128,19 +128,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             {
                 string _Filter = "ObjValue2='" + cboName.Text.Trim().Replace("'", "''") + "' and ObjValue5='" + SelectedGarageType.Replace("'", "''") +
                                  "' and ObjValue6='" + SelectedConstructionType.Replace("'", "''") + "' and ObjectFace='" + _Row.Cells[clFace.Name].Value + "' and ObjValue3='" + _Row.Cells[clLevel.Name].Value + "'";
-                if (_DtMarks.Rows.Count > 0 && _DtMarks.Select(_Filter).Length > 0)
-                {
-                    _Row.Cells[clMark.Name].Value = "Unmark";
-                    _Row.Cells[clHighlight.Name] = new DataGridViewButtonCell();
-                    _Row.Cells[clHighlight.Name].Value = Global.HighlightCaption;
-                }
-                else
-                {
-                    _Row.Cells[clMark.Name].Value = "Mark";
-                    _Row.Cells[clHighlight.Name] = new DataGridViewTextBoxCell();
-                    _Row.Cells[clHighlight.Name].Value = "";
-                    _Row.Cells[clHighlight.Name].ReadOnly = true;
-                }
+                MarkingGridRow.ShowMarked(_Row, clMark.Name, clHighlight.Name, _DtMarks.Rows.Count > 0 && _DtMarks.Select(_Filter).Length > 0);
             }
         }
 

@@ -73,19 +73,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         {
             DataTable _DtMarks = GetSiteMarks();
             DataGridViewRow _Row = dgvIndividualSite.Rows[0];
-            if (_DtMarks.Rows.Count > 0 && _DtMarks.Select("ObjValue2='" + cboSiteName.Text.Trim().Replace("'", "''") + "'").Length > 0)
-            {
-                _Row.Cells[clMark.Name].Value = "Unmark";
-                _Row.Cells[clHighlight.Name] = new DataGridViewButtonCell();
-                _Row.Cells[clHighlight.Name].Value = Global.HighlightCaption;
-            }
-            else
-            {
-                _Row.Cells[clMark.Name].Value = "Mark";
-                _Row.Cells[clHighlight.Name] = new DataGridViewTextBoxCell();
-                _Row.Cells[clHighlight.Name].Value = "";
-                _Row.Cells[clHighlight.Name].ReadOnly = true;
-            }
+            MarkingGridRow.ShowMarked(_Row, clMark.Name, clHighlight.Name, _DtMarks.Rows.Count > 0 && _DtMarks.Select("ObjValue2='" + cboSiteName.Text.Trim().Replace("'", "''") + "'").Length > 0);
         }
 
         private void dgvIndividualSite_CellContentClick(object sender, DataGridViewCellEventArgs e)

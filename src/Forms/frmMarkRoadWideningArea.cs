@@ -54,19 +54,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             DataTable _DtMarks = _Project.GetMarkObjDetails();
             foreach (DataGridViewRow _Row in dgvRoadWidening.Rows)
             {
-                if (_DtMarks.Rows.Count > 0 && _DtMarks.Select("ObjValue2='" + _Row.Cells[clCode.Name].Value.ToString().Replace("'", "''") + "'").Length > 0)
-                {
-                    _Row.Cells[clMark.Name].Value = "Unmark";
-                    _Row.Cells[clHighlight.Name] = new DataGridViewButtonCell();
-                    _Row.Cells[clHighlight.Name].Value = Global.HighlightCaption;
-                }
-                else
-                {
-                    _Row.Cells[clMark.Name].Value = "Mark";
-                    _Row.Cells[clHighlight.Name] = new DataGridViewTextBoxCell();
-                    _Row.Cells[clHighlight.Name].Value = "";
-                    _Row.Cells[clHighlight.Name].ReadOnly = true;
-                }
+                MarkingGridRow.ShowMarked(_Row, clMark.Name, clHighlight.Name, _DtMarks.Rows.Count > 0 && _DtMarks.Select("ObjValue2='" + _Row.Cells[clCode.Name].Value.ToString().Replace("'", "''") + "'").Length > 0);
             }
         }
 
