@@ -262,12 +262,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                             {
                                 for (int j = 0; j < dt_Room.Rows.Count; j++)
                                 {
-                                    // In CADNEUTRAL mode every entry has the same key and label.
-                                    // Otherwise a 1-based index is appended, for example "R1~2"
-                                    // shown as "Room-2", so several rooms of one name can be told
+                                    // The key is the room name with a 1-based index, for example
+                                    // "R1~2", the room key the loft and cupboard marks store. In
+                                    // CADNEUTRAL mode every entry has the same label; otherwise it
+                                    // is shown as "Room-2", so several rooms of one name can be told
                                     // apart.
                                     if (Global.DrawingPreparationMode == "CADNEUTRAL")
-                                        _Room.Rows.Add(_RoomName, _RoomDisplayName);
+                                        _Room.Rows.Add(_RoomName + "~" + (j + 1).ToString(), _RoomDisplayName);
                                     else
                                         _Room.Rows.Add(_RoomName + "~" + (j + 1).ToString(), _RoomDisplayName + "-" + (j + 1).ToString());
                                 }

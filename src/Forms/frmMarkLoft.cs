@@ -165,7 +165,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 if (row.Cells[clMark.Name].Value.ToString().Contains("Unmark"))
                 {
                     if (Global.DrawingPreparationMode == "CADNEUTRAL")
-                        _Project.Highlight(DrawingObjectType.Loft, row.Cells[clDescription.Name].Value.ToString(), blnStatus, string.Empty, cboLoftName.Text, cboFloor.Text, cboBuilding.SelectedValue.ToString(), GetRoomType(), cboRoomName.SelectedValue.ToString(), "", "", "", "", "", "", "", "", "");
+                        _Project.Highlight(DrawingObjectType.Loft, row.Cells[clDescription.Name].Value.ToString(), blnStatus, string.Empty, cboLoftName.Text, cboFloor.Text, cboBuilding.SelectedValue.ToString(), GetRoomType(), cboRoomName.SelectedValue.ToString() + "~" + (cboRooms.SelectedIndex + 1).ToString(), "", "", "", "", "", "", "", "", "");
                     else
                         _Project.Highlight(DrawingObjectType.Loft, row.Cells[clDescription.Name].Value.ToString(), blnStatus, cboLoftSection.SelectedValue.ToString(), cboLoftName.Text, cboFloor.Text, cboBuilding.SelectedValue.ToString(), GetRoomType(), cboRoomName.SelectedValue.ToString() + "~" + (cboRooms.SelectedIndex + 1).ToString(), "", "", "", "", "", "", "", "", "");
                     row.Cells[clHighlight.Name].Value = blnStatus ? Global.UnHighlightCaption : Global.HighlightCaption;
@@ -476,7 +476,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     string strRoomNamewithnumber = string.Empty;
                     // The room key must match the form used in saved rows for the count to agree.
                     if (Global.DrawingPreparationMode == "CADNEUTRAL")
-                        strRoomNamewithnumber = cboRoomName.SelectedValue.ToString();
+                        strRoomNamewithnumber = cboRoomName.SelectedValue.ToString() + "~" + (cboRooms.SelectedIndex + 1).ToString();
                     else
                         strRoomNamewithnumber = cboRoomName.SelectedValue.ToString() + "~" + (cboRooms.SelectedIndex + 1).ToString();
                     txtNoofLoft.Text = Convert.ToString(ClsMarkCommonFunctions.MarkedObjectCount(_Project, DrawingObjectType.Loft, cboBuilding.SelectedValue.ToString(), cboFloor.Text, cboRoomType.SelectedValue.ToString(),strRoomNamewithnumber, "", "", "", "", "", "", ""));
@@ -515,7 +515,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             {
                 string strRoomNamewithnumber = string.Empty;
                 if (Global.DrawingPreparationMode == "CADNEUTRAL")
-                    strRoomNamewithnumber = cboRoomName.SelectedValue.ToString();
+                    strRoomNamewithnumber = cboRoomName.SelectedValue.ToString() + "~" + (cboRooms.SelectedIndex + 1).ToString();
                 else
                     strRoomNamewithnumber = cboRoomName.SelectedValue.ToString() + "~" + (cboRooms.SelectedIndex + 1).ToString(); 
                 // Looks up the saved loft for exactly this room key.
@@ -645,10 +645,10 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             {
                 // The room key follows the form used when marking, which is the room name, then
                 // "~", then the 1-based position in cboRooms. The second room "Kitchen" gives
-                // "Kitchen~2". In CADNEUTRAL mode the key is only the room name.
+                // "Kitchen~2".
                 string strRoomNamewithnumber = string.Empty;
                 if (Global.DrawingPreparationMode == "CADNEUTRAL")
-                    strRoomNamewithnumber = cboRoomName.SelectedValue.ToString();
+                    strRoomNamewithnumber = cboRoomName.SelectedValue.ToString() + "~" + (cboRooms.SelectedIndex + 1).ToString();
                 else
                     strRoomNamewithnumber = cboRoomName.SelectedValue.ToString() + "~" + (cboRooms.SelectedIndex + 1).ToString(); 
                 // Finds the saved loft row for the current selection. ObjValue6 is the room key,
@@ -817,7 +817,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 dgvLoft.Rows[e.RowIndex].Cells[clHighlight.Name].Value = dgvLoft.Rows[e.RowIndex].Cells[clHighlight.Name].Value.ToString() == Global.HighlightCaption ? Global.UnHighlightCaption : Global.HighlightCaption;
                 bool blnStatus = (dgvLoft.Rows[e.RowIndex].Cells[clHighlight.Name].Value.ToString() == Global.HighlightCaption ? false : true);
                 if (Global.DrawingPreparationMode == "CADNEUTRAL")
-                    _Project.Highlight(DrawingObjectType.Loft, dgvLoft.Rows[e.RowIndex].Cells[clDescription.Name].Value.ToString(), blnStatus, "",cboLoftName.Text, cboFloor.Text, cboBuilding.SelectedValue.ToString(), GetRoomType(), cboRoomName.SelectedValue.ToString(), "", "", "", "", "", "", "", "", "");
+                    _Project.Highlight(DrawingObjectType.Loft, dgvLoft.Rows[e.RowIndex].Cells[clDescription.Name].Value.ToString(), blnStatus, "",cboLoftName.Text, cboFloor.Text, cboBuilding.SelectedValue.ToString(), GetRoomType(), cboRoomName.SelectedValue.ToString() + "~" + (cboRooms.SelectedIndex + 1).ToString(), "", "", "", "", "", "", "", "", "");
                 else
                     _Project.Highlight(DrawingObjectType.Loft, dgvLoft.Rows[e.RowIndex].Cells[clDescription.Name].Value.ToString(), blnStatus, cboLoftSection.SelectedValue.ToString(),cboLoftName.Text, cboFloor.Text, cboBuilding.SelectedValue.ToString(), GetRoomType(), cboRoomName.SelectedValue.ToString() + "~" + (cboRooms.SelectedIndex + 1).ToString(), "", "", "", "", "", "", "", "", "");
                 _Project.CadObj.ShowDrawingFile(this.Handle);

@@ -170,6 +170,7 @@ namespace AutoPlan.Tests.Jobs
             ClickCell(form, "dgvLoft", 0, "clMark");
             DataRow area = Mark(DrawingObjectType.Loft, "Loft Area");
             Assert.Equal(new object[] { "L1", "Loft 1", "KITCHEN", "RM_Kitchen~1" }, new[] { area["ObjectDir"], area["ObjValue2"], area["ObjValue5"], area["ObjValue6"] });
+            Assert.Equal("Unmark", Find<DataGridView>(form, "dgvLoft").Rows[0].Cells["clMark"].Value);
             form.Close();
 
             frmViewLoft view = Open<frmViewLoft>(DrawingObjectType._Loft, "clView");
@@ -188,6 +189,10 @@ namespace AutoPlan.Tests.Jobs
             ClickCell(form, "dgvCupboard", 0, "clMark");
             DataRow area = Mark(DrawingObjectType.cupboard, "Cupboard Area");
             Assert.Equal(new object[] { "Cupboard 1", "KITCHEN", "RM_Kitchen~1" }, new[] { area["ObjValue2"], area["ObjValue5"], area["ObjValue6"] });
+            form.Close();
+            // Highlight reopens the form on the marked room.
+            form = Open<frmMarkCupboard>(DrawingObjectType._Cupboard, "clHighlight");
+            Assert.Equal("Unmark", Find<DataGridView>(form, "dgvCupboard").Rows[0].Cells["clMark"].Value);
             form.Close();
 
             frmViewCupboard view = Open<frmViewCupboard>(DrawingObjectType._Cupboard, "clView");
