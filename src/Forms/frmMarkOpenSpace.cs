@@ -195,7 +195,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 // read-only blank Highlight cell only after the removal call has run.
                 if (this.dgvOpenSpace.Rows[e.RowIndex].Cells[this.clMark.Name].Value.ToString() == "Unmark")
                 {
-                    CommonFunction.ShowMessageBox(Global.UnmarkConformation, this.Text, enumMessageIcon.Question, enumMessageButton.OKCancel, enumDefaultButton.Button2);
+                    CommonFunction.ShowMessageBox(Global.UnmarkConformation, this.Text, enumMessageIcon.Question, enumMessageButton.YesNo, enumDefaultButton.Button2);
                     if (CommonFunction.MessageBoxDialogResult == System.Windows.Forms.DialogResult.Yes)
                     {
                         this.RemoveMarkedDetails (e.RowIndex);

@@ -137,7 +137,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             {
                 // Narrows the saved marks to the selected refuge, floor and building before the
                 // per-row lookups, so each row only filters this smaller table.
-                _Dtbl.DefaultView.RowFilter = "ObjValue2='" + cboRefugeName.Text.Trim() + "' and Objvalue4='" + cboBuildingName.SelectedValue.ToString() + "' and Objvalue3='" + cboFloorName.SelectedValue.ToString() + "'";
+                _Dtbl.DefaultView.RowFilter = "ObjValue2='" + cboRefugeName.Text.Trim() + "' and Objvalue4='" + cboBuildingName.SelectedValue.ToString() + "' and Objvalue3='" + cboFloorName.Text.Trim() + "'";
                 _Dtbl = _Dtbl.DefaultView.ToTable();
 
 
@@ -146,7 +146,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     // The grid rows are Area, Length and Width, so ObjectFace picks one of the
                     // three marks; single quotes in the description are doubled so the filter
                     // expression stays valid.
-                    _Dtbl.DefaultView.RowFilter = "ObjValue2='" + cboRefugeName.Text.Trim() + "' and Objvalue3='" + cboFloorName.SelectedValue.ToString() + "' and Objvalue4='" + cboBuildingName.SelectedValue.ToString() + "' and ObjectFace='" + dgvRefuge.Rows[i].Cells[clDescription.Name].Value.ToString().Replace("'", "''") + "'";
+                    _Dtbl.DefaultView.RowFilter = "ObjValue2='" + cboRefugeName.Text.Trim() + "' and Objvalue3='" + cboFloorName.Text.Trim() + "' and Objvalue4='" + cboBuildingName.SelectedValue.ToString() + "' and ObjectFace='" + dgvRefuge.Rows[i].Cells[clDescription.Name].Value.ToString().Replace("'", "''") + "'";
 
                     DataTable _Table = _Dtbl.DefaultView.ToTable();
 

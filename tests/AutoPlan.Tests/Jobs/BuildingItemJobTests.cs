@@ -186,6 +186,20 @@ namespace AutoPlan.Tests.Jobs
         }
 
         [Fact]
+        public void OpenSpaceIsUnmarked()
+        {
+            frmMarkOpenSpace form = Open<frmMarkOpenSpace>(DrawingObjectType._OpenSpace, "clMark");
+            Choose(form, "CboType", "EXTERIOR");
+            Type(form, "txtNumber", "1");
+            Pick("SELECT 14B");
+            ClickCell(form, "dgvOpenSpace", 0, "clMark");
+            Answer = "Yes";
+            ClickCell(form, "dgvOpenSpace", 0, "clMark");
+            Assert.Empty(Marks(DrawingObjectType.MPOpenSpace));
+            Assert.Equal("Mark", Cell(form, "dgvOpenSpace", 0, 1));
+        }
+
+        [Fact]
         public void MezzanineFloorIsViewedWithItsAreaAndClearHeight()
         {
             Menu("mnuMezzanineFloor");
@@ -215,6 +229,7 @@ namespace AutoPlan.Tests.Jobs
             Type(form, "txtNoofRefuge", "1");
             Pick("SELECT 14D");
             ClickCell(form, "dgvRefuge", 0, "clMark");
+            Assert.Equal("Unmark", Cell(form, "dgvRefuge", 0, 1));
             Pick("SELECT 2C5");
             ClickCell(form, "dgvRefuge", 2, "clMark");
 
