@@ -739,7 +739,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             NeighbouringType neighbouring = new NeighbouringType();
             // The object type is set before GetMarkObjDetails so that the query reads this kind of
             // marking.
-            _Project.ObjType = AutoPlan.CADLibrary.DrawingObjectType.AnthClassSection_Runintodbdictentry;
+            _Project.ObjType = AutoPlan.CADLibrary.DrawingObjectType.Site;
             
             DataTable resultsTable = _Project.GetMarkObjDetails();
             if (resultsTable != null && resultsTable.Rows.Count > 0)
@@ -748,7 +748,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 // Rows are sorted by ObjValue11 and the first row is used as the reference. The
                 // filter is built from _TypeofSiteArea, so a quote in that value breaks the
                 // expression.
-                dataRowSite = resultsTable.Select("ObjectType='" + AutoPlan.CADLibrary.DrawingObjectType.AnthClassSection_Runintodbdictentry.ToString() + "' and ObjectDir='Site' and ObjValue8 ='" + _TypeofSiteArea + "'", "ObjValue11 ASC");
+                dataRowSite = resultsTable.Select("ObjectType='" + AutoPlan.CADLibrary.DrawingObjectType.Site.ToString() + "' and ObjectDir='Site' and ObjValue8 ='" + _TypeofSiteArea + "'", "ObjValue11 ASC");
                 if (dataRowSite != null && dataRowSite.Length > 0)
                 {
                     neighbouring.ReadNeighbouringType(Global.DataStaticFilePath, dataRowSite[0]["objvalue5"].ToString(), "", "");
@@ -757,7 +757,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     DataRow[] res = null;
                     // ObjValue11 is compared as quoted text, so the order is by string unless the
                     // column is numeric. As strings, "10" comes before "9".
-                    res = resultsTable.Select("ObjectType='" + AutoPlan.CADLibrary.DrawingObjectType.AnthClassSection_Runintodbdictentry.ToString() + "' and ObjectDir='Site' and ObjValue8 ='" + _TypeofSiteArea + "' and ObjValue11 >'" + dataRowSite[0]["objvalue11"].ToString() + "'");
+                    res = resultsTable.Select("ObjectType='" + AutoPlan.CADLibrary.DrawingObjectType.Site.ToString() + "' and ObjectDir='Site' and ObjValue8 ='" + _TypeofSiteArea + "' and ObjValue11 >'" + dataRowSite[0]["objvalue11"].ToString() + "'");
                     if (res != null && res.Length > 0)
                     {
                         foreach (DataRow dr in res)

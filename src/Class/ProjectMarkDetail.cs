@@ -2095,7 +2095,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
         /// <param name="_Handle">Handle values</param>
         /// <param name="_LogMessage">Message for Log File</param>
         /// <param name="_RemoveCAD">Remove or not from CAD</param>
-        private void RemoveAlreadyMarkedHandles(string[] _Handle, string _LogMessage = "", bool _RemoveCAD = false)
+        /// <param name="_DrawingName">Drawing Name; when given, only rows of that drawing are removed</param>
+        private void RemoveAlreadyMarkedHandles(string[] _Handle, string _LogMessage = "", bool _RemoveCAD = false, string _DrawingName = "")
         {
             try
             {
@@ -2107,7 +2108,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 {
                     for (int i = 0; i < _Handle.Length; i++)
                     {
-                        string _WhereExpression = "ObjHandle='" + _Handle[i] + "'";
+                        string _WhereExpression = "ObjHandle='" + _Handle[i] + "'" + (_DrawingName == "" ? "" : " and DrawingName='" + _DrawingName.Replace("'", "''") + "'");
 
                         DataRow[] _BObjectDr = _BObjDt.Select(_WhereExpression);
                         if (_BObjectDr != null && _BObjectDr.Length > 0)
@@ -2770,9 +2771,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 _XMLFile = Global.DrawingFilePath + _XML.FileName;
                 for (i = 0; i < _2DHandle.Length; i++)
                 {
-                    // Any existing row for this polyline handle is dropped first, so each
-                    // ObjHandle appears at most once in the marking file.
-                    RemoveAlreadyMarkedHandles(new string[] { _2DHandle[i] }, _LogMessage, false);
+                    // Any existing row for this polyline handle in this drawing is dropped first,
+                    // so each ObjHandle appears at most once per drawing in the marking file.
+                    RemoveAlreadyMarkedHandles(new string[] { _2DHandle[i] }, _LogMessage, false, _DrawingName);
 
                     _XML.ObjectType = ObjType.ToString();
                     _XML.ObjectFace = ObjFace;

@@ -4,10 +4,12 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using GarmeDor.AutoPlan.Author;
 using GarmeDor.AutoPlan.AuthorDll.Forms;
 using GarmeDor.AutoPlan.CADLibrary;
 using GarmeDor.AutoPlan.DL.XML;
 using GarmeDor.AutoPlan.Library.Class;
+using GarmeDor.AutoPlan.Stubs.CAD;
 using Xunit;
 
 namespace AutoPlan.Tests.Jobs
@@ -106,6 +108,23 @@ namespace AutoPlan.Tests.Jobs
         }
 
         [Fact]
+        public void DrawingBoundOfASecondSheetKeepsTheFirstSheetsBound()
+        {
+            // The second sheet is a copy of the first, so both bounds have the handle 10.
+            File.Copy(Path.Combine(Folder, "Plan.dwg"), Path.Combine(Folder, "Site.dwg"));
+            CADStandIn cad = (CADStandIn)Program.OpenProject(Folder, 0).CadObj;
+            frmMarkDrawingBound form = new frmMarkDrawingBound();
+            form._Project.CadObj = cad;
+            form.Show();
+            for (int sheet = 0; sheet < 2; sheet++)
+            {
+                cad.QueuePick("SELECT 10");
+                ClickCell(form, "dgvDrawingBound", sheet, "clMark");
+            }
+            Assert.Equal(new[] { "Plan.dwg", "Site.dwg" }, Marks(DrawingObjectType.DrawingFile).Select(r => r["DrawingName"]).OrderBy(n => n));
+        }
+
+        [Fact]
         public void GrossSiteAndItsSidesAreMarkedWithTheirNeighbours()
         {
             frmMarkSiteBoundary form = MarkGrossSite();
@@ -154,6 +173,20 @@ namespace AutoPlan.Tests.Jobs
             Open<Form>(DrawingObjectType._Site_Boundary, "clView");
             Assert.Equal(new[] { "Please mark the following" }, Messages);
             Assert.Empty(Application.OpenForms.OfType<frmViewSiteBoundary>());
+        }
+
+        [Fact]
+        public void SiteViewWantsTheRoadTaggedToFront()
+        {
+            AddRoad("Main Road");
+            MarkRoadSides().Close();
+            frmMarkSiteBoundary form = MarkGrossSite();
+            MarkSide(form, 0, "PLOT", "Plot 7", "12");
+            MarkSide(form, 1, "ROAD", "R1", "13");
+            form.Close();
+            Messages.Clear();
+            Open<Form>(DrawingObjectType._Site_Boundary, "clView");
+            Assert.Equal(new[] { "Road must be tagged to Front" }, Messages);
         }
     
 
