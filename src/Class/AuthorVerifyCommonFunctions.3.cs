@@ -252,7 +252,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             VerifyInfo strArea = new VerifyInfo();
             VerifyInfo strObjectAreaInfo = new VerifyInfo();
             //get building boundary objects
-            _Project.ObjType = DrawingObjectType.BuildingLine;
+            _Project.ObjType = DrawingObjectType.FloorBoundary;
             DataTable dtBuilding = _Project.GetMarkObjDetails();
 
             //get buildingouter line objects

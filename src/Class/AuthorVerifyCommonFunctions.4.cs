@@ -854,7 +854,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
         public static bool RoadorMeansofAccessAbuttingSiteValidation(out string _MarkMissingHeader)
         {
             bool isMarkAvailable = false; _MarkMissingHeader = "";
-            _Project.ObjType = DrawingObjectType.OtherMarks;
+            _Project.ObjType = DrawingObjectType.Site;
             DataTable dt = _Project.GetMarkObjDetails();
             if (dt != null && dt.Rows.Count > 0)
             {

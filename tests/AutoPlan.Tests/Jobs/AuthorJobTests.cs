@@ -149,10 +149,13 @@ namespace AutoPlan.Tests.Jobs
         }
 
         [Fact]
-        public void CheckMarkingsListsTheMandatoryMarksUntilTheyAreMarked()
+        public void CheckMarkingsListsEveryCheckThatFailsAndTheMandatoryMarksUntilTheyAreMarked()
         {
             Menu("mnuCheckMarkings");
-            Assert.Equal("Please mark the following\n * Site Boundary\n\n * Section for Block A\n", Messages.Last());
+            Assert.DoesNotContain("AAP File", Messages.Last());
+            Assert.Contains("The following are missing\n* Road Details", Messages.Last());
+            Assert.Contains("Drawing not prepared as per the instructions given in AutoPlan User Manual", Messages.Last());
+            Assert.Contains("Please mark the following\n * Site Boundary\n\n * Section for Block A", Messages.Last());
 
             frmMarkSiteBoundary form = Open<frmMarkSiteBoundary>(DrawingObjectType._Site_Boundary, "clMark");
             Pick("SELECT 11");
@@ -161,7 +164,8 @@ namespace AutoPlan.Tests.Jobs
 
             // The drawing bound and the other basic checks are only listed once every mandatory
             // mark of the rule set is in.
-            Assert.Equal("Please mark the following\n * Section for Block A\n", Messages.Last());
+            Assert.Contains("Please mark the following\n * Section for Block A", Messages.Last());
+            Assert.DoesNotContain("Site Boundary", Messages.Last());
         }
 
         /// <summary>Saves an authority through the Authority menu, as the user does.</summary>

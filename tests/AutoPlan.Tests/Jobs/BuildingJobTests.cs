@@ -84,6 +84,22 @@ namespace AutoPlan.Tests.Jobs
         }
 
         [Fact]
+        public void CheckMarkingsNamesTheFloorWhoseOuterLinesDoNotMakeUpItsBoundary()
+        {
+            MarkGrossSite();
+            frmMarkBuildingBoundary boundary = Open<frmMarkBuildingBoundary>(DrawingObjectType._Building_Boundary, "clMark");
+            Pick("SELECT 18");
+            ClickCell(boundary, "dgvBuildingBoundary", 0, "clMark");
+            frmBuildingArea area = Open<frmBuildingArea>(DrawingObjectType._Building_Area, "clMark");
+            Pick("SELECT 19");
+            ClickCell(area, "dgvBuildingArea", 0, "clMark");
+
+            Menu("mnuCheckMarkings");
+
+            Assert.Contains("The outer lines do not make up the building's area" + System.Environment.NewLine + "* Block A (GROUND FLOOR)", Messages.Last());
+        }
+
+        [Fact]
         public void FloorLevelWaitsForTheGroundLine()
         {
             frmMarkBuildingLevel form = Open<frmMarkBuildingLevel>(DrawingObjectType._Building_Level, "clMark");

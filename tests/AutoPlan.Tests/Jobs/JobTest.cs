@@ -32,7 +32,11 @@ namespace AutoPlan.Tests.Jobs
         private readonly List<Timer> _DialogTimers = new List<Timer>();
         private Exception _DialogError;
 
-        protected JobTest()
+        /// <param name="drawingPreparationMode">
+        /// Written into the copy's project details before the project opens; none leaves the
+        /// example's CADNEUTRAL (by absence).
+        /// </param>
+        protected JobTest(string drawingPreparationMode = null)
         {
             Folder = Path.Combine(Path.GetTempPath(), "autoplan-" + Guid.NewGuid().ToString("N"));
             string example = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "example");
@@ -43,6 +47,14 @@ namespace AutoPlan.Tests.Jobs
                 {
                     File.Copy(file, Path.Combine(Folder, Path.GetFileName(file)));
                 }
+            }
+            if (drawingPreparationMode != null)
+            {
+                BasicProjectDetails details = new BasicProjectDetails();
+                DataSet ds = details.GetDataSet(Path.Combine(Folder, details.FileName));
+                ds.Tables[details.OtherTabName].Columns.Add("DrawingPreparationMode");
+                ds.Tables[details.OtherTabName].Rows[0]["DrawingPreparationMode"] = drawingPreparationMode;
+                ds.WriteXml(Path.Combine(Folder, details.FileName), XmlWriteMode.WriteSchema);
             }
             _AnswerMessages.Tick += AnswerMessages;
             _AnswerMessages.Start();

@@ -118,4 +118,30 @@ namespace AutoPlan.Tests.Jobs
             Assert.Equal("Feature not available in this version", Messages.Single());
         }
     }
+
+    /// <summary>A project whose drawing was not prepared CAD-neutral: any other mode takes the code's other branches.</summary>
+    public class ParkingOtherModeJobTests : JobTest
+    {
+        public ParkingOtherModeJobTests() : base("AUTOPLAN")
+        {
+        }
+
+        [Fact]
+        public void CarParkingLotIsMarkedUnderTheLotNameBuiltFromTheCount()
+        {
+            frmMarkParkingSpace form = Open<frmMarkParkingSpace>(DrawingObjectType._Parking_Space, "clMark");
+            Find<ComboBox>(form, "cboTypeofParkingSpace").SelectedValue = "CarParking";
+            Find<ComboBox>(form, "cboParkingLocation").SelectedItem = "Marginal Open Space";
+            Find<TextBox>(form, "txtLotNumber").Text = "2";
+            Handle(form, "txtLotNumber_Validated", System.EventArgs.Empty);
+            Find<ComboBox>(form, "cboLotName").SelectedItem = "Lot 2";
+            Find<ComboBox>(form, "cboParkingType").SelectedItem = "Angular Parking";
+            Pick("SELECT 1C0");
+            ClickCell(form, "dgvParking", 0, "clMark");
+
+            Assert.Empty(Messages);
+            DataRow mark = Marks(DrawingObjectType.MarkingParkingSpace).Single();
+            Assert.Equal("CarParking|Lot 2|Angular Parking", mark["ObjValue5"] + "|" + mark["ObjValue6"] + "|" + mark["ObjValue2"]);
+        }
+    }
 }

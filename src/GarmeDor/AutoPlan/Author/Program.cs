@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using GarmeDor.AutoPlan.AuthorDll.Class;
+using GarmeDor.AutoPlan.DL.XML;
 using GarmeDor.AutoPlan.Library.Class;
 
 namespace GarmeDor.AutoPlan.Author
@@ -44,6 +45,7 @@ namespace GarmeDor.AutoPlan.Author
             Global.ProjectName = new DirectoryInfo(Global.DrawingFilePath).Name;
             string[] aapFiles = Directory.GetFiles(Global.DrawingFilePath, "*.aap");
             Global.AAPFileName = aapFiles.Length > 0 ? Path.GetFileName(aapFiles[0]) : Global.ProjectName + ".aap";
+            AuthorVerifyCommonFunctions.UpdateAAPFile();
             Global.DataPath = data;
             Global.DataStaticFilePath = data + "Static" + Path.DirectorySeparatorChar;
             Global.DataRulePath = data + "Rules" + Path.DirectorySeparatorChar;
@@ -55,7 +57,10 @@ namespace GarmeDor.AutoPlan.Author
             Global.AutoPlanVersion = Application.ProductVersion;
             Global.NatureofDevelopment = "BUILDING";
             Global.SubNatureofDevelopment = "BUILDING";
-            Global.DrawingPreparationMode = Global.DP_Model.CADNEUTRAL.ToString();
+            // How the project's drawing was prepared, as its details file says; CADNEUTRAL when it says nothing.
+            BasicProjectDetails projectDetails = new BasicProjectDetails();
+            projectDetails.ReadAdditionalProjectDetails(Global.DrawingFilePath);
+            Global.DrawingPreparationMode = string.IsNullOrEmpty(projectDetails.DrawingPreparationMode) ? Global.DP_Model.CADNEUTRAL.ToString() : projectDetails.DrawingPreparationMode;
             Global.AuthorityCode = authorityCode;
 
             // The rule set comes from the rule repository; without one for the authority the shipped

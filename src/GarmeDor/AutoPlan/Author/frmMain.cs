@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using GarmeDor.AutoPlan.AuthorDll.Class;
 using GarmeDor.AutoPlan.AuthorDll.Forms;
@@ -160,17 +162,41 @@ namespace GarmeDor.AutoPlan.Author
             ShowOnDrawing(form, form._Project, ((ToolStripItem)sender).Text);
         }
 
+        /// <summary>
+        /// Runs the checks that come before verification, the project's files first, and shows every
+        /// message that comes back in one box. CheckMandatoryFilesforVerification and
+        /// FloorUsesSelectionValidate return false when something is wrong, the others true;
+        /// NatureofDevelopmentValidation shows its own message and ends the run.
+        /// </summary>
         private void mnuCheckMarkings_Click(object sender, EventArgs e)
         {
-            string missing;
-            if (AuthorVerifyCommonFunctions.BasicMarkCheck(out missing))
-            {
-                CommonFunction.ShowMessageBox("Please mark the following\n" + missing, Application.ProductName);
-            }
-            else
-            {
-                CommonFunction.ShowMessageBox("All mandatory items are marked.", Application.ProductName);
-            }
+            string message;
+            List<string> messages = new List<string>();
+            if (!AuthorVerifyCommonFunctions.CheckMandatoryFilesforVerification(out message))
+                messages.Add("The following are missing" + Environment.NewLine + message);
+            if (!AuthorVerifyCommonFunctions.NatureofDevelopmentValidation("OPEN"))
+                return;
+            if (AuthorVerifyCommonFunctions.CheckDatainObjectHandleFile(out message))
+                messages.Add(message);
+            if (AuthorVerifyCommonFunctions.BasicMarkCheck(out message))
+                messages.Add("Please mark the following" + Environment.NewLine + message);
+            if (!AuthorVerifyCommonFunctions.FloorUsesSelectionValidate(out message))
+                messages.Add("Select the uses of" + Environment.NewLine + message);
+            if (AuthorVerifyCommonFunctions.StiltValidation(out message))
+                messages.Add("No stilt floor in the floor details, though the project says" + Environment.NewLine + message);
+            if (AuthorVerifyCommonFunctions.ValidateStiltFloor(out message))
+                messages.Add("The floors do not agree with the rule set's stilt settings" + Environment.NewLine + message);
+            if (AuthorVerifyCommonFunctions.RoadorMeansofAccessAbuttingSiteValidation(out message))
+                messages.Add(message);
+            if (AuthorVerifyCommonFunctions.BuildingBoundaryBuildingOuterLineAreaValidation(out message))
+                messages.Add("The outer lines do not make up the building's area" + Environment.NewLine + message);
+            if (AuthorVerifyCommonFunctions.ValidateandListMultipleItemsMarkedforSingleItemMarking(out message))
+                messages.Add("More than one object marked for a single item" + Environment.NewLine + message);
+            if (AuthorVerifyCommonFunctions.ValidateListObjectsNotabletoHatch(out message))
+                messages.Add("Objects that could not be hatched" + Environment.NewLine + message);
+            if (AuthorVerifyCommonFunctions.CheckZCoordinatesAvailable(out message))
+                messages.Add("Objects with Z coordinates" + Environment.NewLine + message);
+            CommonFunction.ShowMessageBox(messages.Count == 0 ? "All is in order for verification." : string.Join(Environment.NewLine + Environment.NewLine, messages.Select(m => m.TrimEnd())), Application.ProductName);
         }
 
         private void mnuAuthority_Click(object sender, EventArgs e)

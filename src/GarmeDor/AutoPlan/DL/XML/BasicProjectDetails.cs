@@ -8,7 +8,7 @@ namespace GarmeDor.AutoPlan.DL.XML
     /// The project details file of the project folder. Tables: ProjectDetails (one row per
     /// building: BuildingName, BuildingDisplayName, FloorsAbove, FloorsBelow, GroundFloor,
     /// StiltNumber, land use columns...), DrawingDetails (scales, drawing unit), OtherDetails
-    /// (project-wide flags, SetbackName) and ProjectInformation (AutoplanVersion).
+    /// (project-wide flags, SetbackName, DrawingPreparationMode) and ProjectInformation (AutoplanVersion).
     /// </summary>
     public class BasicProjectDetails : Base
     {
@@ -20,6 +20,7 @@ namespace GarmeDor.AutoPlan.DL.XML
         public int StiltNumber { get; set; }
         public string AutoPlanVersion { get; set; }
         public string SetbackName { get; set; }
+        public string DrawingPreparationMode { get; set; }
 
         public string ProDetTabName
         {
@@ -80,7 +81,7 @@ namespace GarmeDor.AutoPlan.DL.XML
             ReadDetails(folder + FileName, ProjectInformTabName);
         }
 
-        /// <summary>Copies the first OtherDetails row (SetbackName) into the properties.</summary>
+        /// <summary>Copies the first OtherDetails row (SetbackName, DrawingPreparationMode) into the properties.</summary>
         public void ReadAdditionalProjectDetails(string folder)
         {
             ReadDetails(folder + FileName, OtherTabName);

@@ -36,7 +36,7 @@ namespace GarmeDor.AutoPlan.Library.Class
         public static string ProductName = string.Empty;
         public static string AutoPlanVersion = string.Empty;
         public static string CurrentRuleAutoPlanVersion = string.Empty;
-        public static ProductType CurrentProduct = ProductType.AutoPlanAuthor;
+        public static ProductType CurrentProduct = ProductType.SingleWindowPlus;
         public static string NatureofDevelopment = string.Empty;
         public static string SubNatureofDevelopment = string.Empty;
         public static string DrawingPreparationMode = DP_Model.CADNEUTRAL.ToString();

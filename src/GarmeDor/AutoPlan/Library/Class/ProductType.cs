@@ -1,11 +1,11 @@
 namespace GarmeDor.AutoPlan.Library.Class
 {
     /// <summary>
-    /// The product the code runs in; some checks differ per product.
+    /// The product line the code runs in; some checks differ per product (NatureofDevelopmentValidation
+    /// knows these two).
     /// </summary>
     public enum ProductType
     {
-        AutoPlanAuthor,
         SingleWindowPlus,
         AutoPlanKL
     }
