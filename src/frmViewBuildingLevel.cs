@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using GarmeDor.AutoPlan.AuthorDll.Class;
 using GarmeDor.AutoPlan.CADLibrary;
+using GarmeDor.AutoPlan.DL.XML;
 using GarmeDor.AutoPlan.Library.Class;
 using Base = GarmeDor.AutoPlan.CADLibrary.Base;
 
@@ -43,8 +44,8 @@ namespace GarmeDor.AutoPlan.AuthorDll
         /// <summary>
         /// frmMarkBuildingLevel stores the ground and roof lines per building (ObjValue4) and the
         /// floor, head room and slab bottom levels per floor (ObjValue3). One row is shown per
-        /// floor; the building and its height only on its first row. A value stays empty when one
-        /// of its two level lines is not marked.
+        /// floor; the building (by its display name) and its height only on its first row. A value
+        /// stays empty when one of its two level lines is not marked.
         /// </summary>
         private void FillGridDetails()
         {
@@ -62,13 +63,17 @@ namespace GarmeDor.AutoPlan.AuthorDll
                     string _GroundLine = GetLevelHandle(_DtMarks, _BuildingName, "", "GROUNDLINE");
                     string _BuildingHeight = GetLevelDistance(_GroundLine, GetLevelHandle(_DtMarks, _BuildingName, "", "ROOFLINE"));
 
+                    BasicProjectDetails _ProjectDetails = new BasicProjectDetails();
+                    _ProjectDetails.ReadBuildingDetails(Global.DrawingFilePath, _BuildingName);
+                    string _BuildingDispName = _ProjectDetails.BuildingDisplayName != "" ? _ProjectDetails.BuildingDisplayName : _BuildingName;
+
                     _DtMarks.DefaultView.RowFilter = "ObjValue4='" + _BuildingName.Replace("'", "''") + "' and ObjValue3<>''";
                     DataTable _DtFloors = _DtMarks.DefaultView.ToTable(true, "ObjValue3");
                     _DtMarks.DefaultView.RowFilter = "";
 
                     if (_DtFloors.Rows.Count == 0)
                     {
-                        dgvBuildingLevel.Rows.Add(_BuildingName, _BuildingHeight, "", "", "", "");
+                        dgvBuildingLevel.Rows.Add(_BuildingDispName, _BuildingHeight, "", "", "", "");
                         continue;
                     }
 
@@ -76,7 +81,7 @@ namespace GarmeDor.AutoPlan.AuthorDll
                     {
                         string _FloorName = _DtFloors.Rows[i]["ObjValue3"].ToString();
                         string _FloorLevel = GetLevelHandle(_DtMarks, _BuildingName, _FloorName, "FLOORLEVEL");
-                        dgvBuildingLevel.Rows.Add(i == 0 ? _BuildingName : "",
+                        dgvBuildingLevel.Rows.Add(i == 0 ? _BuildingDispName : "",
                                                   i == 0 ? _BuildingHeight : "",
                                                   _FloorName,
                                                   GetLevelDistance(_GroundLine, _FloorLevel),

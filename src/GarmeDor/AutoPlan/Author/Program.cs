@@ -77,13 +77,13 @@ namespace GarmeDor.AutoPlan.Author
             ClsVerifications._Project = project;
             BuildingAreaCalculation._Project = project;
 
-            AuthorVerifyCommonFunctions.FillUnitAndDrafingScale();
             bool proceed;
             AuthorVerifyCommonFunctions.RemoveOldMarkingItems(project, out proceed);
             if (!proceed)
             {
                 return null;
             }
+            AuthorVerifyCommonFunctions.FillUnitAndDrafingScale();
             AuthorVerifyCommonFunctions.CNUpdate();
             return project;
         }

@@ -330,15 +330,15 @@ namespace GarmeDor.AutoPlan.Author
                     dgvRulsetDetails.DataSource = dv;
                     dgvRulsetDetails.Refresh();
                     dgvRulsetDetails.Columns["AuthorityCode"].Visible = false;
-                    dgvRulsetDetails.Columns["RulesetId"].HeaderText = "Ruleset Id";
-                    dgvRulsetDetails.Columns["RulesetCode"].Visible = false;
-                    dgvRulsetDetails.Columns["RulesetName"].HeaderText = "Ruleset Name";
-                    dgvRulsetDetails.Columns["RulesetDescription"].HeaderText = "Ruleset Description";
-                    dgvRulsetDetails.Columns["RulesetVersion"].HeaderText = "Ruleset Version";
-                    dgvRulsetDetails.Columns["RulesetVersionFromPortal"].Visible = false;
-                    dgvRulsetDetails.Columns["RulesetCreationDate"].HeaderText = "Creation Date";
-                    dgvRulsetDetails.Columns["RulesetModificationDate"].HeaderText = "Modification Date";
-                    dgvRulsetDetails.Columns["RulesetPath"].HeaderText = "Path";
+                    dgvRulsetDetails.Columns["RuleSetId"].HeaderText = "Ruleset Id";
+                    dgvRulsetDetails.Columns["RuleSetCode"].Visible = false;
+                    dgvRulsetDetails.Columns["RuleSetName"].HeaderText = "Ruleset Name";
+                    dgvRulsetDetails.Columns["RuleSetDescription"].HeaderText = "Ruleset Description";
+                    dgvRulsetDetails.Columns["RuleSetVersion"].HeaderText = "Ruleset Version";
+                    dgvRulsetDetails.Columns["RuleSetVersionFromPortal"].Visible = false;
+                    dgvRulsetDetails.Columns["RuleSetCreationDate"].HeaderText = "Creation Date";
+                    dgvRulsetDetails.Columns["RuleSetModificationDate"].HeaderText = "Modification Date";
+                    dgvRulsetDetails.Columns["RuleSetPath"].HeaderText = "Path";
                     dgvRulsetDetails.Columns["RuleUniqueId"].Visible = false;
                     // Puts the remove image column after the bound columns.
                     dgvRulsetDetails.Columns["clsRemove"].DisplayIndex = 12;
@@ -492,14 +492,14 @@ namespace GarmeDor.AutoPlan.Author
             {
                 ViewGroupAddRule();
                 DataGridViewRow row = dgvRulsetDetails.Rows[e.RowIndex];
-                txtRuleSetId.Text = row.Cells["RulesetId"].Value.ToString();
-                txtRuleSetCode.Text = row.Cells["RulesetCode"].Value.ToString();
-                txtRuleSetName.Text = row.Cells["RulesetName"].Value.ToString();
-                rtbRuleSetDescription.Text = row.Cells["RulesetDescription"].Value.ToString();
-                txtRuleSetVersion.Text = row.Cells["RulesetVersion"].Value.ToString();
-                dtpDateOfCreation.Text = row.Cells["RulesetCreationDate"].Value.ToString();
-                dtpDateOfModification.Text = row.Cells["RulesetModificationDate"].Value.ToString();
-                txtRuleSetFilePath.Text = row.Cells["RulesetPath"].Value.ToString();
+                txtRuleSetId.Text = row.Cells["RuleSetId"].Value.ToString();
+                txtRuleSetCode.Text = row.Cells["RuleSetCode"].Value.ToString();
+                txtRuleSetName.Text = row.Cells["RuleSetName"].Value.ToString();
+                rtbRuleSetDescription.Text = row.Cells["RuleSetDescription"].Value.ToString();
+                txtRuleSetVersion.Text = row.Cells["RuleSetVersion"].Value.ToString();
+                dtpDateOfCreation.Text = row.Cells["RuleSetCreationDate"].Value.ToString();
+                dtpDateOfModification.Text = row.Cells["RuleSetModificationDate"].Value.ToString();
+                txtRuleSetFilePath.Text = row.Cells["RuleSetPath"].Value.ToString();
                 btnSave.Text = "&UPDATE";
                 _EditRow = e.RowIndex;
             }

@@ -1,7 +1,8 @@
 namespace GarmeDor.AutoPlan.DL.XML
 {
     /// <summary>
-    /// The register of authorities in the rule repository (table AUTHORITY: AuthorityId, AuthorityCode, AuthorityName, AuthorityDescription, ArchitectLicNo).
+    /// The register of authorities in the rule repository (table AUTHORITY: AuthorityId, AuthorityCode, ArchitectLicNo, AuthorityName, AuthorityDescription).
+    /// The column order is the grid's: frmAuthority's Remove reads the id and name by cell index.
     /// </summary>
     public class AuthorityMaster : LookupTable
     {
@@ -9,11 +10,11 @@ namespace GarmeDor.AutoPlan.DL.XML
 
         public int AuthorityCode { get; set; }
 
+        public string ArchitectLicNo { get; set; }
+
         public string AuthorityName { get; set; }
 
         public string AuthorityDescription { get; set; }
-
-        public string ArchitectLicNo { get; set; }
 
         protected override string DefaultTableName
         {

@@ -160,8 +160,9 @@ namespace GarmeDor.AutoPlan.DL.XML
         /// <summary>
         /// The lookup pattern of the Read... methods: finds the first row of the table whose columns
         /// equal the given values (pairs of column name and value; empty or null values are skipped)
-        /// and copies it into the row properties. Returns false, leaving the properties as they were,
-        /// when the file, the table or a matching row is missing.
+        /// and copies it into the row properties. Returns false when the file, the table or a matching
+        /// row is missing; the properties of the table's columns are then reset (see ClearDetails), so
+        /// an object reused for several lookups keeps no value of an earlier one.
         /// </summary>
         protected bool ReadDetails(string fullPath, string tableName, params string[] columnsAndValues)
         {
@@ -174,10 +175,30 @@ namespace GarmeDor.AutoPlan.DL.XML
             DataRow[] rows = SelectRows(dt, columnsAndValues);
             if (rows.Length == 0)
             {
+                ClearDetails(dt);
                 return false;
             }
             CopyRowToProperties(rows[0]);
             return true;
+        }
+
+        /// <summary>
+        /// What a lookup that finds nothing gives: each row property that has a column in dt back to
+        /// its start value ("" for strings, the type's default otherwise). Nothing for a null table.
+        /// </summary>
+        protected void ClearDetails(DataTable dt)
+        {
+            if (dt == null)
+            {
+                return;
+            }
+            foreach (PropertyInfo property in RowProperties())
+            {
+                if (dt.Columns.Contains(property.Name))
+                {
+                    property.SetValue(this, property.PropertyType == typeof(string) ? string.Empty : Activator.CreateInstance(property.PropertyType));
+                }
+            }
         }
 
         /// <summary>The rows of dt matching the pairs of column name and value (see Filter); none for a null table.</summary>

@@ -28,7 +28,8 @@ namespace GarmeDor.AutoPlan.DL.XML
         /// <summary>
         /// Copies a connection into the properties: the one with the given ID or, when the ID is
         /// empty, the first one that joins the given building. Reads the data set given, or the file
-        /// in folder when it is null. The properties keep their values when nothing matches.
+        /// in folder when it is null. The properties keep their values when no connection joins the
+        /// building, and are reset when the connection ID is not found.
         /// </summary>
         public void ReadConnectionDetails(string folder, string connectionID, string buildingName = "", DataSet ds = null)
         {

@@ -154,7 +154,7 @@ namespace GarmeDor.AutoPlan.DL.XML
             return view.ToTable();
         }
 
-        /// <summary>Copies the first floor GetFloorDetails gives for these arguments into the properties; they keep their values when there is none.</summary>
+        /// <summary>Copies the first floor GetFloorDetails gives for these arguments into the properties; they are reset when there is none.</summary>
         public void ReadFloorDetails(string folder, string buildingName, int floorMode, string floorType, string floorName, bool mezzanine = false)
         {
             ReadDetails(GetFloorDetails(folder, buildingName, floorMode, floorType, floorName, mezzanine));

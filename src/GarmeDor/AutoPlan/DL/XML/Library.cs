@@ -112,7 +112,7 @@ namespace GarmeDor.AutoPlan.DL.XML
 
         /// <summary>
         /// Copies the first library item matching the non-empty library type, code, object type and
-        /// name into the properties; they keep their values when none matches.
+        /// name into the properties; they are reset when none matches.
         /// </summary>
         public void ReadLibraryDetails(string libraryType, string libObjCode, string libObjType, string libObjName)
         {

@@ -8,7 +8,7 @@ namespace GarmeDor.AutoPlan.DL.XML
 
         /// <summary>
         /// Copies the means of access with the given code (and name, when not empty) from the
-        /// project folder into the properties; they keep their values when none matches.
+        /// project folder into the properties; they are reset when none matches.
         /// </summary>
         public void ReadMeansofAccessDetail(string folder, string meansofAccessCode, string meansofAccessName)
         {

@@ -10,7 +10,7 @@ namespace GarmeDor.AutoPlan.DL.XML
 
         /// <summary>
         /// Copies the road with the given code (and name, when not empty) from folder + fileName into
-        /// the properties; they keep their values when no road matches.
+        /// the properties; they are reset when no road matches.
         /// </summary>
         public void ReadRoadDetail(string folder, string fileName, string roadDetailsCode, string nameofRoad)
         {

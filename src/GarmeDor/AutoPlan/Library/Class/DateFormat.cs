@@ -9,8 +9,11 @@ namespace GarmeDor.AutoPlan.Library.Class
     /// </summary>
     public class DateFormat
     {
-        /// <summary>The form dates are written in; a date picker parses it in any culture.</summary>
-        public const string DatePattern = "dd-MMM-yyyy";
+        /// <summary>
+        /// The form dates are written in: the CustomFormat of the rule set form's date pickers, which
+        /// Mono's picker parses its Text with (in the current culture).
+        /// </summary>
+        public const string DatePattern = "dd/MM/yyyy";
 
         private static readonly string[] _KnownPatterns =
         {
@@ -32,7 +35,7 @@ namespace GarmeDor.AutoPlan.Library.Class
                 || DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.AllowWhiteSpaces, out value)
                 || DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out value))
             {
-                return value.ToString(DatePattern, CultureInfo.InvariantCulture);
+                return value.ToString(DatePattern, CultureInfo.CurrentCulture);
             }
             return date;
         }
