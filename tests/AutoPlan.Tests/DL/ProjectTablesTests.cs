@@ -106,6 +106,10 @@ namespace AutoPlan.Tests.DL
             Assert.Equal("RL_KITCHEN", read.LibObjCode);
             Assert.Equal("", read.LibObjLength);
             Assert.Equal("4B", read.OriginalHandle);
+
+            // frmMarkPremises reads every unit into one object: a unit not in the library has no name.
+            read.ReadLibraryDetails("RoomSpaceLibrary", "RL_BATH", "", "");
+            Assert.Equal("", read.LibObjName);
         }
 
         [Fact]

@@ -11,6 +11,7 @@ using GarmeDor.AutoPlan.AuthorDll.Forms;
 using GarmeDor.AutoPlan.CADLibrary;
 using GarmeDor.AutoPlan.DL.XML;
 using GarmeDor.AutoPlan.Library.Class;
+using GarmeDor.AutoPlan.Library.Properties;
 using GarmeDor.AutoPlan.Utilities.GarmeDorBPService;
 using ICSharpCode.SharpZipLib.Zip;
 using Xunit;
@@ -64,34 +65,61 @@ namespace AutoPlan.Tests.Jobs
         }
 
         [Fact]
+        public void RemovedAuthorityLeavesTheRegister()
+        {
+            SaveAuthority(7, "TestCity");
+
+            OnDialog<frmAuthority>(form =>
+            {
+                Find<DataGridView>(form, "dgvAuthorityDetails").Rows[0].Selected = true;
+                Answer = "Yes";
+                ClickCell(form, "dgvAuthorityDetails", 0, "clsRemove");
+                Answer = "OK";
+            });
+            Menu("mnuAuthority");
+            EndDialogs();
+
+            Assert.Equal("Data Deleted..", Messages.Last());
+            Assert.Empty(Authorities());
+        }
+
+        [Fact]
         public void UploadedRuleSetIsUnpackedAndRecordedForTheAuthority()
         {
             SaveAuthority(7, "TestCity");
-            // A rule-set file (.apc) is a zip of the rule tables; the shipped rule set is one.
-            string apc = Folder + Path.DirectorySeparatorChar + "R12.apc";
-            new FastZip().CreateZip(apc, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Rules", Program.DefaultRuleSet), false, null);
+
+            OnDialog<frmRuleSet>(AddRuleSet);
+            Menu("mnuRuleSet");
+            EndDialogs();
+
+            DataRow row = RuleSets().Single();
+            Assert.Equal(ApplicationMessages.RuleSetDetails_Save, Messages.Last());
+            Assert.Equal("7", row["AuthorityCode"].ToString());
+            Assert.Equal("12", row["RuleSetCode"].ToString());
+            Assert.Equal("01/01/2024", row["RuleSetCreationDate"].ToString());
+            Assert.Equal(_Rules + "R12\\", row["RuleSetPath"].ToString());
+            Assert.True(File.Exists(_Rules + "R12" + Path.DirectorySeparatorChar + new ConfigurationDetails().RuleFileName));
+        }
+
+        [Fact]
+        public void EditedRuleSetReplacesItsRow()
+        {
+            SaveAuthority(7, "TestCity");
 
             OnDialog<frmRuleSet>(form =>
             {
-                ComboBox authority = Find<ComboBox>(form, "cboAuthority");
-                authority.SelectedIndex = 0;
-                Handle(form, "cboAuthority_SelectionChangeCommitted", EventArgs.Empty);
-                Handle(form, "btnAddRule_Click", EventArgs.Empty);
-                // What btnRuleBrowseFile_Click does once the file dialog returns the file.
-                Find<Control>(form, "txtRuleSetFilePath").Text = apc;
-                typeof(frmRuleSet).GetMethod("ExtractRuleSetData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
-                Find<Control>(form, "txtRuleSetCode").Text = "12";
+                AddRuleSet(form);
+                Handle(form, "dgvRulsetDetails_CellDoubleClick", new DataGridViewCellEventArgs(1, 0));
+                Find<Control>(form, "txtRuleSetName").Text = "Edited";
                 Handle(form, "btnSave_Click", EventArgs.Empty);
             });
             Menu("mnuRuleSet");
             EndDialogs();
 
-            RuleSetMaster register = new RuleSetMaster();
-            DataRow row = register.Get(_Rules + register.FileName, "").Rows.Cast<DataRow>().Single();
-            Assert.Equal("7", row["AuthorityCode"].ToString());
-            Assert.Equal("12", row["RuleSetCode"].ToString());
-            Assert.Equal(_Rules + "R12\\", row["RuleSetPath"].ToString());
-            Assert.True(File.Exists(_Rules + "R12" + Path.DirectorySeparatorChar + new ConfigurationDetails().RuleFileName));
+            DataRow row = RuleSets().Single();
+            Assert.Equal(ApplicationMessages.RuleSetDetails_Save, Messages.Last());
+            Assert.Equal("Edited", row["RuleSetName"].ToString());
+            Assert.Equal("01/01/2024", row["RuleSetCreationDate"].ToString());
         }
 
         [Fact]
@@ -176,6 +204,31 @@ namespace AutoPlan.Tests.Jobs
             });
             Menu("mnuAuthority");
             EndDialogs();
+        }
+
+        /// <summary>
+        /// Adds rule set 12 from an .apc file (a zip of the rule tables, as the shipped rule set
+        /// is) for the first authority, as the user does on the Rule Sets form.
+        /// </summary>
+        private void AddRuleSet(frmRuleSet form)
+        {
+            string apc = Folder + Path.DirectorySeparatorChar + "R12.apc";
+            new FastZip().CreateZip(apc, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Rules", Program.DefaultRuleSet), false, null);
+            ComboBox authority = Find<ComboBox>(form, "cboAuthority");
+            authority.SelectedIndex = 0;
+            Handle(form, "cboAuthority_SelectionChangeCommitted", EventArgs.Empty);
+            Handle(form, "btnAddRule_Click", EventArgs.Empty);
+            // What btnRuleBrowseFile_Click does once the file dialog returns the file.
+            Find<Control>(form, "txtRuleSetFilePath").Text = apc;
+            typeof(frmRuleSet).GetMethod("ExtractRuleSetData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+            Find<Control>(form, "txtRuleSetCode").Text = "12";
+            Handle(form, "btnSave_Click", EventArgs.Empty);
+        }
+
+        private DataRow[] RuleSets()
+        {
+            RuleSetMaster register = new RuleSetMaster();
+            return register.Get(_Rules + register.FileName, "").Rows.Cast<DataRow>().ToArray();
         }
 
         private DataRow[] Authorities()

@@ -112,6 +112,7 @@ namespace AutoPlan.Tests.Jobs
             ClickCell(form, "dgvFloorLevel", 2, "clMark");
 
             frmViewBuildingLevel view = Open<frmViewBuildingLevel>(DrawingObjectType._Building_Level, "clView");
+            Assert.Equal("Block A", Cell(view, "dgvBuildingLevel", 0, 0));
             Assert.Equal("7.00", Cell(view, "dgvBuildingLevel", 0, 1));
             Assert.Equal("0.60", Cell(view, "dgvBuildingLevel", 0, 3));
             Assert.Equal("2.70", Cell(view, "dgvBuildingLevel", 0, 5));

@@ -52,6 +52,8 @@ namespace AutoPlan.Tests.Jobs
             Assert.Equal(new[] { "Side1", "Side2" }, Marks(DrawingObjectType.Driveway).Select(m => m["ObjectFace"].ToString()).OrderBy(f => f));
 
             frmViewDriveway view = Open<frmViewDriveway>(DrawingObjectType._Driveway, "clView");
+            // A driveway in the setback has no building.
+            Assert.Equal("-", Cell(view, "dgvDriveway", 0, 1));
             Assert.Equal("Driveway 1", Cell(view, "dgvDriveway", 0, 4));
             Assert.Equal("Two Way", Cell(view, "dgvDriveway", 0, 5));
             Assert.Equal("2.50", Cell(view, "dgvDriveway", 0, 7));
@@ -73,6 +75,9 @@ namespace AutoPlan.Tests.Jobs
 
             frmViewRamp view = Open<frmViewRamp>(DrawingObjectType._Ramp_Design, "clView");
             Assert.Equal("Ramp 1", Cell(view, "dgvRamp", 0, 0));
+            // No building: the ramp is measured from the plot boundary (a building ramp shows "-").
+            Assert.Equal("-", Cell(view, "dgvRamp", 0, 1));
+            Assert.NotEqual("-", Cell(view, "dgvRamp", 0, 6));
         }
 
         [Fact]
@@ -165,6 +170,7 @@ namespace AutoPlan.Tests.Jobs
 
             Menu("mnuViewRainWaterHarvesting");
             frmViewRainWaterHarvesting view = Application.OpenForms.OfType<frmViewRainWaterHarvesting>().Single();
+            Assert.Equal("-", Cell(view, "dgvRainWaterHarvesting", 0, 0));
             Assert.Equal("Recharge Pit 1", Cell(view, "dgvRainWaterHarvesting", 0, 2));
             Assert.Equal("3.00", Cell(view, "dgvRainWaterHarvesting", 0, 4));
         }

@@ -57,6 +57,25 @@ namespace AutoPlan.Tests.Jobs
         }
 
         [Fact]
+        public void UpgradedProjectTakesItsNewScalesAndTheProductVersion()
+        {
+            BasicProjectDetails details = new BasicProjectDetails();
+            string file = Folder + Path.DirectorySeparatorChar + details.FileName;
+            DataSet ds = details.GetDataSet(file);
+            ds.Tables[details.ProjectInformTabName].Rows[0]["AutoplanVersion"] = "5.1.0";
+            ds.Tables[details.DrawingTabName].Rows[0]["DraftingScale"] = "2";
+            ds.WriteXml(file, XmlWriteMode.WriteSchema);
+
+            Answer = "Yes";
+            Assert.NotNull(Program.OpenProject(Folder, 0));
+
+            // A project before 5.2 is upgraded to drafting scale 1.
+            Assert.Equal(1, CommonFunction.DRAFTING_SCALE);
+            details.ReadProjectInformationDetails(Folder + Path.DirectorySeparatorChar);
+            Assert.Equal(typeof(Program).Assembly.GetName().Version.ToString(3), details.AutoPlanVersion);
+        }
+
+        [Fact]
         public void MainRefusesAMissingProjectFolder()
         {
             Assert.Equal(2, Program.Main(new string[0]));

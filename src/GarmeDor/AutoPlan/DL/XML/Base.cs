@@ -159,7 +159,8 @@ namespace GarmeDor.AutoPlan.DL.XML
 
         /// <summary>
         /// The lookup pattern of the Read... methods: finds the first row of the table whose columns
-        /// equal the given values (pairs of column name and value; empty or null values are skipped)
+        /// equal the given values (pairs of column name and value; empty or null values are skipped,
+        /// but pairs whose values are all empty find nothing; no pairs take the first row)
         /// and copies it into the row properties. Returns false when the file, the table or a matching
         /// row is missing; the properties of the table's columns are then reset (see ClearDetails), so
         /// an object reused for several lookups keeps no value of an earlier one.
@@ -172,7 +173,8 @@ namespace GarmeDor.AutoPlan.DL.XML
         /// <summary>The lookup pattern on a table already read (null gives false).</summary>
         protected bool ReadDetails(DataTable dt, params string[] columnsAndValues)
         {
-            DataRow[] rows = SelectRows(dt, columnsAndValues);
+            bool emptyKey = columnsAndValues.Length > 0 && columnsAndValues.Where((v, i) => i % 2 == 1).All(string.IsNullOrEmpty);
+            DataRow[] rows = emptyKey ? new DataRow[0] : SelectRows(dt, columnsAndValues);
             if (rows.Length == 0)
             {
                 ClearDetails(dt);

@@ -42,10 +42,10 @@ namespace GarmeDor.AutoPlan.DL.XML
         }
 
         /// <summary>
-        /// Copies the building with the given key (and display name, when not empty) into the
-        /// properties, from the data set given or, when it is null, from the file in folder. An empty
-        /// key finds no building (a mark on the plot has none); when no building matches, the
-        /// building properties are reset.
+        /// Copies the building with the given key and display name (each when not empty) into the
+        /// properties, from the data set given or, when it is null, from the file in folder. Empty
+        /// key and display name find no building (a mark on the plot has none); when no building
+        /// matches, the building properties are reset.
         /// </summary>
         public void ReadBuildingDetails(string folder, string buildingName, string buildingDisplayName = "", DataSet ds = null)
         {
@@ -53,11 +53,7 @@ namespace GarmeDor.AutoPlan.DL.XML
             {
                 ds = GetDataSet(folder + FileName);
             }
-            if (ds != null && string.IsNullOrEmpty(buildingName))
-            {
-                ClearDetails(ds.Tables[ProDetTabName]);
-            }
-            else if (ds != null)
+            if (ds != null)
             {
                 ReadDetails(ds.Tables[ProDetTabName], "BuildingName", buildingName, "BuildingDisplayName", buildingDisplayName);
             }
