@@ -43,9 +43,10 @@ namespace GarmeDor.AutoPlan.DL.XML
         }
 
         /// <summary>
-        /// Copies the building with the given key (and display name, when not empty) into the
-        /// properties, from the data set given or, when it is null, from the file in folder. The
-        /// properties keep their values when no building matches.
+        /// Copies the building with the given key and display name (each when not empty) into the
+        /// properties, from the data set given or, when it is null, from the file in folder. Empty
+        /// key and display name find no building (a mark on the plot has none); when no building
+        /// matches, the building properties are reset.
         /// </summary>
         public void ReadBuildingDetails(string folder, string buildingName, string buildingDisplayName = "", DataSet ds = null)
         {
