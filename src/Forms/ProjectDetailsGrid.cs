@@ -17,7 +17,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
     {
         /// <summary>
         /// The table in the project folder (created when missing), with a column for every grid
-        /// column, bound to the grid.
+        /// column, its rows listed in the grid. The grid is not bound to the table: under Mono a
+        /// bound grid adds extra rows as the user starts the new row and drops what was typed,
+        /// so Save copies the grid's rows into the table.
         /// </summary>
         internal static DataTable Bind(GarmeDor.AutoPlan.DL.XML.Base _Details, DataGridView _Grid)
         {
@@ -32,9 +34,20 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 if (!_Dt.Columns.Contains(_Column.DataPropertyName))
                     _Dt.Columns.Add(_Column.DataPropertyName);
             }
-            _Grid.AutoGenerateColumns = false;
-            _Grid.DataSource = _Dt;
+            GridCellReplacement.Watch(_Grid.Parent);
+            Fill(_Dt, _Grid);
             return _Dt;
+        }
+
+        private static void Fill(DataTable _Dt, DataGridView _Grid)
+        {
+            _Grid.Rows.Clear();
+            foreach (DataRow _Row in _Dt.Rows)
+            {
+                DataGridViewRow _GridRow = _Grid.Rows[_Grid.Rows.Add()];
+                foreach (DataGridViewColumn _Column in _Grid.Columns)
+                    _GridRow.Cells[_Column.Index].Value = _Row[_Column.DataPropertyName].ToString();
+            }
         }
 
         /// <summary>
@@ -42,8 +55,19 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         /// codes never change, so their marks stay linked. Nothing is saved, and the user is told,
         /// when a name is missing or repeated.
         /// </summary>
-        internal static void Save(GarmeDor.AutoPlan.DL.XML.Base _Details, DataTable _Dt, string _NameColumn, string _CodeColumn, string _Prefix, string _Item, string _Caption)
+        internal static void Save(GarmeDor.AutoPlan.DL.XML.Base _Details, DataTable _Dt, DataGridView _Grid, string _NameColumn, string _CodeColumn, string _Prefix, string _Item, string _Caption)
         {
+            _Grid.EndEdit();
+            _Dt.Rows.Clear();
+            foreach (DataGridViewRow _GridRow in _Grid.Rows)
+            {
+                if (_GridRow.IsNewRow)
+                    continue;
+                DataRow _Row = _Dt.NewRow();
+                foreach (DataGridViewColumn _Column in _Grid.Columns)
+                    _Row[_Column.DataPropertyName] = Convert.ToString(_GridRow.Cells[_Column.Index].Value);
+                _Dt.Rows.Add(_Row);
+            }
             foreach (DataRow _Row in _Dt.Select())
             {
                 _Row[_NameColumn] = _Row[_NameColumn].ToString().Trim();
@@ -72,6 +96,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             }
             _Dt.AcceptChanges();
             _Details.Save(_Dt, Global.DrawingFilePath + _Details.FileName);
+            Fill(_Dt, _Grid);
             CommonFunction.ShowMessageBox(_Item + " Details saved", _Caption, enumMessageIcon.Information, enumMessageButton.OK);
         }
 

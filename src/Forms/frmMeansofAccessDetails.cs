@@ -33,8 +33,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            dgvMeansofAccessDetails.EndEdit();
-            ProjectDetailsGrid.Save(_MeansofAccessDetail, _DtMeans, "MeansofAccessName", "MeansofAccessCode", "M", "Means of Access", this.Text);
+            ProjectDetailsGrid.Save(_MeansofAccessDetail, _DtMeans, dgvMeansofAccessDetails, "MeansofAccessName", "MeansofAccessCode", "M", "Means of Access", this.Text);
         }
 
         private void dgvMeansofAccessDetails_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)

@@ -53,8 +53,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            dgvRoadDetails.EndEdit();
-            ProjectDetailsGrid.Save(_RoadDetail, _DtRoads, "NameofRoad", "RoadDetailsCode", "R", "Road", this.Text);
+            ProjectDetailsGrid.Save(_RoadDetail, _DtRoads, dgvRoadDetails, "NameofRoad", "RoadDetailsCode", "R", "Road", this.Text);
         }
 
         private void dgvRoadDetails_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)

@@ -122,6 +122,24 @@ namespace AutoPlan.Tests.Jobs
             Handle(form, grid + "_CellContentClick", new DataGridViewCellEventArgs(dgv.Columns[column].Index, row));
         }
 
+        /// <summary>
+        /// Enters a value in a grid cell as the keyboard does: a click makes the cell current, a key
+        /// starts the edit, the editing control takes the text (a combo picks the item whose value
+        /// is given, showing its text) and leaving the cell ends the edit.
+        /// </summary>
+        protected static void EnterCell(DataGridView grid, int row, string column, string value)
+        {
+            grid.CurrentCell = grid.Rows.SharedRow(row).Cells[column];
+            grid.BeginEdit(true);
+            ComboBox combo = grid.EditingControl as ComboBox;
+            if (combo != null)
+                combo.SelectedValue = value;
+            else
+                grid.EditingControl.Text = value;
+            grid.EndEdit();
+            Application.DoEvents();
+        }
+
         /// <summary>The rows the project's object handle file holds for a marked item type.</summary>
         protected DataRow[] Marks(DrawingObjectType type)
         {

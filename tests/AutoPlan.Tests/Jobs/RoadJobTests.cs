@@ -18,7 +18,8 @@ namespace AutoPlan.Tests.Jobs
 
             frmMarkRoad form = Open<frmMarkRoad>(DrawingObjectType._Road_Marking, "clMark");
             ComboBox names = Find<ComboBox>(form, "cboRoadName");
-            Assert.Equal(new[] { "R1", "R2" }, ((DataTable)names.DataSource).Rows.Cast<DataRow>().Select(r => r["RoadDetailsCode"].ToString()));
+            Assert.Equal(new[] { "R1|Main Road|PUBLIC", "R2|Side Street|PUBLIC" }, ((DataTable)names.DataSource).Rows.Cast<DataRow>()
+                .Select(r => r["RoadDetailsCode"] + "|" + r["NameofRoad"] + "|" + r["RoadClassification"]));
         }
 
         [Fact]

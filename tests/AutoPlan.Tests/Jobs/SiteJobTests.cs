@@ -28,20 +28,16 @@ namespace AutoPlan.Tests.Jobs
         protected void MarkSide(frmMarkSiteBoundary form, int side, string type, string details, string handle)
         {
             DataGridView grid = Find<DataGridView>(form, "dgvSiteMarking");
-            foreach (string column in new[] { "clType", "clNeighbouringDtl" })
-            {
-                // The grid edits on enter; the value is set as the edit ends, as a pick in the list or typed text would.
-                grid.CurrentCell = grid.Rows[side].Cells[column];
-                grid.EndEdit();
-                grid.CurrentCell.Value = column == "clType" ? type : details;
-            }
+            EnterCell(grid, side, "clType", type);
+            EnterCell(grid, side, "clNeighbouringDtl", details);
             Pick("SELECT " + handle);
             ClickCell(form, "dgvSiteMarking", side, "clMark");
         }
 
         /// <summary>
-        /// Enters a road in the road details form. The menu shows it modally, so it is opened the
-        /// way mnuRoadDetails opens it and shown modeless.
+        /// Enters a road in the road details form: its name typed in the new row, a public road
+        /// picked in the classification list. The menu shows it modally, so it is opened the way
+        /// mnuRoadDetails opens it and shown modeless.
         /// </summary>
         protected void AddRoad(string name, string category = null)
         {
@@ -49,15 +45,14 @@ namespace AutoPlan.Tests.Jobs
             form._Project.CadObj = Project.CadObj;
             form.Show();
             Application.DoEvents();
-            DataTable roads = (DataTable)Find<DataGridView>(form, "dgvRoadDetails").DataSource;
-            DataRow road = roads.NewRow();
-            road["NameofRoad"] = name;
-            road["RoadClassification"] = "PUBLIC";
+            DataGridView grid = Find<DataGridView>(form, "dgvRoadDetails");
+            int row = grid.NewRowIndex;
+            EnterCell(grid, row, "clNameofRoad", name);
+            EnterCell(grid, row, "clRoadClassification", "PUBLIC");
             if (category != null)
             {
-                road["RoadCategory"] = category;
+                EnterCell(grid, row, "clRoadCategory", category);
             }
-            roads.Rows.Add(road);
             Handle(form, "btnSave_Click", System.EventArgs.Empty);
             form.Close();
         }
@@ -69,10 +64,8 @@ namespace AutoPlan.Tests.Jobs
             form._Project.CadObj = Project.CadObj;
             form.Show();
             Application.DoEvents();
-            DataTable means = (DataTable)Find<DataGridView>(form, "dgvMeansofAccessDetails").DataSource;
-            DataRow row = means.NewRow();
-            row["MeansofAccessName"] = name;
-            means.Rows.Add(row);
+            DataGridView grid = Find<DataGridView>(form, "dgvMeansofAccessDetails");
+            EnterCell(grid, grid.NewRowIndex, "clMeansofAccessName", name);
             Handle(form, "btnSave_Click", System.EventArgs.Empty);
             form.Close();
         }

@@ -1,4 +1,8 @@
+using System;
+using System.Collections;
 using System.ComponentModel;
+using System.Drawing;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
@@ -10,6 +14,13 @@ namespace GarmeDor.AutoPlan.Library.Class
     /// one, which moves every later cell of the row one column on; the cell pushed out of its
     /// column is removed here as soon as the insertion is reported. Under .NET a row never holds
     /// more cells than the grid has columns, so nothing is removed.
+    /// Mono's combo cell also keeps the text shown (DisplayMember) of the item picked instead of
+    /// its ValueMember; the grid's CellValueChanged handlers are wrapped so that they find the
+    /// item's value in the cell. Under .NET the cell keeps the value and the event is stored under
+    /// another name, so nothing is wrapped.
+    /// A DefaultCellStyle set in the designer with only a font leaves Mono's text colours empty,
+    /// which draws the cells' text invisible; the empty colours get the system ones that .NET
+    /// puts in their place.
     /// </summary>
     internal static class GridCellReplacement
     {
@@ -26,6 +37,18 @@ namespace GarmeDor.AutoPlan.Library.Class
                 {
                     _Watched.Add(grid, null);
                     grid.RowsAdded += Grid_RowsAdded;
+                    KeepComboValues(grid);
+                    // Mono's form makes its BindingContext when it is first asked for, which a combo
+                    // cell does as its edit begins; the new context rebinds the grid, and that ends
+                    // the edit at once. It is made now, before any edit.
+                    grid.BindingContext.ToString();
+                    DataGridViewCellStyle style = grid.DefaultCellStyle;
+                    if (style.ForeColor.IsEmpty)
+                        style.ForeColor = SystemColors.ControlText;
+                    if (style.SelectionForeColor.IsEmpty)
+                        style.SelectionForeColor = SystemColors.HighlightText;
+                    if (style.SelectionBackColor.IsEmpty)
+                        style.SelectionBackColor = SystemColors.Highlight;
                     foreach (DataGridViewRow row in grid.Rows)
                         WatchRow(row);
                 }
@@ -50,6 +73,52 @@ namespace GarmeDor.AutoPlan.Library.Class
                 if (index >= 0 && index + 1 < row.Cells.Count)
                     row.Cells.RemoveAt(index + 1);
             };
+        }
+    
+        private static void KeepComboValues(DataGridView grid)
+        {
+            FieldInfo eventField = typeof(DataGridView).GetField("CellValueChangedEvent", BindingFlags.Static | BindingFlags.NonPublic);
+            if (eventField == null)
+                return;
+            object eventKey = eventField.GetValue(null);
+            EventHandlerList events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid, null);
+            DataGridViewCellEventHandler handlers = (DataGridViewCellEventHandler)events[eventKey];
+            bool keeping = false;
+            events.RemoveHandler(eventKey, handlers);
+            events.AddHandler(eventKey, (DataGridViewCellEventHandler)delegate (object sender, DataGridViewCellEventArgs e)
+            {
+                if (keeping)
+                    return;
+                DataGridViewComboBoxCell cell = e.RowIndex < 0 || e.ColumnIndex < 0 ? null : grid.Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewComboBoxCell;
+                object value = cell == null ? null : ValueOfShownText(cell);
+                if (value != null)
+                {
+                    keeping = true;
+                    cell.Value = value;
+                    keeping = false;
+                }
+                if (handlers != null)
+                    handlers(sender, e);
+            });
+        }
+
+        /// <summary>The ValueMember of the cell's item whose shown text the cell holds; null when it holds a value.</summary>
+        private static object ValueOfShownText(DataGridViewComboBoxCell cell)
+        {
+            IList items = cell.DataSource == null ? null : ListBindingHelper.GetList(cell.DataSource) as IList;
+            if (items == null || cell.Value == null || string.IsNullOrEmpty(cell.ValueMember) || string.IsNullOrEmpty(cell.DisplayMember))
+                return null;
+            object shown = null;
+            foreach (object item in items)
+            {
+                PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(item);
+                object value = properties.Find(cell.ValueMember, true).GetValue(item);
+                if (Convert.ToString(value) == cell.Value.ToString())
+                    return null;
+                if (shown == null && Convert.ToString(properties.Find(cell.DisplayMember, true).GetValue(item)) == cell.Value.ToString())
+                    shown = value;
+            }
+            return shown;
         }
     }
 }
