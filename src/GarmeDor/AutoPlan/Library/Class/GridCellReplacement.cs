@@ -15,9 +15,10 @@ namespace GarmeDor.AutoPlan.Library.Class
     /// column is removed here as soon as the insertion is reported. Under .NET a row never holds
     /// more cells than the grid has columns, so nothing is removed.
     /// Mono's combo cell also keeps the text shown (DisplayMember) of the item picked instead of
-    /// its ValueMember; the grid's CellValueChanged handlers are wrapped so that they find the
-    /// item's value in the cell. Under .NET the cell keeps the value and the event is stored under
-    /// another name, so nothing is wrapped.
+    /// its ValueMember, and shows a value as it is; the grid's CellValueChanged handlers are
+    /// wrapped so that they find the item's value in the cell, and the cell shows the item's text.
+    /// Under .NET the cell does both itself and the event is stored under another name, so
+    /// nothing is changed.
     /// A DefaultCellStyle set in the designer with only a font leaves Mono's text colours empty,
     /// which draws the cells' text invisible; the empty colours get the system ones that .NET
     /// puts in their place.
@@ -90,7 +91,8 @@ namespace GarmeDor.AutoPlan.Library.Class
                 if (keeping)
                     return;
                 DataGridViewComboBoxCell cell = e.RowIndex < 0 || e.ColumnIndex < 0 ? null : grid.Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewComboBoxCell;
-                object value = cell == null ? null : ValueOfShownText(cell);
+                object value = cell == null || ItemMember(cell, cell.Value, cell.ValueMember, cell.ValueMember) != null ? null
+                    : ItemMember(cell, cell.Value, cell.DisplayMember, cell.ValueMember);
                 if (value != null)
                 {
                     keeping = true;
@@ -100,25 +102,31 @@ namespace GarmeDor.AutoPlan.Library.Class
                 if (handlers != null)
                     handlers(sender, e);
             });
+            grid.CellFormatting += delegate (object sender, DataGridViewCellFormattingEventArgs e)
+            {
+                DataGridViewComboBoxCell cell = e.RowIndex < 0 || e.ColumnIndex < 0 ? null : grid.Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewComboBoxCell;
+                object shown = cell == null ? null : ItemMember(cell, e.Value, cell.ValueMember, cell.DisplayMember);
+                if (shown != null)
+                {
+                    e.Value = shown;
+                    e.FormattingApplied = true;
+                }
+            };
         }
 
-        /// <summary>The ValueMember of the cell's item whose shown text the cell holds; null when it holds a value.</summary>
-        private static object ValueOfShownText(DataGridViewComboBoxCell cell)
+        /// <summary>The toMember of the cell's item whose fromMember is text; null when no item has it.</summary>
+        private static object ItemMember(DataGridViewComboBoxCell cell, object text, string fromMember, string toMember)
         {
             IList items = cell.DataSource == null ? null : ListBindingHelper.GetList(cell.DataSource) as IList;
-            if (items == null || cell.Value == null || string.IsNullOrEmpty(cell.ValueMember) || string.IsNullOrEmpty(cell.DisplayMember))
+            if (items == null || text == null || string.IsNullOrEmpty(cell.ValueMember) || string.IsNullOrEmpty(cell.DisplayMember))
                 return null;
-            object shown = null;
             foreach (object item in items)
             {
                 PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(item);
-                object value = properties.Find(cell.ValueMember, true).GetValue(item);
-                if (Convert.ToString(value) == cell.Value.ToString())
-                    return null;
-                if (shown == null && Convert.ToString(properties.Find(cell.DisplayMember, true).GetValue(item)) == cell.Value.ToString())
-                    shown = value;
+                if (Convert.ToString(properties.Find(fromMember, true).GetValue(item)) == text.ToString())
+                    return properties.Find(toMember, true).GetValue(item);
             }
-            return shown;
+            return null;
         }
     }
 }
