@@ -175,7 +175,13 @@ namespace AutoPlan.Tests.Jobs
             MarkRoadSides().Close();
             frmMarkSiteBoundary form = MarkGrossSite();
             MarkSide(form, 0, "PLOT", "Plot 7", "12");
-            MarkSide(form, 1, "ROAD", "R1", "13");
+            // The form's list offers no side a type that outranks the front, so the road is put in
+            // the Left row's cells as an older project's marks would hold it.
+            DataGridView grid = Find<DataGridView>(form, "dgvSiteMarking");
+            grid.Rows[1].Cells["clType"].Value = "ROAD";
+            grid.Rows[1].Cells["clNeighbouringDtl"].Value = "R1";
+            Pick("SELECT 13");
+            ClickCell(form, "dgvSiteMarking", 1, "clMark");
             form.Close();
             Messages.Clear();
             Open<Form>(DrawingObjectType._Site_Boundary, "clView");
