@@ -1068,9 +1068,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             int _Count = 0;
             string _DrawingName = string.Empty;
             string _OriginalHandle = string.Empty;
-            // Any type whose name contains PREMISES takes the premises path, which pastes the
-            // premises together with its carpet and linked room outlines.
-            if (ObjType.ToString().Contains("PREMISES"))
+            // A premises placed from the library (PMBuildingElement) takes the premises path, which
+            // pastes the premises together with its carpet and linked room outlines.
+            if (ObjType == DrawingObjectType.PMBuildingElement)
             {
                 _Count = MarkPremises();
                 return _Count;
@@ -1199,10 +1199,10 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             string _PremisesLibType = string.Empty;
             string _RoomSizeLibType = string.Empty;
 
-            if (this.ObjType.ToString().Contains("PREMISES"))
+            if (this.ObjType == DrawingObjectType.PMBuildingElement)
             {
-                _PremisesLibType = DrawingObjectType.BUILT_UP_AREA.ToString();
-                _RoomSizeLibType = DrawingObjectType.ROOM.ToString();
+                _PremisesLibType = DrawingObjectType.LibraryPremises.ToString();
+                _RoomSizeLibType = DrawingObjectType.RoomSpaceLibrary.ToString();
             }
             #region Get-Carpet-Details
 
@@ -1212,7 +1212,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
 
             string[] _TempHandleList = new string[0];
 
-            _ApertmentHandle = GetMarkLibraryHandle(out _ApertmentDrawingName, out _ApertmentOriginalHandle, DrawingObjectType.BUILT_UP_AREA, this.ObjFace, this.ObjValue6);
+            _ApertmentHandle = GetMarkLibraryHandle(out _ApertmentDrawingName, out _ApertmentOriginalHandle, DrawingObjectType.LibraryPremises, this.ObjFace, this.ObjValue6);
 
             #endregion
 
@@ -1251,7 +1251,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     string _Dn = _xmlTemp.DrawingName;
                     string[] _TempCarpetHandlesSave = new string[0];
                     string[] _TempCarpetOriginalHandles = new string[0];
-                    string[] _TempCarpetOriginalHandle = GetMarkLibraryHandleList(out _ApertmentDrawingName, out _TempCarpetOriginalHandles, DrawingObjectType.BUILT_UP_AREA, "Carpet Area", this.ObjValue6);
+                    string[] _TempCarpetOriginalHandle = GetMarkLibraryHandleList(out _ApertmentDrawingName, out _TempCarpetOriginalHandles, DrawingObjectType.LibraryPremises, "Carpet Area", this.ObjValue6);
                     // Each carpet-area row in the library is copied from the library drawing and
                     // pasted relative to the new premises outline. If any copy or paste fails, the
                     // premises outline and every carpet outline pasted so far are removed, so no
@@ -1354,7 +1354,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                     // holds only while every item in xmlLists was pasted, which
                                     // _Ischeck being true at this point confirms.
                                     ObjectDetailsSave(_TempHandleList[_Count1], RoomSizeDataTable.Rows[0]["OriginalHandle"].ToString(), RoomSizeDataTable.Rows[0]["DrawingName"].ToString(),
-                                        DrawingObjectType.FUNCTIONAL_SPACE_FIXTURES.ToString(), ("Area").ToString(), RoomSizeDataTable.Rows[0]["LibObjDescription"].ToString(), item.ChildName,
+                                        DrawingObjectType.PMAreaTextChild.ToString(), ("Area").ToString(), RoomSizeDataTable.Rows[0]["LibObjDescription"].ToString(), item.ChildName,
                                         this.ObjValue3, this.ObjValue4, RoomSizeDataTable.Rows[0]["LibObjType"].ToString(), this.ObjValue2, "", "", "", "", "", "", "", "", "");
                                 }
                             }
@@ -1394,13 +1394,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             try
             {
                 string _Type = string.Empty;
-                // Types containing ROOM map to the room library and types containing PREMISES map
-                // to BUILT_UP_AREA. Any other type leaves _Type empty, and the filter then matches
+                // Types containing ROOM map to the room library and PMBuildingElement maps to the
+                // premises library. Any other type leaves _Type empty, and the filter then matches
                 // only rows with an empty LibraryType.
                 if (_ObjectType.ToString().ToUpper().Contains("ROOM"))
                     _Type = DrawingObjectType.RoomSpaceLibrary.ToString();
-                if (_ObjectType.ToString().Contains("PREMISES"))
-                    _Type = DrawingObjectType.BUILT_UP_AREA.ToString();
+                if (_ObjectType == DrawingObjectType.PMBuildingElement)
+                    _Type = DrawingObjectType.LibraryPremises.ToString();
 
                 GarmeDor.AutoPlan.DL.XML.Library _xmlLib = new GarmeDor.AutoPlan.DL.XML.Library();
 

@@ -814,13 +814,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private bool TransactionChecking(string _Keyname)
         {
             bool bTransaction = false;
-            _Project.ObjType = DrawingObjectType.Premises;
+            _Project.ObjType = DrawingObjectType.PMBuildingElement;
             DataTable dtMarkingDetails = _Project.GetMarkObjDetails();
             if (dtMarkingDetails != null && dtMarkingDetails.Rows.Count > 0)
             {
                 // ObjValue6 of a placed premises holds the library key, the same value written by
                 // btnSelectPremises_Click. A match means the key is in use.
-                dtMarkingDetails.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.Premises.ToString() + "' and ObjValue6 ='" + _Keyname + "'";
+                dtMarkingDetails.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.PMBuildingElement.ToString() + "' and ObjValue6 ='" + _Keyname + "'";
                 dtMarkingDetails = dtMarkingDetails.DefaultView.ToTable();
                 if (dtMarkingDetails.Rows.Count > 0)
                 {
@@ -975,7 +975,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             DataTable dtNew = new DataTable();
             dtNew.Columns.Add("KeyName", typeof(string)); dtNew.Columns.Add("DisplayName", typeof(string));
             GarmeDor.AutoPlan.DL.XML.Library objLibrary = new GarmeDor.AutoPlan.DL.XML.Library();
-            _Project.LibraryType = DrawingObjectType.LibraryRoom;
+            _Project.LibraryType = DrawingObjectType.RoomSpaceLibrary;
             DataTable dtMarkingDetails = _Project.GetMarkObjDetailsFromLibrary();
             if (dtMarkingDetails != null && dtMarkingDetails.Rows.Count > 0)
             {
@@ -1015,7 +1015,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             dtNew.Columns.Add("KeyName", typeof(string)); dtNew.Columns.Add("DisplayName", typeof(string));
             GarmeDor.AutoPlan.DL.XML.Library objLibrary = new GarmeDor.AutoPlan.DL.XML.Library();
 
-            _Project.LibraryType = DrawingObjectType.LibraryRoom;
+            _Project.LibraryType = DrawingObjectType.RoomSpaceLibrary;
             DataTable dtMarkingDetails = _Project.GetMarkObjDetailsFromLibrary();
             if (dtMarkingDetails != null && dtMarkingDetails.Rows.Count > 0)
             {
@@ -1126,7 +1126,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             if (cboRoomName.SelectedValue == null) return;
 
             GarmeDor.AutoPlan.DL.XML.Library objLibrary = new GarmeDor.AutoPlan.DL.XML.Library();
-            _Project.LibraryType = DrawingObjectType.LibraryRoom;
+            _Project.LibraryType = DrawingObjectType.RoomSpaceLibrary;
             DataTable dtMarkingDetails = _Project.GetMarkObjDetailsFromLibrary();
             if (dtMarkingDetails != null && dtMarkingDetails.Rows.Count > 0)
             {
@@ -1138,7 +1138,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     // The room is highlighted when the caption now reads Unhighlight.
                     bool bHighlight = btnHighlight.Text == Global.HighlightCaption ? false : true;
 
-                    _Project.HighlightFromLibrary(DrawingObjectType.LibraryRoom, dtMarkingDetails.Rows[0]["LibObjCode"].ToString(), "Area", bHighlight);
+                    _Project.HighlightFromLibrary(DrawingObjectType.RoomSpaceLibrary, dtMarkingDetails.Rows[0]["LibObjCode"].ToString(), "Area", bHighlight);
                     _Project.CadObj.ShowDrawingFile(this.Handle);
                     _Project.CadObj.GroupAndZoom();
                 }
@@ -1221,7 +1221,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 {
                     int iResult = 0;
                     _Project.CadObj.ShowDrawingFile(this.Handle);
-                    _Project.ObjType = DrawingObjectType.Premises;
+                    _Project.ObjType = DrawingObjectType.PMBuildingElement;
                     _Project.ObjFace = "Builtup Area";
                     _Project.ObjDir = "FALSE";
                     _Project.ObjValue2 = _UnitName;
@@ -1265,12 +1265,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void SaveRoomMarking(string _UnitKeyName, string _FloorName, string _BuildingName, string _PremisesKeyName)
         {
             GarmeDor.AutoPlan.DL.XML.Library objComLibrary = new GarmeDor.AutoPlan.DL.XML.Library();
-            _Project.ObjType = DrawingObjectType.Premises;
+            _Project.ObjType = DrawingObjectType.PMBuildingElement;
             DataTable dtMarkingDetails = _Project.GetMarkObjDetails();
             if (dtMarkingDetails != null && dtMarkingDetails.Rows.Count > 0)
             {
                 // Nothing is copied unless a Premises marking already exists for this unit.
-                dtMarkingDetails.DefaultView.RowFilter = "ObjectType ='" + DrawingObjectType.Premises.ToString() + "' and   ObjValue2='" + _UnitKeyName + "'";
+                dtMarkingDetails.DefaultView.RowFilter = "ObjectType ='" + DrawingObjectType.PMBuildingElement.ToString() + "' and   ObjValue2='" + _UnitKeyName + "'";
                 dtMarkingDetails = dtMarkingDetails.DefaultView.ToTable();
                 if (dtMarkingDetails != null && dtMarkingDetails.Rows.Count > 0)
                 {
@@ -1279,11 +1279,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     string sKeyName = string.Empty;
                     foreach (GarmeDor.AutoPlan.DL.XML.Library lib in lstLibrary)
                     {
-                        _Project.LibraryType = DrawingObjectType.LibraryRoom;
+                        _Project.LibraryType = DrawingObjectType.RoomSpaceLibrary;
                         DataTable dtMarkingDetailsLibrary = _Project.GetMarkObjDetailsFromLibrary();
                         if (dtMarkingDetailsLibrary != null && dtMarkingDetailsLibrary.Rows.Count > 0)
                         {
-                            dtMarkingDetailsLibrary.DefaultView.RowFilter = "LibraryType ='" + DrawingObjectType.LibraryRoom.ToString() + "' and LibObjCode='" + lib.ChildName + "'";
+                            dtMarkingDetailsLibrary.DefaultView.RowFilter = "LibraryType ='" + DrawingObjectType.RoomSpaceLibrary.ToString() + "' and LibObjCode='" + lib.ChildName + "'";
                             dtMarkingDetailsLibrary = dtMarkingDetailsLibrary.DefaultView.ToTable();
                             if (dtMarkingDetailsLibrary != null && dtMarkingDetailsLibrary.Rows.Count > 0)
                             {
@@ -1291,36 +1291,36 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                 DataTable dtRoomLength = dtMarkingDetailsLibrary.DefaultView.ToTable();
                                 if (dtRoomLength != null && dtRoomLength.Rows.Count > 0)
                                 {
-                                    _Project.RemoveMarkedItems(DrawingObjectType.TextMarking, "Length", dtRoomLength.Rows[0]["LibObjDescription"].ToString(), dtRoomLength.Rows[0]["LibObjCode"].ToString(), _FloorName, _BuildingName, dtRoomLength.Rows[0]["LibObjType"].ToString(), "", "", "", "", "", "", "", "", "", "", false, "");
+                                    _Project.RemoveMarkedItems(DrawingObjectType.PMAreaTextChild, "Length", dtRoomLength.Rows[0]["LibObjDescription"].ToString(), dtRoomLength.Rows[0]["LibObjCode"].ToString(), _FloorName, _BuildingName, dtRoomLength.Rows[0]["LibObjType"].ToString(), "", "", "", "", "", "", "", "", "", "", false, "");
                                     _Project.ObjectDetailsSave(dtRoomLength.Rows[0]["LibObjHandle"].ToString(), dtRoomLength.Rows[0]["OriginalHandle"].ToString(),
-                                        dtRoomLength.Rows[0]["DrawingName"].ToString(), DrawingObjectType.TextMarking.ToString(), "Length",
+                                        dtRoomLength.Rows[0]["DrawingName"].ToString(), DrawingObjectType.PMAreaTextChild.ToString(), "Length",
                                         dtRoomLength.Rows[0]["LibObjDescription"].ToString(), dtRoomLength.Rows[0]["LibObjCode"].ToString(), _FloorName, _BuildingName, dtRoomLength.Rows[0]["LibObjType"].ToString(), _UnitKeyName, "", "", "", "", "", "", "", "", "");
                                 }
                                 dtMarkingDetailsLibrary.DefaultView.RowFilter = "LibMarkingObject ='Width'";
                                 DataTable dtRoomWidth = dtMarkingDetailsLibrary.DefaultView.ToTable();
                                 if (dtRoomWidth != null && dtRoomWidth.Rows.Count > 0)
                                 {
-                                    _Project.RemoveMarkedItems(DrawingObjectType.TextMarking, "Width", dtRoomWidth.Rows[0]["LibObjDescription"].ToString(), dtRoomWidth.Rows[0]["LibObjCode"].ToString(), _FloorName, _BuildingName, dtRoomWidth.Rows[0]["LibObjType"].ToString(), "", "", "", "", "", "", "", "", "", "", false, "");
+                                    _Project.RemoveMarkedItems(DrawingObjectType.PMAreaTextChild, "Width", dtRoomWidth.Rows[0]["LibObjDescription"].ToString(), dtRoomWidth.Rows[0]["LibObjCode"].ToString(), _FloorName, _BuildingName, dtRoomWidth.Rows[0]["LibObjType"].ToString(), "", "", "", "", "", "", "", "", "", "", false, "");
                                     _Project.ObjectDetailsSave(dtRoomWidth.Rows[0]["LibObjHandle"].ToString(), dtRoomWidth.Rows[0]["OriginalHandle"].ToString(),
-                                        dtRoomWidth.Rows[0]["DrawingName"].ToString(), DrawingObjectType.TextMarking.ToString(), "Width",
+                                        dtRoomWidth.Rows[0]["DrawingName"].ToString(), DrawingObjectType.PMAreaTextChild.ToString(), "Width",
                                         dtRoomWidth.Rows[0]["LibObjDescription"].ToString(), dtRoomWidth.Rows[0]["LibObjCode"].ToString(), _FloorName, _BuildingName, dtRoomWidth.Rows[0]["LibObjType"].ToString(), _UnitKeyName, "", "", "", "", "", "", "", "", "");
                                 }
                                 dtMarkingDetailsLibrary.DefaultView.RowFilter = "LibMarkingObject ='Floor Level'";
                                 DataTable dtRoomFloor = dtMarkingDetailsLibrary.DefaultView.ToTable();
                                 if (dtRoomFloor != null && dtRoomFloor.Rows.Count > 0)
                                 {
-                                    _Project.RemoveMarkedItems(DrawingObjectType.TextMarking, "Floor Level", dtRoomFloor.Rows[0]["LibObjDescription"].ToString(), dtRoomFloor.Rows[0]["LibObjCode"].ToString(), _FloorName, _BuildingName, dtRoomFloor.Rows[0]["LibObjType"].ToString(), "", "", "", "", "", "", "", "", "", "", false, "");
+                                    _Project.RemoveMarkedItems(DrawingObjectType.PMAreaTextChild, "Floor Level", dtRoomFloor.Rows[0]["LibObjDescription"].ToString(), dtRoomFloor.Rows[0]["LibObjCode"].ToString(), _FloorName, _BuildingName, dtRoomFloor.Rows[0]["LibObjType"].ToString(), "", "", "", "", "", "", "", "", "", "", false, "");
                                     _Project.ObjectDetailsSave(dtRoomFloor.Rows[0]["LibObjHandle"].ToString(), dtRoomFloor.Rows[0]["OriginalHandle"].ToString(),
-                                        dtRoomFloor.Rows[0]["DrawingName"].ToString(), DrawingObjectType.TextMarking.ToString(), "Floor Level",
+                                        dtRoomFloor.Rows[0]["DrawingName"].ToString(), DrawingObjectType.PMAreaTextChild.ToString(), "Floor Level",
                                         dtRoomFloor.Rows[0]["LibObjDescription"].ToString(), dtRoomFloor.Rows[0]["LibObjCode"].ToString(), _FloorName, _BuildingName, dtRoomFloor.Rows[0]["LibObjType"].ToString(), _UnitKeyName, "", "", "", "", "", "", "", "", "");
                                 }
                                 dtMarkingDetailsLibrary.DefaultView.RowFilter = "LibMarkingObject ='Ceiling Level'";
                                 DataTable dtRoomCeil = dtMarkingDetailsLibrary.DefaultView.ToTable();
                                 if (dtRoomCeil != null && dtRoomCeil.Rows.Count > 0)
                                 {
-                                    _Project.RemoveMarkedItems(DrawingObjectType.TextMarking, "Ceiling Level", dtRoomCeil.Rows[0]["LibObjDescription"].ToString(), dtRoomCeil.Rows[0]["LibObjCode"].ToString(), _FloorName, _BuildingName, dtRoomCeil.Rows[0]["LibObjType"].ToString(), "", "", "", "", "", "", "", "", "", "", false, "");
+                                    _Project.RemoveMarkedItems(DrawingObjectType.PMAreaTextChild, "Ceiling Level", dtRoomCeil.Rows[0]["LibObjDescription"].ToString(), dtRoomCeil.Rows[0]["LibObjCode"].ToString(), _FloorName, _BuildingName, dtRoomCeil.Rows[0]["LibObjType"].ToString(), "", "", "", "", "", "", "", "", "", "", false, "");
                                     _Project.ObjectDetailsSave(dtRoomCeil.Rows[0]["LibObjHandle"].ToString(), dtRoomCeil.Rows[0]["OriginalHandle"].ToString(),
-                                        dtRoomCeil.Rows[0]["DrawingName"].ToString(), DrawingObjectType.TextMarking.ToString(), "Ceiling Level",
+                                        dtRoomCeil.Rows[0]["DrawingName"].ToString(), DrawingObjectType.PMAreaTextChild.ToString(), "Ceiling Level",
                                         dtRoomCeil.Rows[0]["LibObjDescription"].ToString(), dtRoomCeil.Rows[0]["LibObjCode"].ToString(), _FloorName, _BuildingName, dtRoomCeil.Rows[0]["LibObjType"].ToString(), _UnitKeyName, "", "", "", "", "", "", "", "", "");
                                 }
                             }

@@ -499,7 +499,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     _dt = _dt.DefaultView.ToTable();
                     if (_dt != null && _dt.Rows.Count > 0)
                     {
-                        PremisesName = _dt.Rows[0]["ObjValue6"].ToString();
+                        PremisesName = _dt.Rows[0]["ObjValue2"].ToString();
                         FloorName = _dt.Rows[0]["ObjValue3"].ToString();
                     }
                 }

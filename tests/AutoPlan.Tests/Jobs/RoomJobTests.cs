@@ -359,6 +359,47 @@ namespace AutoPlan.Tests.Jobs
             Assert.Equal(new object[] { "GROUND FLOOR", "RL_BEDROOM", "100.00" }, new[] { row.Cells[0].Value, row.Cells[2].Value, row.Cells[4].Value });
         }
 
+        /// <summary>A library premises with a room, placed at a picked point from the premises marking form.</summary>
+        [Fact]
+        public void PremisesPlacedFromTheLibraryIsListedAndViewedWithItsRoom()
+        {
+            Menu("mnuRoomLibrary");
+            frmLibraryRoomSize rooms = Application.OpenForms.OfType<frmLibraryRoomSize>().Last();
+            Find<TextBox>(rooms, "txtRoomName").Text = "BEDROOM";
+            Handle(rooms, "txtname_KeyUp", new KeyEventArgs(Keys.A));
+            // BEDROOM: area 1A (100 m2) and width 12 (30 m).
+            Pick("SELECT 1A", "SELECT 12");
+            ClickCell(rooms, "dgvRoomSizeMarking", 0, "clMark");
+            ClickCell(rooms, "dgvRoomSizeMarking", 2, "clMark");
+            Handle(rooms, "btnAddLibrary_Click", EventArgs.Empty);
+            rooms.Close();
+            Menu("mnuPremisesLibrary");
+            frmLibraryPremises library = Application.OpenForms.OfType<frmLibraryPremises>().Last();
+            Find<TextBox>(library, "txtName").Text = "Flat A";
+            Handle(library, "txtname_KeyUp", new KeyEventArgs(Keys.A));
+            Pick("SELECT 18", "POINT 5,6");
+            ClickCell(library, "dgvPremises", 0, "clMark");
+            // Add room lists the rooms of the room library.
+            Handle(library, "btnAddRoom_Click", EventArgs.Empty);
+            Handle(library, "btnAdd_Click", EventArgs.Empty);
+            library.Close();
+
+            frmMarkPremises form = Open<frmMarkPremises>(DrawingObjectType._Premises, "clMark");
+            Find<TextBox>(form, "txtUnitName").Text = "Shop B";
+            Handle(form, "txtUnitName_KeyUp", new KeyEventArgs(Keys.A));
+            Find<ComboBox>(form, "cboFloorName").Text = "GROUND FLOOR";
+            Handle(form, "btnLibrary_Click", EventArgs.Empty);
+            library = Application.OpenForms.OfType<frmLibraryPremises>().Last();
+            Pick("POINT 10,10");
+            Handle(library, "btnSelectPremises_Click", EventArgs.Empty);
+            Handle(form, "frmMarkPremises_Activated", EventArgs.Empty);
+
+            Assert.Equal("Shop B", Find<DataGridView>(form, "dgvPremisesShow").Rows.Cast<DataGridViewRow>().Single().Cells["clkeyname"].Value);
+            form.Close();
+            DataGridViewRow row = ViewedRoom();
+            Assert.Equal(new object[] { "GROUND FLOOR", "RL_BEDROOM", "100.00", "30.00" }, new[] { row.Cells[0].Value, row.Cells[2].Value, row.Cells[4].Value, row.Cells[5].Value });
+        }
+
         [Fact]
         public void FireSafetyEquipmentBlockIsMarkedUnderItsItem()
         {
