@@ -927,7 +927,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
         /// <summary>
         /// Fills the grid with one row per child room of the premises. The count column is how many
         /// links in the premises share that child name. In multiple mode the children come from the
-        /// given floor; otherwise the premises must exist in the premises library first.
+        /// given floor; otherwise the premises must exist in the premises library first: as a LibraryPremises row
+        /// for the premises library form, as a PMPremises row for the marking form.
         /// </summary>
         protected internal static void FillPremisesRoomDetails(ProjectMarkDetail _Project, DataGridView dgvRoomDetails, bool _MultipleChecked, string _PremisesName, string _FloorName)
         {
@@ -975,7 +976,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             }
             else
             {
-                _Project.LibraryType = DrawingObjectType.PMPremises;
+                _Project.LibraryType = dgvRoomDetails.FindForm().Name == "frmLibraryPremises" ? DrawingObjectType.LibraryPremises : DrawingObjectType.PMPremises;
                 DataTable dt = _Project.GetMarkObjDetailsFromLibrary();
                 if (dt != null && dt.Rows.Count > 0)
                 {
@@ -983,7 +984,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     int TotalRowCount = 0;
                     // Only the presence of the premises row matters here; its columns are not
                     // read.
-                    dt.DefaultView.RowFilter = "LibraryType ='" + DrawingObjectType.PMPremises.ToString() + "' and   LibObjCode='" + _PremisesName + "'";
+                    dt.DefaultView.RowFilter = "LibraryType ='" + _Project.LibraryType.ToString() + "' and   LibObjCode='" + _PremisesName + "'";
                     dt.DefaultView.Sort = "LibObjCode Asc";
                     dt = dt.DefaultView.ToTable();
                     if (dt != null)

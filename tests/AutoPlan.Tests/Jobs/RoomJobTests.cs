@@ -379,8 +379,9 @@ namespace AutoPlan.Tests.Jobs
             Handle(library, "txtname_KeyUp", new KeyEventArgs(Keys.A));
             Pick("SELECT 18", "POINT 5,6");
             ClickCell(library, "dgvPremises", 0, "clMark");
-            // Add room lists the rooms of the room library.
+            // Add room takes the room from the room library and lists it.
             Handle(library, "btnAddRoom_Click", EventArgs.Empty);
+            Assert.Equal("BEDROOM", Find<DataGridView>(library, "dgvRoomDetails").Rows.Cast<DataGridViewRow>().Single().Cells["clRoomName"].Value);
             Handle(library, "btnAdd_Click", EventArgs.Empty);
             library.Close();
 
