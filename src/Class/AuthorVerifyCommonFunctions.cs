@@ -450,8 +450,10 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     oFloorDetails.NoOfDwellings = 1;
                     oFloorDetails.IsConnectedFloor = 0;
                     oFloorDetails.FloorUses = "";
-                    // No table setup is needed here because the floor loop above has already set
-                    // _DtFloor, unless that loop ran zero times.
+                    if (oFloorDetails._DtFloor == null && _DtFloors == null)
+                        oFloorDetails.AddColumnFloorDetails();
+                    else if (_DtFloors != null)
+                        oFloorDetails._DtFloor = _DtFloors;
                     oFloorDetails.AddRowFloorDetails();
                     _IsDataExist = true;
                 }

@@ -24,6 +24,7 @@ namespace GarmeDor.AutoPlan.Author
             this.mnuView = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuVerify = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuAuthor = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuBuildingFloorDetails = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuRoadDetails = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuMeansofAccessDetails = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuStaircaseDetails = new System.Windows.Forms.ToolStripMenuItem();
@@ -68,11 +69,18 @@ namespace GarmeDor.AutoPlan.Author
             // mnuDetails
             // 
             this.mnuDetails.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuBuildingFloorDetails,
             this.mnuRoadDetails,
             this.mnuMeansofAccessDetails,
             this.mnuStaircaseDetails});
             this.mnuDetails.Name = "mnuDetails";
             this.mnuDetails.Text = "&Details";
+            // 
+            // mnuBuildingFloorDetails
+            // 
+            this.mnuBuildingFloorDetails.Name = "mnuBuildingFloorDetails";
+            this.mnuBuildingFloorDetails.Text = "Building and Floor Details";
+            this.mnuBuildingFloorDetails.Click += new System.EventHandler(this.mnuBuildingFloorDetails_Click);
             // 
             // mnuRoadDetails
             // 
@@ -309,6 +317,7 @@ namespace GarmeDor.AutoPlan.Author
         private System.Windows.Forms.ToolStripMenuItem mnuView;
         private System.Windows.Forms.ToolStripMenuItem mnuVerify;
         private System.Windows.Forms.ToolStripMenuItem mnuAuthor;
+        private System.Windows.Forms.ToolStripMenuItem mnuBuildingFloorDetails;
         private System.Windows.Forms.ToolStripMenuItem mnuRoadDetails;
         private System.Windows.Forms.ToolStripMenuItem mnuMeansofAccessDetails;
         private System.Windows.Forms.ToolStripMenuItem mnuStaircaseDetails;

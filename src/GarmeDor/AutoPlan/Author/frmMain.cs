@@ -67,6 +67,11 @@ namespace GarmeDor.AutoPlan.Author
             form.Show();
         }
 
+        private void mnuBuildingFloorDetails_Click(object sender, EventArgs e)
+        {
+            new frmBuildingFloorDetails().ShowDialog();
+        }
+
         private void mnuRoadDetails_Click(object sender, EventArgs e)
         {
             frmRoadDetails form = new frmRoadDetails();

@@ -1,0 +1,217 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using GarmeDor.AutoPlan.AuthorDll.Class;
+using GarmeDor.AutoPlan.DL.XML;
+using GarmeDor.AutoPlan.Library.Class;
+using GarmeDor.AutoPlan.Library.Forms;
+
+namespace GarmeDor.AutoPlan.AuthorDll.Forms
+{
+    /// <summary>
+    /// Enters the project's buildings (ProjectDetails of BasicProjectDetails) and the uses of their
+    /// floors (FloorDetails). Saving the buildings gives each one its floors with the program's own
+    /// names through AuthorVerifyCommonFunctions.SaveFloorDetails "NEWPROJECT"; saving the floors
+    /// writes the floor grid of the selected building through "FLOORFORM". Both read the grids'
+    /// cells by column name.
+    /// </summary>
+    public partial class frmBuildingFloorDetails : Form
+    {
+        private BasicProjectDetails _ProjectDetails = new BasicProjectDetails();
+        private DataSet _DsProject;
+        private DataTable _DtBuildings;
+        private string _FloorsBuilding = "";
+
+        public frmBuildingFloorDetails()
+        {
+            InitializeComponent();
+        }
+
+        private void frmBuildingFloorDetails_Load(object sender, EventArgs e)
+        {
+            // The key is shown as well as kept: Mono's combo cell keeps the text it shows.
+            FloorUses _Uses = new FloorUses();
+            clUsesName.DataSource = _Uses.Get(Global.DataStaticFilePath + _Uses.FileName);
+            clUsesName.ValueMember = "KeyName";
+            clUsesName.DisplayMember = "KeyName";
+
+            // The project file's other tables (drawing, other details, project information) are
+            // kept and saved back with the buildings.
+            _DsProject = _ProjectDetails.GetDataSet(Global.DrawingFilePath + _ProjectDetails.FileName) ?? new DataSet();
+            _DtBuildings = _DsProject.Tables[_ProjectDetails.ProDetTabName] ?? _DsProject.Tables.Add(_ProjectDetails.ProDetTabName);
+            foreach (DataGridViewColumn _Column in dgvBuildingDetails.Columns)
+            {
+                if (!_DtBuildings.Columns.Contains(_Column.DataPropertyName))
+                    _DtBuildings.Columns.Add(_Column.DataPropertyName, IsCount(_Column) ? typeof(int) : typeof(string));
+            }
+            foreach (DataRow _Row in _DtBuildings.Rows)
+            {
+                AddRow(dgvBuildingDetails, _Row).Tag = _Row;
+            }
+            LoadFloors();
+        }
+
+        private bool IsCount(DataGridViewColumn _Column)
+        {
+            return _Column != clBuildingName && _Column != clBuildingDisplayName;
+        }
+
+        /// <summary>
+        /// Adds a grid row with the values of its columns' DataPropertyName. The grids are filled
+        /// rather than bound: under Mono a row typed into a grid bound to a DataTable reaches the
+        /// table as an empty row.
+        /// </summary>
+        private static DataGridViewRow AddRow(DataGridView _Grid, DataRow _Row)
+        {
+            return _Grid.Rows[_Grid.Rows.Add(_Grid.Columns.Cast<DataGridViewColumn>().Select(c => _Row[c.DataPropertyName]).ToArray())];
+        }
+
+        private void dgvBuildingDetails_SelectionChanged(object sender, EventArgs e)
+        {
+            LoadFloors();
+        }
+
+        /// <summary>The saved floors of the selected building, a typical floor group as one row.</summary>
+        private void LoadFloors()
+        {
+            DataGridViewRow _Row = dgvBuildingDetails.CurrentRow;
+            _FloorsBuilding = _Row == null || _Row.IsNewRow ? "" : Convert.ToString(_Row.Cells[clBuildingName.Name].Value).Trim();
+            dgvFloorDetails.Rows.Clear();
+            if (_FloorsBuilding == "")
+                return;
+            FloorDetails _FloorDetails = new FloorDetails();
+            DataTable _DtFloors = _FloorDetails.GetFloorDetails(Global.DrawingFilePath, _FloorsBuilding, 5, null, null, true);
+            DataSet _DsFloors = _FloorDetails.GetDataSet(Global.DrawingFilePath + _FloorDetails.FileName);
+            DataTable _DtTypical = _DsFloors == null ? null : _DsFloors.Tables[_FloorDetails.TypicalFloorTableName];
+            _DtFloors.Columns.Add(clFloorFrom.DataPropertyName);
+            _DtFloors.Columns.Add(clFloorTo.DataPropertyName);
+            foreach (DataRow _Floor in _DtFloors.Rows)
+            {
+                foreach (DataRow _Typical in _DtTypical == null ? new DataRow[0] : _DtTypical.Select("BuildingName='" + _FloorsBuilding.Replace("'", "''") + "' and TypicalFloorId=" + _Floor["TypicalFloorId"]))
+                {
+                    _Floor["FloorsFrom"] = _Typical["FloorsFrom"];
+                    _Floor["FloorsTo"] = _Typical["FloorsTo"];
+                }
+                AddRow(dgvFloorDetails, _Floor);
+            }
+        }
+
+        /// <summary>
+        /// Every building needs a unique name. The buildings are saved, then each gets the floors
+        /// its numbers add; floors beyond the new numbers are removed first, and the floors of a
+        /// removed building with it.
+        /// </summary>
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            dgvBuildingDetails.EndEdit();
+            List<DataGridViewRow> _Rows = dgvBuildingDetails.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+            foreach (DataGridViewRow _Row in _Rows)
+            {
+                string _Name = Convert.ToString(_Row.Cells[clBuildingName.Name].Value).Trim();
+                _Row.Cells[clBuildingName.Name].Value = _Name;
+                if (_Name == "")
+                {
+                    CommonFunction.ShowMessageBox("Please enter the Name of Building", this.Text, enumMessageIcon.Warning, enumMessageButton.OK);
+                    return;
+                }
+                if (_Rows.Count(r => Convert.ToString(r.Cells[clBuildingName.Name].Value).Trim() == _Name) > 1)
+                {
+                    CommonFunction.ShowMessageBox("Building " + _Name + " is entered more than once", this.Text, enumMessageIcon.Warning, enumMessageButton.OK);
+                    return;
+                }
+            }
+            foreach (DataRow _Row in _DtBuildings.Select())
+            {
+                if (!_Rows.Any(r => r.Tag == _Row))
+                {
+                    AuthorVerifyCommonFunctions.RemoveFloordetailsFromDataset(Global.DrawingFilePath, _Row["BuildingName"].ToString());
+                    _Row.Delete();
+                }
+            }
+            foreach (DataGridViewRow _Row in _Rows)
+            {
+                if (_Row.Tag == null)
+                    _Row.Tag = _DtBuildings.Rows.Add();
+                foreach (DataGridViewColumn _Column in dgvBuildingDetails.Columns)
+                {
+                    object _Value = _Row.Cells[_Column.Index].Value;
+                    ((DataRow)_Row.Tag)[_Column.DataPropertyName] = IsCount(_Column) ? CommonFunction.IntVal(_Value) : _Value ?? DBNull.Value;
+                }
+            }
+            _DtBuildings.AcceptChanges();
+            _ProjectDetails.SaveDataSet(_DsProject, Global.DrawingFilePath + _ProjectDetails.FileName);
+            foreach (DataGridViewRow _Row in _Rows)
+            {
+                string _BuildingName = _Row.Cells[clBuildingName.Name].Value.ToString();
+                RemoveFloorsBeyond(_BuildingName, _Row);
+                AuthorVerifyCommonFunctions.SaveFloorDetails(Global.DrawingFilePath, dgvBuildingDetails, _BuildingName, _Row.Index, "NEWPROJECT");
+            }
+            LoadFloors();
+            CommonFunction.ShowMessageBox("Building Details saved", this.Text, enumMessageIcon.Information, enumMessageButton.OK);
+        }
+
+        /// <summary>
+        /// SaveFloorDetails only adds floors. A floor the building's numbers no longer give is
+        /// removed through ReduceFloorRemoveupdate: a FLOOR or BASEMENT above the number, and the
+        /// stilts and ground floors whose names change with their number (STILT or STILT 1..n,
+        /// GROUND FLOOR or LOWER and UPPER GROUND), which SaveFloorDetails then adds again.
+        /// </summary>
+        private void RemoveFloorsBeyond(string _BuildingName, DataGridViewRow _Building)
+        {
+            int _Stilts = CommonFunction.IntVal(_Building.Cells[clStilt.Name].Value);
+            int _Grounds = CommonFunction.IntVal(_Building.Cells[clGroundFloor.Name].Value);
+            DataTable _DtFloors = new FloorDetails().GetFloorDetails(Global.DrawingFilePath, _BuildingName, 1);
+            foreach (DataRow _Floor in _DtFloors.Rows)
+            {
+                string _FloorName = _Floor["FloorName"].ToString();
+                int _Number = CommonFunction.IntVal(CommonFunction.IntFromMixStringNumber(_FloorName));
+                bool _Keep;
+                switch (_Floor["FloorType"].ToString())
+                {
+                    case "FLOOR":
+                        _Keep = _Number <= CommonFunction.IntVal(_Building.Cells[clGroundUpper.Name].Value);
+                        break;
+                    case "BASEMENT":
+                        _Keep = _Number <= CommonFunction.IntVal(_Building.Cells[clBasement.Name].Value);
+                        break;
+                    case "STILT":
+                        _Keep = _Stilts == 1 ? _FloorName == "STILT" : _Number >= 1 && _Number <= _Stilts;
+                        break;
+                    case "GROUND":
+                        _Keep = _FloorName == "GROUND FLOOR" ? _Grounds == 1 : _Grounds == 2;
+                        break;
+                    default:
+                        _Keep = true;
+                        break;
+                }
+                if (!_Keep)
+                    AuthorVerifyCommonFunctions.ReduceFloorRemoveupdate(_BuildingName, _FloorName, CommonFunction.IntVal(_Floor["FloorLevel"]), false);
+            }
+        }
+
+        private void btnSaveFloors_Click(object sender, EventArgs e)
+        {
+            dgvFloorDetails.EndEdit();
+            if (_FloorsBuilding == "" || dgvFloorDetails.Rows.Count == 0)
+            {
+                CommonFunction.ShowMessageBox("Save the Building Details before the Floor Details", this.Text, enumMessageIcon.Information, enumMessageButton.OK);
+                return;
+            }
+            AuthorVerifyCommonFunctions.SaveFloorDetails(Global.DrawingFilePath, dgvFloorDetails, _FloorsBuilding, 0, "FLOORFORM");
+            CommonFunction.ShowMessageBox("Floor Details saved", this.Text, enumMessageIcon.Information, enumMessageButton.OK);
+        }
+
+        /// <summary>A saved value missing from the static list is kept as it is instead of raising an error for the cell.</summary>
+        private void dgvFloorDetails_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            e.ThrowException = false;
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}
