@@ -77,7 +77,10 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void LoadFloors()
         {
             DataGridViewRow _Row = dgvBuildingDetails.CurrentRow;
-            _FloorsBuilding = _Row == null || _Row.IsNewRow ? "" : Convert.ToString(_Row.Cells[clBuildingName.Name].Value).Trim();
+            string _Building = _Row == null || _Row.IsNewRow ? "" : Convert.ToString(_Row.Cells[clBuildingName.Name].Value).Trim();
+            if (_Building == _FloorsBuilding && dgvFloorDetails.Rows.Count > 0)
+                return;
+            _FloorsBuilding = _Building;
             dgvFloorDetails.Rows.Clear();
             if (_FloorsBuilding == "")
                 return;
@@ -148,6 +151,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 RemoveFloorsBeyond(_BuildingName, _Row);
                 AuthorVerifyCommonFunctions.SaveFloorDetails(Global.DrawingFilePath, dgvBuildingDetails, _BuildingName, _Row.Index, "NEWPROJECT");
             }
+            _FloorsBuilding = null;
             LoadFloors();
             CommonFunction.ShowMessageBox("Building Details saved", this.Text, enumMessageIcon.Information, enumMessageButton.OK);
         }

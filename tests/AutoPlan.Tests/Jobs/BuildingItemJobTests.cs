@@ -37,7 +37,7 @@ namespace AutoPlan.Tests.Jobs
             Choose(form, "cboLiftType", "PASSENGER");
             Type(form, "txtNumberofLift", "1");
             Choose(form, "cboFloorLevelStart", "GROUND FLOOR");
-            Choose(form, "cboFloorLevelEnd", "FIRST FLOOR");
+            Choose(form, "cboFloorLevelEnd", "FLOOR 1");
             return form;
         }
 
@@ -134,7 +134,7 @@ namespace AutoPlan.Tests.Jobs
 
             frmViewLift view = Open<frmViewLift>(DrawingObjectType._Lift, "clView");
             Assert.Equal("Passenger Lift 1", Cell(view, "dgvLift", 0, 2));
-            Assert.Equal("GROUND FLOOR - FIRST FLOOR", Cell(view, "dgvLift", 0, 3));
+            Assert.Equal("GROUND FLOOR - FLOOR 1", Cell(view, "dgvLift", 0, 3));
             Assert.Equal("4.00", Cell(view, "dgvLift", 0, 4));
         }
 
@@ -211,7 +211,7 @@ namespace AutoPlan.Tests.Jobs
         {
             Menu("mnuRefuge");
             frmMarkRefuge form = Application.OpenForms.OfType<frmMarkRefuge>().Single();
-            Choose(form, "cboFloorName", "FIRST FLOOR");
+            Choose(form, "cboFloorName", "FLOOR 1");
             Type(form, "txtNoofRefuge", "1");
             Pick("SELECT 14D");
             ClickCell(form, "dgvRefuge", 0, "clMark");
@@ -220,7 +220,7 @@ namespace AutoPlan.Tests.Jobs
 
             Menu("mnuViewRefuge");
             frmViewRefuge view = Application.OpenForms.OfType<frmViewRefuge>().Single();
-            Assert.Equal("FIRST FLOOR", Cell(view, "dgvRefuge", 0, 1));
+            Assert.Equal("FLOOR 1", Cell(view, "dgvRefuge", 0, 1));
             Assert.Equal("Refuge 1", Cell(view, "dgvRefuge", 0, 2));
             Assert.Equal("20.00", Cell(view, "dgvRefuge", 0, 3));
             Assert.Equal("4.00", Cell(view, "dgvRefuge", 0, 5));

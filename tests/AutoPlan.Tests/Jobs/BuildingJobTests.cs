@@ -7,6 +7,7 @@ using GarmeDor.AutoPlan.AuthorDll;
 using GarmeDor.AutoPlan.AuthorDll.Forms;
 using GarmeDor.AutoPlan.CADLibrary;
 using GarmeDor.AutoPlan.DL.XML;
+using GarmeDor.AutoPlan.Library.Class;
 using Xunit;
 
 namespace AutoPlan.Tests.Jobs
@@ -34,6 +35,28 @@ namespace AutoPlan.Tests.Jobs
         }
 
         [Fact]
+        public void NewBuildingGetsItsFloorsWithTheProgramsNames()
+        {
+            OnDialog<frmBuildingFloorDetails>(form =>
+            {
+                DataGridView buildings = Find<DataGridView>(form, "dgvBuildingDetails");
+                buildings.Rows.Add("Building 2", "Block B", "1", "1", "1", "2");
+                Handle(form, "btnSave_Click", System.EventArgs.Empty);
+                buildings.CurrentCell = buildings.Rows[1].Cells[0];
+                Find<DataGridView>(form, "dgvFloorDetails").Rows[3].Cells["clUsesName"].Value = "COMMERCIAL";
+                Handle(form, "btnSaveFloors_Click", System.EventArgs.Empty);
+                Handle(form, "btnClose_Click", System.EventArgs.Empty);
+            });
+            Menu("mnuBuildingFloorDetails");
+            EndDialogs();
+
+            Assert.Equal(new[] { "Building Details saved", "Floor Details saved" }, Messages);
+            Assert.Equal("Block B", new BasicProjectDetails().GetBuildingDetails(Global.DrawingFilePath, new[] { "Building 2" }).Single().BuildingDisplayName);
+            Assert.Equal(new[] { "BASEMENT 1 ", "STILT ", "GROUND FLOOR ", "FLOOR 1 COMMERCIAL", "FLOOR 2 ", "ROOF " },
+                new FloorDetails().GetFloorDetails(Global.DrawingFilePath, "Building 2", 1).Rows.Cast<DataRow>().Select(r => r["FloorName"] + " " + r["FloorUses"]));
+        }
+
+        [Fact]
         public void BuildingBoundaryWaitsForTheGrossSite()
         {
             Open<frmMain>(DrawingObjectType._Building_Boundary, "clMark");
@@ -51,7 +74,7 @@ namespace AutoPlan.Tests.Jobs
                 Pick("SELECT 18");
                 ClickCell(form, "dgvBuildingBoundary", row, "clMark");
             }
-            Assert.Equal(new[] { "GROUND FLOOR", "FIRST FLOOR", "ROOF" },
+            Assert.Equal(new[] { "GROUND FLOOR", "FLOOR 1", "ROOF" },
                 Marks(DrawingObjectType.FloorBoundary).Where(r => (string)r["ObjValue4"] == "Building 1").Select(r => r["ObjectDir"]));
 
             frmViewBuildingBoundary view = Open<frmViewBuildingBoundary>(DrawingObjectType._Building_Boundary, "clView");
@@ -79,7 +102,7 @@ namespace AutoPlan.Tests.Jobs
             Pick("SELECT 18");
             ClickCell(form, "dgvBuildingArea", 0, "clMark");
             frmViewBuildingArea view = Open<frmViewBuildingArea>(DrawingObjectType._Building_Area, "clView");
-            Assert.Equal("FIRST FLOOR", Cell(view, "dgvFloorMarking", 1, 1));
+            Assert.Equal("FLOOR 1", Cell(view, "dgvFloorMarking", 1, 1));
             Assert.Equal("506.88", Cell(view, "dgvFloorMarking", 1, 2));
         }
 

@@ -251,7 +251,7 @@ namespace AutoPlan.Tests.Jobs
             Find<TextBox>(form, "txtUnitName").Text = "Flat A";
             Handle(form, "txtUnitName_KeyUp", new KeyEventArgs(Keys.A));
             Find<ComboBox>(form, "cboFloorStart").Text = "GROUND FLOOR";
-            Find<ComboBox>(form, "cboFloorEnd").Text = "FIRST FLOOR";
+            Find<ComboBox>(form, "cboFloorEnd").Text = "FLOOR 1";
             Find<ComboBox>(form, "cboLevel").Text = "GROUND FLOOR";
             Pick("SELECT 18");
             ClickCell(form, "dgvPremises", 0, "clMark");
@@ -264,7 +264,7 @@ namespace AutoPlan.Tests.Jobs
         {
             frmMarkPremises form = MarkFlatBuiltupArea();
             DataRow area = Mark(DrawingObjectType.PMBuildingElement, "Builtup Area");
-            Assert.Equal(new object[] { "TRUE", "Flat A", "GROUND FLOOR", "Building 1", "GROUND FLOOR~FIRST FLOOR" },
+            Assert.Equal(new object[] { "TRUE", "Flat A", "GROUND FLOOR", "Building 1", "GROUND FLOOR~FLOOR 1" },
                 new[] { area["ObjectDir"], area["ObjValue2"], area["ObjValue3"], area["ObjValue4"], area["ObjValue10"] });
             Assert.Equal("Flat A", Find<DataGridView>(form, "dgvPremisesShow").Rows.Cast<DataGridViewRow>().Single().Cells["clkeyname"].Value);
         }
@@ -346,7 +346,7 @@ namespace AutoPlan.Tests.Jobs
             Find<TextBox>(form, "txtUnitName").Text = "Flat A";
             Handle(form, "txtUnitName_KeyUp", new KeyEventArgs(Keys.A));
             Find<ComboBox>(form, "cboFloorStart").Text = "GROUND FLOOR";
-            Find<ComboBox>(form, "cboFloorEnd").Text = "FIRST FLOOR";
+            Find<ComboBox>(form, "cboFloorEnd").Text = "FLOOR 1";
             Find<ComboBox>(form, "cboLevel").Text = "GROUND FLOOR";
             Pick("SELECT 18");
             ClickCell(form, "dgvPremises", 0, "clMark");

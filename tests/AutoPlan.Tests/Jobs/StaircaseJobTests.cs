@@ -25,9 +25,9 @@ namespace AutoPlan.Tests.Jobs
 
             DataSet details = Details();
             DataRow stair = details.Tables["StairDetails"].Rows.Cast<DataRow>().Single();
-            Assert.Equal(new object[] { "Staircase 1", "Normal", "RCC", "GROUND FLOOR", "FIRST FLOOR" },
+            Assert.Equal(new object[] { "Staircase 1", "Normal", "RCC", "GROUND FLOOR", "FLOOR 1" },
                 new[] { stair["StaircaseName"], stair["TypeofStaircase"], stair["StructuralType"], stair["StartFloor"], stair["EndFloor"] });
-            Assert.Equal(new[] { "GROUND FLOOR New 1 2", "FIRST FLOOR New 0 0" }, details.Tables["StairFloorDetails"].Rows.Cast<DataRow>()
+            Assert.Equal(new[] { "GROUND FLOOR New 1 2", "FLOOR 1 New 0 0" }, details.Tables["StairFloorDetails"].Rows.Cast<DataRow>()
                 .Select(r => r["FloorName"] + " " + r["ConstructionType"] + " " + r["NoofIntermediateLandings"] + " " + r["NoofFlights"]));
             Assert.Equal(new[] { "Flight 1 Start Level-Intermediate Landing 1", "Flight 2 Intermediate Landing 1-End Level" },
                 details.Tables["StairFlightDetails"].Rows.Cast<DataRow>().Select(r => r["FlightName"] + " " + r["FlightStart"] + "-" + r["FlightEnd"]));
@@ -106,11 +106,11 @@ namespace AutoPlan.Tests.Jobs
             Assert.Equal(new[] { "Area of Staircase ", "Start Level ", "Intermediate Landing 1 ", "Width of Stairs Flight 1",
                     "Start Level Flight 1", "Intermediate Landing 1 Flight 1", "Riser Height Flight 1" },
                 Marks(DrawingObjectType.acdet_Staircase).Select(r => r["ObjectFace"] + " " + r["ObjValue6"]));
-            Assert.All(Marks(DrawingObjectType.acdet_Staircase), r => Assert.Equal("Building 1 Staircase 1 GROUND FLOOR New GROUND FLOOR~FIRST FLOOR",
+            Assert.All(Marks(DrawingObjectType.acdet_Staircase), r => Assert.Equal("Building 1 Staircase 1 GROUND FLOOR New GROUND FLOOR~FLOOR 1",
                 r["ObjValue4"] + " " + r["ObjValue2"] + " " + r["ObjValue3"] + " " + r["ObjValue11"] + " " + r["ObjValue10"]));
 
             frmViewStairCase view = Open<frmViewStairCase>(DrawingObjectType._StairCase, "clView");
-            Assert.Equal(new object[] { "Block A", "Staircase 1", "Normal", "RCC", "RESIDENTIAL", "Internal Staircase", "Common", "GROUND FLOOR", "FIRST FLOOR" },
+            Assert.Equal(new object[] { "Block A", "Staircase 1", "Normal", "RCC", "RESIDENTIAL", "Internal Staircase", "Common", "GROUND FLOOR", "FLOOR 1" },
                 Find<DataGridView>(view, "dgvStaircase").Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
             Assert.Equal("40.00", Find<Control>(view, "txtAreaofStaircase").Text);
             // Flight 1 climbs 1.5 m from the start level to the landing in risers of 0.15 m: 10 steps.
@@ -174,12 +174,12 @@ namespace AutoPlan.Tests.Jobs
             Choose(form, "cboLocation", "Common");
             Choose(form, "cboHeadRoom", "With Head Room");
             Choose(form, "cboStartFloor", "GROUND FLOOR");
-            Choose(form, "cboEndFloor", "FIRST FLOOR");
+            Choose(form, "cboEndFloor", "FLOOR 1");
             Handle(form, "btnAddStair_Click", EventArgs.Empty);
 
             Handle(form, "dgvStaircase_CellDoubleClick", new DataGridViewCellEventArgs(0, 0));
-            AddFloor(form, "Ground Floor", "1", "2");
-            AddFloor(form, "First Floor", "0", "0");
+            AddFloor(form, "GROUND FLOOR", "1", "2");
+            AddFloor(form, "FLOOR 1", "0", "0");
 
             Handle(form, "dgvLandFlight_CellDoubleClick", new DataGridViewCellEventArgs(0, 0));
             AddFlight(form, "Flight 1", "Start Level", "Intermediate Landing 1");
