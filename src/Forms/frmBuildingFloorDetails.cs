@@ -31,11 +31,15 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private void frmBuildingFloorDetails_Load(object sender, EventArgs e)
         {
-            // The key is shown as well as kept: Mono's combo cell keeps the text it shows.
+            // Mono makes the form's BindingContext when a combo cell first begins editing; the
+            // grids then rebind and their current cell moves away. The form has one from the start.
+            BindingContext = new BindingContext();
+            // The uses are listed by their keys as plain items: Mono's combo cell keeps the item it
+            // shows (a DataRowView when bound to a table) rather than its value.
             FloorUses _Uses = new FloorUses();
-            clUsesName.DataSource = _Uses.Get(Global.DataStaticFilePath + _Uses.FileName);
-            clUsesName.ValueMember = "KeyName";
-            clUsesName.DisplayMember = "KeyName";
+            DataTable _DtUses = _Uses.Get(Global.DataStaticFilePath + _Uses.FileName);
+            if (_DtUses != null)
+                clUsesName.Items.AddRange(_DtUses.Rows.Cast<DataRow>().Select(r => r["KeyName"].ToString()).ToArray());
 
             // The project file's other tables (drawing, other details, project information) are
             // kept and saved back with the buildings.
@@ -77,10 +81,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void LoadFloors()
         {
             DataGridViewRow _Row = dgvBuildingDetails.CurrentRow;
-            string _Building = _Row == null || _Row.IsNewRow ? "" : Convert.ToString(_Row.Cells[clBuildingName.Name].Value).Trim();
-            if (_Building == _FloorsBuilding && dgvFloorDetails.Rows.Count > 0)
-                return;
-            _FloorsBuilding = _Building;
+            _FloorsBuilding = _Row == null || _Row.IsNewRow ? "" : Convert.ToString(_Row.Cells[clBuildingName.Name].Value).Trim();
             dgvFloorDetails.Rows.Clear();
             if (_FloorsBuilding == "")
                 return;
@@ -151,7 +152,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 RemoveFloorsBeyond(_BuildingName, _Row);
                 AuthorVerifyCommonFunctions.SaveFloorDetails(Global.DrawingFilePath, dgvBuildingDetails, _BuildingName, _Row.Index, "NEWPROJECT");
             }
-            _FloorsBuilding = null;
             LoadFloors();
             CommonFunction.ShowMessageBox("Building Details saved", this.Text, enumMessageIcon.Information, enumMessageButton.OK);
         }
