@@ -54,6 +54,36 @@ namespace AutoPlan.Tests.Jobs
         }
 
         [Fact]
+        public void TwoFloorsOfTheStaircaseAreMadeTypical()
+        {
+            OnDialog<frmBuildingFloorDetails>(form =>
+            {
+                Find<DataGridView>(form, "dgvBuildingDetails").Rows[0].Cells["clGroundUpper"].Value = "2";
+                Handle(form, "btnSave_Click", EventArgs.Empty);
+                Handle(form, "btnClose_Click", EventArgs.Empty);
+            });
+            Menu("mnuBuildingFloorDetails");
+            EndDialogs();
+
+            Answer = "Yes";
+            EnterDetails(form =>
+            {
+                SetNumber(form, "txtNoofStaircase", "1", "txtNoofStaircase_Validated");
+                AddStair(form, "Staircase 1", "FLOOR 2");
+                OnDialog<frmStaircaseTypicalDetails>(typical =>
+                {
+                    Group(typical, 1, 2);
+                    Handle(typical, "btnSave_Click", EventArgs.Empty);
+                    Handle(typical, "btnClose_Click", EventArgs.Empty);
+                });
+                DataGridView stairs = Find<DataGridView>(form, "dgvStaircase");
+                stairs.CurrentCell = stairs.Rows[0].Cells[0];
+                Handle(form, "dgvStaircase_CellClick", new DataGridViewCellEventArgs(stairs.Columns["clTypicalFloor"].Index, 0));
+            });
+            Assert.Equal("Typical FLOOR 1 to 2", Details().Tables["StairFloorTypical"].Rows.Cast<DataRow>().Single()["FloorName"]);
+        }
+
+        [Fact]
         public void MarkedTypicalStaircaseStaysTypical()
         {
             EnterDetails(form =>
@@ -166,16 +196,7 @@ namespace AutoPlan.Tests.Jobs
         /// </summary>
         private static void FillStaircase(Form form, string name)
         {
-            Choose(form, "cboStairName", name);
-            Choose(form, "cboTypeofStaircase", "Normal");
-            Choose(form, "cboStructuralType", "RCC");
-            Choose(form, "cboUseCategory", "RESIDENTIAL");
-            Choose(form, "cboCategory", "Internal Staircase");
-            Choose(form, "cboLocation", "Common");
-            Choose(form, "cboHeadRoom", "With Head Room");
-            Choose(form, "cboStartFloor", "GROUND FLOOR");
-            Choose(form, "cboEndFloor", "FLOOR 1");
-            Handle(form, "btnAddStair_Click", EventArgs.Empty);
+            AddStair(form, name, "FLOOR 1");
 
             Handle(form, "dgvStaircase_CellDoubleClick", new DataGridViewCellEventArgs(0, 0));
             AddFloor(form, "GROUND FLOOR", "1", "2");
@@ -184,6 +205,20 @@ namespace AutoPlan.Tests.Jobs
             Handle(form, "dgvLandFlight_CellDoubleClick", new DataGridViewCellEventArgs(0, 0));
             AddFlight(form, "Flight 1", "Start Level", "Intermediate Landing 1");
             AddFlight(form, "Flight 2", "Intermediate Landing 1", "End Level");
+        }
+
+        private static void AddStair(Form form, string name, string endFloor)
+        {
+            Choose(form, "cboStairName", name);
+            Choose(form, "cboTypeofStaircase", "Normal");
+            Choose(form, "cboStructuralType", "RCC");
+            Choose(form, "cboUseCategory", "RESIDENTIAL");
+            Choose(form, "cboCategory", "Internal Staircase");
+            Choose(form, "cboLocation", "Common");
+            Choose(form, "cboHeadRoom", "With Head Room");
+            Choose(form, "cboStartFloor", "GROUND FLOOR");
+            Choose(form, "cboEndFloor", endFloor);
+            Handle(form, "btnAddStair_Click", EventArgs.Empty);
         }
 
         /// <summary>Works in the typical staircases window that the details window opens, then closes it.</summary>
