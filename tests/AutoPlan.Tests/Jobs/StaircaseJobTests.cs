@@ -25,9 +25,9 @@ namespace AutoPlan.Tests.Jobs
 
             DataSet details = Details();
             DataRow stair = details.Tables["StairDetails"].Rows.Cast<DataRow>().Single();
-            Assert.Equal(new object[] { "Staircase 1", "Normal", "RCC", "GROUND FLOOR", "FIRST FLOOR" },
+            Assert.Equal(new object[] { "Staircase 1", "Normal", "RCC", "GROUND FLOOR", "FLOOR 1" },
                 new[] { stair["StaircaseName"], stair["TypeofStaircase"], stair["StructuralType"], stair["StartFloor"], stair["EndFloor"] });
-            Assert.Equal(new[] { "GROUND FLOOR New 1 2", "FIRST FLOOR New 0 0" }, details.Tables["StairFloorDetails"].Rows.Cast<DataRow>()
+            Assert.Equal(new[] { "GROUND FLOOR New 1 2", "FLOOR 1 New 0 0" }, details.Tables["StairFloorDetails"].Rows.Cast<DataRow>()
                 .Select(r => r["FloorName"] + " " + r["ConstructionType"] + " " + r["NoofIntermediateLandings"] + " " + r["NoofFlights"]));
             Assert.Equal(new[] { "Flight 1 Start Level-Intermediate Landing 1", "Flight 2 Intermediate Landing 1-End Level" },
                 details.Tables["StairFlightDetails"].Rows.Cast<DataRow>().Select(r => r["FlightName"] + " " + r["FlightStart"] + "-" + r["FlightEnd"]));
@@ -51,6 +51,36 @@ namespace AutoPlan.Tests.Jobs
             DataSet details = Details();
             Assert.Equal("Typical Staircase 1 to 2", details.Tables["StairTypical"].Rows.Cast<DataRow>().Single()["StaircaseName"]);
             Assert.Equal(new[] { "1", "1" }, details.Tables["StairDetails"].Rows.Cast<DataRow>().Select(r => r["TypicalId"].ToString()));
+        }
+
+        [Fact]
+        public void TwoFloorsOfTheStaircaseAreMadeTypical()
+        {
+            OnDialog<frmBuildingFloorDetails>(form =>
+            {
+                Find<DataGridView>(form, "dgvBuildingDetails").Rows[0].Cells["clGroundUpper"].Value = "2";
+                Handle(form, "btnSave_Click", EventArgs.Empty);
+                Handle(form, "btnClose_Click", EventArgs.Empty);
+            });
+            Menu("mnuBuildingFloorDetails");
+            EndDialogs();
+
+            Answer = "Yes";
+            EnterDetails(form =>
+            {
+                SetNumber(form, "txtNoofStaircase", "1", "txtNoofStaircase_Validated");
+                AddStair(form, "Staircase 1", "FLOOR 2");
+                OnDialog<frmStaircaseTypicalDetails>(typical =>
+                {
+                    Group(typical, 1, 2);
+                    Handle(typical, "btnSave_Click", EventArgs.Empty);
+                    Handle(typical, "btnClose_Click", EventArgs.Empty);
+                });
+                DataGridView stairs = Find<DataGridView>(form, "dgvStaircase");
+                stairs.CurrentCell = stairs.Rows[0].Cells[0];
+                Handle(form, "dgvStaircase_CellClick", new DataGridViewCellEventArgs(stairs.Columns["clTypicalFloor"].Index, 0));
+            });
+            Assert.Equal("Typical FLOOR 1 to 2", Details().Tables["StairFloorTypical"].Rows.Cast<DataRow>().Single()["FloorName"]);
         }
 
         [Fact]
@@ -106,11 +136,11 @@ namespace AutoPlan.Tests.Jobs
             Assert.Equal(new[] { "Area of Staircase ", "Start Level ", "Intermediate Landing 1 ", "Width of Stairs Flight 1",
                     "Start Level Flight 1", "Intermediate Landing 1 Flight 1", "Riser Height Flight 1" },
                 Marks(DrawingObjectType.acdet_Staircase).Select(r => r["ObjectFace"] + " " + r["ObjValue6"]));
-            Assert.All(Marks(DrawingObjectType.acdet_Staircase), r => Assert.Equal("Building 1 Staircase 1 GROUND FLOOR New GROUND FLOOR~FIRST FLOOR",
+            Assert.All(Marks(DrawingObjectType.acdet_Staircase), r => Assert.Equal("Building 1 Staircase 1 GROUND FLOOR New GROUND FLOOR~FLOOR 1",
                 r["ObjValue4"] + " " + r["ObjValue2"] + " " + r["ObjValue3"] + " " + r["ObjValue11"] + " " + r["ObjValue10"]));
 
             frmViewStairCase view = Open<frmViewStairCase>(DrawingObjectType._StairCase, "clView");
-            Assert.Equal(new object[] { "Block A", "Staircase 1", "Normal", "RCC", "RESIDENTIAL", "Internal Staircase", "Common", "GROUND FLOOR", "FIRST FLOOR" },
+            Assert.Equal(new object[] { "Block A", "Staircase 1", "Normal", "RCC", "RESIDENTIAL", "Internal Staircase", "Common", "GROUND FLOOR", "FLOOR 1" },
                 Find<DataGridView>(view, "dgvStaircase").Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
             Assert.Equal("40.00", Find<Control>(view, "txtAreaofStaircase").Text);
             // Flight 1 climbs 1.5 m from the start level to the landing in risers of 0.15 m: 10 steps.
@@ -166,6 +196,19 @@ namespace AutoPlan.Tests.Jobs
         /// </summary>
         private static void FillStaircase(Form form, string name)
         {
+            AddStair(form, name, "FLOOR 1");
+
+            Handle(form, "dgvStaircase_CellDoubleClick", new DataGridViewCellEventArgs(0, 0));
+            AddFloor(form, "GROUND FLOOR", "1", "2");
+            AddFloor(form, "FLOOR 1", "0", "0");
+
+            Handle(form, "dgvLandFlight_CellDoubleClick", new DataGridViewCellEventArgs(0, 0));
+            AddFlight(form, "Flight 1", "Start Level", "Intermediate Landing 1");
+            AddFlight(form, "Flight 2", "Intermediate Landing 1", "End Level");
+        }
+
+        private static void AddStair(Form form, string name, string endFloor)
+        {
             Choose(form, "cboStairName", name);
             Choose(form, "cboTypeofStaircase", "Normal");
             Choose(form, "cboStructuralType", "RCC");
@@ -174,16 +217,8 @@ namespace AutoPlan.Tests.Jobs
             Choose(form, "cboLocation", "Common");
             Choose(form, "cboHeadRoom", "With Head Room");
             Choose(form, "cboStartFloor", "GROUND FLOOR");
-            Choose(form, "cboEndFloor", "FIRST FLOOR");
+            Choose(form, "cboEndFloor", endFloor);
             Handle(form, "btnAddStair_Click", EventArgs.Empty);
-
-            Handle(form, "dgvStaircase_CellDoubleClick", new DataGridViewCellEventArgs(0, 0));
-            AddFloor(form, "Ground Floor", "1", "2");
-            AddFloor(form, "First Floor", "0", "0");
-
-            Handle(form, "dgvLandFlight_CellDoubleClick", new DataGridViewCellEventArgs(0, 0));
-            AddFlight(form, "Flight 1", "Start Level", "Intermediate Landing 1");
-            AddFlight(form, "Flight 2", "Intermediate Landing 1", "End Level");
         }
 
         /// <summary>Works in the typical staircases window that the details window opens, then closes it.</summary>
