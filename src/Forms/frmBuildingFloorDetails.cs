@@ -31,9 +31,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private void frmBuildingFloorDetails_Load(object sender, EventArgs e)
         {
-            // Mono makes the form's BindingContext when a combo cell first begins editing; the
-            // grids then rebind and their current cell moves away. The form has one from the start.
-            BindingContext = new BindingContext();
+            // The Mono grid mends that the marking forms get (BindingContext made before any edit...).
+            GridCellReplacement.Watch(this);
             // The uses are listed by their keys as plain items: Mono's combo cell keeps the item it
             // shows (a DataRowView when bound to a table) rather than its value.
             FloorUses _Uses = new FloorUses();
