@@ -92,6 +92,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         }
         private void frmMarkRoomSize_Load(object sender, EventArgs e)
         {
+            GridCellReplacement.Watch(this);
             // The mouse wheel is swallowed on every combo, so scrolling over the form cannot
             // change building, floor, type or opening choices by accident.
             cboBuilding.MouseWheel += new MouseEventHandler(combo_MouseWheel);

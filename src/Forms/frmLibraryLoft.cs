@@ -77,6 +77,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         #region Frmload
         private void frmLibraryOpening_Load(object sender, EventArgs e)
         {
+            GridCellReplacement.Watch(this);
             // Docks the form against the right edge of the primary screen's working area, 50
             // pixels from the top, so it sits beside the drawing rather than over it.
             int xCordn = Screen.PrimaryScreen.WorkingArea.Width - this.Width;

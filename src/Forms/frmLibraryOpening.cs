@@ -91,6 +91,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         /// </summary>
         private void frmLibraryOpening_Load(object sender, EventArgs e)
         {
+            GridCellReplacement.Watch(this);
             Global.CurrentVerificationItem = Text;
             // Swallows wheel scrolling on the type combo, so scrolling over it cannot quietly
             // change the selected type.

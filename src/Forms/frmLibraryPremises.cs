@@ -75,6 +75,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         /// </summary>
         private void frmLibraryPremises_Load(object sender, EventArgs e)
         {
+            GridCellReplacement.Watch(this);
             //To set positon
             int eX = (Screen.PrimaryScreen.WorkingArea.Width - this.Width);
             // The form opens against the right edge of the primary screen's working area, 50

@@ -949,6 +949,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private void frmMarkProjectComponentDistance_Load(object sender, EventArgs e)
         {
+            GridCellReplacement.Watch(this);
 
 
             _ToolTip.ShowAlways = true;

@@ -83,6 +83,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         /// <param name="e"></param>
         private void frmMarkStairCase_Load(object sender, EventArgs e)
         {
+            GridCellReplacement.Watch(this);
             //Show Tooltip always
             _ToolTip.ShowAlways = true;
 

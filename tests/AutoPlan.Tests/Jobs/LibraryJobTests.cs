@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GarmeDor.AutoPlan.AuthorDll.Forms;
 using GarmeDor.AutoPlan.CADLibrary;
@@ -89,6 +91,26 @@ namespace AutoPlan.Tests.Jobs
             DataRow item = Library(DrawingObjectType.LibraryPremises).Single();
             Assert.Equal(new object[] { "PL_Flat A", "Flat A", "Builtup Area" }, new[] { item["LibObjCode"], item["LibObjName"], item["LibMarkingObject"] });
             Assert.Equal("PL_Flat A", Find<DataGridView>(form, "dgvPremisesShow").Rows.Cast<DataGridViewRow>().Single().Cells["clkeyname"].Value);
+        }
+
+        [Fact]
+        public void PremisesGridTakesTheMouseAfterItsMarkButtonIsPressed()
+        {
+            frmLibraryPremises form = OpenLibrary<frmLibraryPremises>("mnuPremisesLibrary");
+            Handle(form, "btnAddPremises_Click", EventArgs.Empty);
+            Type(form, "txtName", "Flat A");
+            Pick("SELECT 18");
+            DataGridView grid = Find<DataGridView>(form, "dgvPremises");
+            // The mouse moves onto Mark, presses it, and moves on to the next cell, as Mono's grid raises it.
+            foreach (string step in new[] { "OnMouseMove clMark", "OnMouseDown clMark", "OnMouseMove clItems" })
+            {
+                Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[step.Split(' ')[1]].Index, 0, false);
+                typeof(DataGridView).GetMethod(step.Split(' ')[0], BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) });
+                if (step == "OnMouseDown clMark")
+                    ClickCell(form, "dgvPremises", 0, "clMark");
+            }
+            Assert.Equal("Unmark", grid.Rows[0].Cells["clMark"].Value);
         }
 
         [Fact]

@@ -13,7 +13,8 @@ namespace GarmeDor.AutoPlan.Library.Class
     /// Mono's DataGridViewCellCollection indexer inserts the new cell instead of replacing the old
     /// one, which moves every later cell of the row one column on; the cell pushed out of its
     /// column is removed here as soon as the insertion is reported. Under .NET a row never holds
-    /// more cells than the grid has columns, so nothing is removed.
+    /// more cells than the grid has columns, so nothing is removed. Forms that do not call
+    /// CommonFunction.CloseMarkingForms watch their grids in Load themselves.
     /// Mono's combo cell also keeps the text shown (DisplayMember) of the item picked instead of
     /// its ValueMember, and shows a value as it is; the grid's CellValueChanged handlers are
     /// wrapped so that they find the item's value in the cell, and the cell shows the item's text.
@@ -26,6 +27,7 @@ namespace GarmeDor.AutoPlan.Library.Class
     internal static class GridCellReplacement
     {
         private static readonly ConditionalWeakTable<DataGridView, object> _Watched = new ConditionalWeakTable<DataGridView, object>();
+        private static readonly FieldInfo _HoverCell = typeof(DataGridView).GetField("hover_cell", BindingFlags.Instance | BindingFlags.NonPublic);
 
         /// <summary>Watches the rows of every grid on the control, now and when rows are added.</summary>
         internal static void Watch(Control parent)
@@ -71,8 +73,13 @@ namespace GarmeDor.AutoPlan.Library.Class
                 if (e.Action != CollectionChangeAction.Add || row.DataGridView == null || row.Cells.Count <= row.DataGridView.Columns.Count)
                     return;
                 int index = row.Cells.IndexOf((DataGridViewCell)e.Element);
-                if (index >= 0 && index + 1 < row.Cells.Count)
-                    row.Cells.RemoveAt(index + 1);
+                if (index < 0 || index + 1 >= row.Cells.Count)
+                    return;
+                // Mono's grid keeps the cell under the mouse; a removed one would get the next
+                // mouse leave at the column it had, past the row's last cell when it was the last.
+                if (_HoverCell != null && _HoverCell.GetValue(row.DataGridView) == row.Cells[index + 1])
+                    _HoverCell.SetValue(row.DataGridView, null);
+                row.Cells.RemoveAt(index + 1);
             };
         }
     
