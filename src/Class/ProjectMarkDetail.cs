@@ -1128,9 +1128,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     string _OriginalHandle = string.Empty;
                     if (!string.IsNullOrEmpty(_Locations))
                     {
-                        if (this.LibraryType.ToString().Contains("PREMISES"))
+                        if (this.LibraryType.ToString().ToUpper().Contains("PREMISES"))
                         {
-                            if (!MarkingObjectMapping(out _DrawingName, DrawingObjectType.PREMISES, this.LibMarkingObject, this.ObjValue4, this.ObjValue3))
+                            if (!MarkingObjectMapping(out _DrawingName, DrawingObjectType.PMBuildingElement, this.LibMarkingObject, this.ObjValue4, this.ObjValue3))
                                 return _Count;
                         }
                     }
@@ -1561,13 +1561,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 string _TempParentDrawing = string.Empty;
                 string _TempParentOriginalHandle = string.Empty;
 
-                if (this.LibraryType.ToString().Contains("PREMISES"))
+                if (this.LibraryType.ToString().ToUpper().Contains("PREMISES"))
                 {
                     if (!string.IsNullOrEmpty(_Locations))
-                        _TempParentHandle = GetMarkObjDetailsHandle(out _TempParentDrawing, out _TempParentOriginalHandle, DrawingObjectType.PREMISES, 
+                        _TempParentHandle = GetMarkObjDetailsHandle(out _TempParentDrawing, out _TempParentOriginalHandle, DrawingObjectType.PMBuildingElement, 
                             "Builtup Area", "", _ParentName, this.ObjValue3, "", "", "", "", "", "", "", "", "", "", "", "");
                     else
-                        _TempParentHandle = GetMarkLibraryHandle(out _TempParentDrawing, out _TempParentOriginalHandle, DrawingObjectType.BUILT_UP_AREA, 
+                        _TempParentHandle = GetMarkLibraryHandle(out _TempParentDrawing, out _TempParentOriginalHandle, this.LibraryType, 
                             "Builtup Area", _ParentName);
                 }
 

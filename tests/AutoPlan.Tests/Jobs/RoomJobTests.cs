@@ -343,6 +343,23 @@ namespace AutoPlan.Tests.Jobs
         }
 
         [Fact]
+        public void RoomPlacedOutsideItsPremisesIsRefused()
+        {
+            AddBedroomToLibrary();
+            frmMarkPremises form = Open<frmMarkPremises>(DrawingObjectType._Premises, "clMark");
+            Find<TextBox>(form, "txtUnitName").Text = "Shop B";
+            Handle(form, "txtUnitName_KeyUp", new KeyEventArgs(Keys.A));
+            Find<ComboBox>(form, "cboFloorName").Text = "GROUND FLOOR";
+            Pick("SELECT 18");
+            ClickCell(form, "dgvPremises", 0, "clMark");
+            Messages.Clear();
+            Pick("POINT 40,40");
+            Handle(form, "btnAddRoom_Click", EventArgs.Empty);
+            Assert.Equal(new[] { "Room must be marked inside the Premises" }, Messages);
+            Assert.Empty(Marks(DrawingObjectType.PMRoom));
+        }
+
+        [Fact]
         public void RoomPlacedInAMultiLevelPremisesIsShownInTheView()
         {
             AddBedroomToLibrary();
