@@ -43,11 +43,19 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         {
             _Grid.Rows.Clear();
             foreach (DataRow _Row in _Dt.Rows)
-            {
-                DataGridViewRow _GridRow = _Grid.Rows[_Grid.Rows.Add()];
-                foreach (DataGridViewColumn _Column in _Grid.Columns)
-                    _GridRow.Cells[_Column.Index].Value = _Row[_Column.DataPropertyName].ToString();
-            }
+                AddRow(_Grid, _Row);
+        }
+
+        /// <summary>
+        /// Adds a grid row holding, as text, the table row's value for each column's DataPropertyName
+        /// (the grids are filled rather than bound; frmBuildingFloorDetails fills its grids this way too).
+        /// </summary>
+        internal static DataGridViewRow AddRow(DataGridView _Grid, DataRow _Row)
+        {
+            DataGridViewRow _GridRow = _Grid.Rows[_Grid.Rows.Add()];
+            foreach (DataGridViewColumn _Column in _Grid.Columns)
+                _GridRow.Cells[_Column.Index].Value = _Row[_Column.DataPropertyName].ToString();
+            return _GridRow;
         }
 
         /// <summary>

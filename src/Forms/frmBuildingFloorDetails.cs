@@ -51,7 +51,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             }
             foreach (DataRow _Row in _DtBuildings.Rows)
             {
-                AddRow(dgvBuildingDetails, _Row).Tag = _Row;
+                ProjectDetailsGrid.AddRow(dgvBuildingDetails, _Row).Tag = _Row;
             }
             LoadFloors();
         }
@@ -59,16 +59,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private bool IsCount(DataGridViewColumn _Column)
         {
             return _Column != clBuildingName && _Column != clBuildingDisplayName;
-        }
-
-        /// <summary>
-        /// Adds a grid row with the values of its columns' DataPropertyName. The grids are filled
-        /// rather than bound: under Mono a row typed into a grid bound to a DataTable reaches the
-        /// table as an empty row.
-        /// </summary>
-        private static DataGridViewRow AddRow(DataGridView _Grid, DataRow _Row)
-        {
-            return _Grid.Rows[_Grid.Rows.Add(_Grid.Columns.Cast<DataGridViewColumn>().Select(c => _Row[c.DataPropertyName]).ToArray())];
         }
 
         private void dgvBuildingDetails_SelectionChanged(object sender, EventArgs e)
@@ -97,7 +87,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     _Floor["FloorsFrom"] = _Typical["FloorsFrom"];
                     _Floor["FloorsTo"] = _Typical["FloorsTo"];
                 }
-                AddRow(dgvFloorDetails, _Floor);
+                ProjectDetailsGrid.AddRow(dgvFloorDetails, _Floor);
             }
         }
 
