@@ -928,10 +928,10 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
         /// <summary>
         /// Fills the grid with one row per child room of the premises. The count column is how many
         /// links in the premises share that child name. In multiple mode the children come from the
-        /// given floor; otherwise the premises must exist in the premises library first: as a LibraryPremises row
-        /// for the premises library form, as a PMPremises row for the marking form.
+        /// given floor; otherwise the premises must exist in the premises library first, as a row of
+        /// _PremisesLibraryType: LibraryPremises for the premises library form, PMPremises for the marking form.
         /// </summary>
-        protected internal static void FillPremisesRoomDetails(ProjectMarkDetail _Project, DataGridView dgvRoomDetails, bool _MultipleChecked, string _PremisesName, string _FloorName)
+        protected internal static void FillPremisesRoomDetails(ProjectMarkDetail _Project, DataGridView dgvRoomDetails, bool _MultipleChecked, string _PremisesName, string _FloorName, DrawingObjectType _PremisesLibraryType = DrawingObjectType.PMPremises)
         {
             dgvRoomDetails.Rows.Clear();
             DL.XML.Library _Library = new DL.XML.Library();
@@ -977,7 +977,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             }
             else
             {
-                _Project.LibraryType = dgvRoomDetails.FindForm().Name == "frmLibraryPremises" ? DrawingObjectType.LibraryPremises : DrawingObjectType.PMPremises;
+                _Project.LibraryType = _PremisesLibraryType;
                 DataTable dt = _Project.GetMarkObjDetailsFromLibrary();
                 if (dt != null && dt.Rows.Count > 0)
                 {

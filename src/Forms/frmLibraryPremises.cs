@@ -619,7 +619,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     cboType.SelectedValue = dgvPremisesShow.Rows[_EditingRow].Cells[clTypeKey.Name].Value.ToString();
                     cboUses.SelectedValue = dgvPremisesShow.Rows[_EditingRow].Cells[clUsesKey.Name].Value.ToString();
                     ShowMarkedDetailsToGrid(txtkeyname.Text.Trim());
-                    ClsMarkCommonFunctions.FillPremisesRoomDetails(_Project, dgvRoomDetails, false, txtkeyname.Text.Trim(), _FloorName);
+                    ClsMarkCommonFunctions.FillPremisesRoomDetails(_Project, dgvRoomDetails, false, txtkeyname.Text.Trim(), _FloorName, DrawingObjectType.LibraryPremises);
                     btnEdit.Text = "Cancel";
                     dgvPremisesShow.Enabled = false;
                 }
@@ -859,7 +859,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             cboType.SelectedValue = dgvPremisesShow.Rows[_EditingRow].Cells[clTypeKey.Name].Value.ToString();
             cboUses.SelectedValue = dgvPremisesShow.Rows[_EditingRow].Cells[clUsesKey.Name].Value.ToString();
             ShowMarkedDetailsToGrid(txtkeyname.Text.Trim());
-            ClsMarkCommonFunctions.FillPremisesRoomDetails(_Project, dgvRoomDetails, false, txtkeyname.Text.Trim(), _FloorName);
+            ClsMarkCommonFunctions.FillPremisesRoomDetails(_Project, dgvRoomDetails, false, txtkeyname.Text.Trim(), _FloorName, DrawingObjectType.LibraryPremises);
             btnEdit.Text = "Cancel";
             dgvPremisesShow.Enabled = false;
             // A premises that is already in use still opens, but every input and action panel is
@@ -1066,7 +1066,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             CommonFunction.ObjectMarked = true;
             // The room grid is reloaded from the stored links rather than appended to, so it
             // always matches the library.
-            ClsMarkCommonFunctions.FillPremisesRoomDetails(_Project, dgvRoomDetails, false, txtkeyname.Text.Trim(), _FloorName);
+            ClsMarkCommonFunctions.FillPremisesRoomDetails(_Project, dgvRoomDetails, false, txtkeyname.Text.Trim(), _FloorName, DrawingObjectType.LibraryPremises);
         }
 
         private void EnableProcess()
@@ -1183,7 +1183,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     }
                 }
                 _Project.CadObj.ShowDrawingFile(this.Handle);
-                ClsMarkCommonFunctions.FillPremisesRoomDetails(_Project, dgvRoomDetails, false, txtkeyname.Text.Trim(), _FloorName);
+                ClsMarkCommonFunctions.FillPremisesRoomDetails(_Project, dgvRoomDetails, false, txtkeyname.Text.Trim(), _FloorName, DrawingObjectType.LibraryPremises);
             }
         }
 

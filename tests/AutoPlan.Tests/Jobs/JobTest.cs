@@ -54,7 +54,7 @@ namespace AutoPlan.Tests.Jobs
                 DataSet ds = details.GetDataSet(Path.Combine(Folder, details.FileName));
                 ds.Tables[details.OtherTabName].Columns.Add("DrawingPreparationMode");
                 ds.Tables[details.OtherTabName].Rows[0]["DrawingPreparationMode"] = drawingPreparationMode;
-                ds.WriteXml(Path.Combine(Folder, details.FileName), XmlWriteMode.WriteSchema);
+                details.SaveDataSet(ds, Path.Combine(Folder, details.FileName));
             }
             _AnswerMessages.Tick += AnswerMessages;
             _AnswerMessages.Start();
