@@ -473,12 +473,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     ClsMarkCommonFunctions.FillcboRooms(_Project, cboRooms, cboBuilding.SelectedValue.ToString(), cboFloor.Text, cboRoomType.SelectedValue.ToString(), cboRoomName.SelectedValue.ToString(), cboRoomName.Text);
                     cboRooms.SelectedValue = dtTemp.Rows[0]["ObjValue6"].ToString();
                     cboLoftSection.SelectedValue = dtTemp.Rows[0]["ObjectDir"].ToString();
-                    string strRoomNamewithnumber = string.Empty;
                     // The room key must match the form used in saved rows for the count to agree.
-                    if (Global.DrawingPreparationMode == "CADNEUTRAL")
-                        strRoomNamewithnumber = cboRoomName.SelectedValue.ToString() + "~" + (cboRooms.SelectedIndex + 1).ToString();
-                    else
-                        strRoomNamewithnumber = cboRoomName.SelectedValue.ToString() + "~" + (cboRooms.SelectedIndex + 1).ToString();
+                    string strRoomNamewithnumber = cboRoomName.SelectedValue.ToString() + "~" + (cboRooms.SelectedIndex + 1).ToString();
                     txtNoofLoft.Text = Convert.ToString(ClsMarkCommonFunctions.MarkedObjectCount(_Project, DrawingObjectType.Loft, cboBuilding.SelectedValue.ToString(), cboFloor.Text, cboRoomType.SelectedValue.ToString(),strRoomNamewithnumber, "", "", "", "", "", "", ""));
                     txtNoofLoft_Validated(null, new EventArgs());
                     cboLoftName.Text = CommonFunction.SingleQuoteReplace(dtTemp.Rows[0]["ObjValue2"].ToString());
@@ -513,11 +509,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             DataTable dtrooms = _Project.GetMarkObjDetails();
             if (dtrooms != null && dtrooms.Rows.Count > 0)
             {
-                string strRoomNamewithnumber = string.Empty;
-                if (Global.DrawingPreparationMode == "CADNEUTRAL")
-                    strRoomNamewithnumber = cboRoomName.SelectedValue.ToString() + "~" + (cboRooms.SelectedIndex + 1).ToString();
-                else
-                    strRoomNamewithnumber = cboRoomName.SelectedValue.ToString() + "~" + (cboRooms.SelectedIndex + 1).ToString(); 
+                string strRoomNamewithnumber = cboRoomName.SelectedValue.ToString() + "~" + (cboRooms.SelectedIndex + 1).ToString();
                 // Looks up the saved loft for exactly this room key.
                 dtrooms.DefaultView.RowFilter = "ObjValue6='" + strRoomNamewithnumber + "'and objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + cboFloor.Text.Trim() + "' and Objvalue5='" + cboRoomType.SelectedValue.ToString() + "'";
                 DataTable dtTemp = dtrooms.DefaultView.ToTable();
@@ -646,11 +638,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 // The room key follows the form used when marking, which is the room name, then
                 // "~", then the 1-based position in cboRooms. The second room "Kitchen" gives
                 // "Kitchen~2".
-                string strRoomNamewithnumber = string.Empty;
-                if (Global.DrawingPreparationMode == "CADNEUTRAL")
-                    strRoomNamewithnumber = cboRoomName.SelectedValue.ToString() + "~" + (cboRooms.SelectedIndex + 1).ToString();
-                else
-                    strRoomNamewithnumber = cboRoomName.SelectedValue.ToString() + "~" + (cboRooms.SelectedIndex + 1).ToString(); 
+                string strRoomNamewithnumber = cboRoomName.SelectedValue.ToString() + "~" + (cboRooms.SelectedIndex + 1).ToString();
                 // Finds the saved loft row for the current selection. ObjValue6 is the room key,
                 // ObjValue4 the building, ObjValue3 the floor, ObjValue5 the room type and
                 // ObjValue2 the loft name. The room type is read again from the room record rather
