@@ -98,8 +98,11 @@ namespace GarmeDor.AutoPlan.Library.Class
                 if (keeping)
                     return;
                 DataGridViewComboBoxCell cell = e.RowIndex < 0 || e.ColumnIndex < 0 ? null : grid.Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewComboBoxCell;
-                object value = cell == null || ItemMember(cell, cell.Value, cell.ValueMember, cell.ValueMember) != null ? null
-                    : ItemMember(cell, cell.Value, cell.DisplayMember, cell.ValueMember);
+                // A cell of the new row reads as empty until its first edit ends; the text picked is then
+                // in the editing control.
+                object text = cell == null ? null : cell.OwningRow.IsNewRow ? cell.EditedFormattedValue : cell.Value;
+                object value = cell == null || ItemMember(cell, text, cell.ValueMember, cell.ValueMember) != null ? null
+                    : ItemMember(cell, text, cell.DisplayMember, cell.ValueMember);
                 if (value != null)
                 {
                     keeping = true;
