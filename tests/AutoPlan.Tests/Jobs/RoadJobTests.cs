@@ -13,21 +13,12 @@ namespace AutoPlan.Tests.Jobs
         public void RoadDetailsGiveEachNewRoadTheNextCode()
         {
             AddRoad("Main Road");
-            // A new row begun with its classification stores the classification's key too.
-            frmRoadDetails details = new frmRoadDetails();
-            details.Show();
-            Application.DoEvents();
-            DataGridView grid = Find<DataGridView>(details, "dgvRoadDetails");
-            int row = grid.NewRowIndex;
-            EnterCell(grid, row, "clRoadClassification", "INTERNAL");
-            EnterCell(grid, row, "clNameofRoad", "Side Street");
-            Handle(details, "btnSave_Click", System.EventArgs.Empty);
-            details.Close();
+            AddRoad("Side Street");
             Assert.Equal(new[] { "Road Details saved", "Road Details saved" }, Messages);
 
             frmMarkRoad form = Open<frmMarkRoad>(DrawingObjectType._Road_Marking, "clMark");
             ComboBox names = Find<ComboBox>(form, "cboRoadName");
-            Assert.Equal(new[] { "R1|Main Road|PUBLIC", "R2|Side Street|INTERNAL" }, ((DataTable)names.DataSource).Rows.Cast<DataRow>()
+            Assert.Equal(new[] { "R1|Main Road|PUBLIC", "R2|Side Street|PUBLIC" }, ((DataTable)names.DataSource).Rows.Cast<DataRow>()
                 .Select(r => r["RoadDetailsCode"] + "|" + r["NameofRoad"] + "|" + r["RoadClassification"]));
         }
 

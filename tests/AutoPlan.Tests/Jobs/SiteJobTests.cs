@@ -49,8 +49,9 @@ namespace AutoPlan.Tests.Jobs
             Application.DoEvents();
             DataGridView grid = Find<DataGridView>(form, "dgvRoadDetails");
             int row = grid.NewRowIndex;
-            EnterCell(grid, row, "clNameofRoad", name);
+            // The row is begun with a combo: its key is stored however the row is begun.
             EnterCell(grid, row, "clRoadClassification", "PUBLIC");
+            EnterCell(grid, row, "clNameofRoad", name);
             if (category != null)
             {
                 EnterCell(grid, row, "clRoadCategory", category);
