@@ -65,22 +65,28 @@ namespace AutoPlan.Tests.Jobs
         }
 
         [Fact]
-        public void RemovedAuthorityLeavesTheRegister()
+        public void RemovedAuthorityLeavesTheRegisterAndTheGrid()
         {
             SaveAuthority(7, "TestCity");
+            SaveAuthority(8, "MidCity");
+            SaveAuthority(9, "LastCity");
+            string[] listed = null;
 
             OnDialog<frmAuthority>(form =>
             {
-                Find<DataGridView>(form, "dgvAuthorityDetails").Rows[0].Selected = true;
+                DataGridView grid = Find<DataGridView>(form, "dgvAuthorityDetails");
+                grid.Rows[1].Selected = true;
                 Answer = "Yes";
-                ClickCell(form, "dgvAuthorityDetails", 0, "clsRemove");
+                ClickCell(form, "dgvAuthorityDetails", 1, "clsRemove");
                 Answer = "OK";
+                listed = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["AuthorityName"].Value.ToString()).ToArray();
             });
             Menu("mnuAuthority");
             EndDialogs();
 
             Assert.Equal("Data Deleted..", Messages.Last());
-            Assert.Empty(Authorities());
+            Assert.Equal(new[] { "TestCity", "LastCity" }, Authorities().Select(r => r["AuthorityName"].ToString()));
+            Assert.Equal(new[] { "TestCity", "LastCity" }, listed);
         }
 
         [Fact]
@@ -88,7 +94,7 @@ namespace AutoPlan.Tests.Jobs
         {
             SaveAuthority(7, "TestCity");
 
-            OnDialog<frmRuleSet>(AddRuleSet);
+            OnDialog<frmRuleSet>(form => AddRuleSet(form));
             Menu("mnuRuleSet");
             EndDialogs();
 
@@ -109,6 +115,7 @@ namespace AutoPlan.Tests.Jobs
             OnDialog<frmRuleSet>(form =>
             {
                 AddRuleSet(form);
+                AddRuleSet(form, "R13");
                 Handle(form, "dgvRulsetDetails_CellDoubleClick", new DataGridViewCellEventArgs(1, 0));
                 Find<Control>(form, "txtRuleSetName").Text = "Edited";
                 Handle(form, "btnSave_Click", EventArgs.Empty);
@@ -116,10 +123,33 @@ namespace AutoPlan.Tests.Jobs
             Menu("mnuRuleSet");
             EndDialogs();
 
-            DataRow row = RuleSets().Single();
+            Assert.Equal(2, RuleSets().Length);
+            DataRow row = RuleSets().Single(r => r["RuleSetName"].ToString() == "Edited");
             Assert.Equal(ApplicationMessages.RuleSetDetails_Save, Messages.Last());
-            Assert.Equal("Edited", row["RuleSetName"].ToString());
             Assert.Equal("01/01/2024", row["RuleSetCreationDate"].ToString());
+            Assert.Equal(_Rules + "R12\\", row["RuleSetPath"].ToString());
+        }
+
+        [Fact]
+        public void RemovedRuleSetLeavesTheRegisterAndItsFolder()
+        {
+            SaveAuthority(7, "TestCity");
+
+            OnDialog<frmRuleSet>(form =>
+            {
+                AddRuleSet(form);
+                AddRuleSet(form, "R13");
+                Find<DataGridView>(form, "dgvRulsetDetails").Rows[0].Selected = true;
+                Answer = "Yes";
+                ClickCell(form, "dgvRulsetDetails", 0, "clsRemove");
+                Answer = "OK";
+            });
+            Menu("mnuRuleSet");
+            EndDialogs();
+
+            Assert.Equal(_Rules + "R13\\", RuleSets().Single()["RuleSetPath"].ToString());
+            Assert.False(Directory.Exists(_Rules + "R12"));
+            Assert.True(Directory.Exists(_Rules + "R13"));
         }
 
         [Fact]
@@ -211,12 +241,12 @@ namespace AutoPlan.Tests.Jobs
         }
 
         /// <summary>
-        /// Adds rule set 12 from an .apc file (a zip of the rule tables, as the shipped rule set
-        /// is) for the first authority, as the user does on the Rule Sets form.
+        /// Adds rule set 12 from an .apc file named name (a zip of the rule tables, as the shipped
+        /// rule set is) for the first authority, as the user does on the Rule Sets form.
         /// </summary>
-        private void AddRuleSet(frmRuleSet form)
+        private void AddRuleSet(frmRuleSet form, string name = "R12")
         {
-            string apc = Folder + Path.DirectorySeparatorChar + "R12.apc";
+            string apc = Folder + Path.DirectorySeparatorChar + name + ".apc";
             new FastZip().CreateZip(apc, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Rules", Program.DefaultRuleSet), false, null);
             ComboBox authority = Find<ComboBox>(form, "cboAuthority");
             authority.SelectedIndex = 0;

@@ -322,6 +322,7 @@ namespace GarmeDor.AutoPlan.Author
 
                             /* delete from grid*/
                             dgvAuthorityDetails.Rows.RemoveAt(dgvAuthorityDetails.SelectedRows[0].Index);
+                            AuthorityData();
                             for (int i = 0; i < dgvAuthorityDetails.Rows.Count; i++)
                             {
                                 dgvAuthorityDetails[0, i].Value = i + 1;

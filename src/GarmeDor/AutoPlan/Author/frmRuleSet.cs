@@ -219,9 +219,9 @@ namespace GarmeDor.AutoPlan.Author
                     _RulesetDetails.RuleSetVersion = txtRuleSetVersion.Text.ToString().Trim();
                     _RulesetDetails.RuleSetCreationDate = _DateFormat.FormatDate(dtpDateOfCreation.Text);
                     _RulesetDetails.RuleSetModificationDate = _DateFormat.FormatDate(dtpDateOfModification.Text);
-                    // RuleSetPath comes from the static _ExtractPath, which is only set when an
-                    // archive is extracted, not when an existing row is loaded for editing.
-                    _RulesetDetails.RuleSetPath = _ExtractPath;
+                    // RuleSetPath comes from the path box: the extracted folder, or the edited
+                    // row's folder when an existing row is loaded for editing.
+                    _RulesetDetails.RuleSetPath = txtRuleSetFilePath.Text;
                     _RulesetDetails.AddRow();
                     // The save writes _RulesetDetails.Data, the object's own table, rather than dt
                     // read earlier in this handler.

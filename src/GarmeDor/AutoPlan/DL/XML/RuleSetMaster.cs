@@ -2,12 +2,13 @@ namespace GarmeDor.AutoPlan.DL.XML
 {
     /// <summary>
     /// The register of downloaded or added rule sets in the rule repository (table RULESETDETAILS), one row per rule set with the folder it was unpacked into (RuleSetPath).
+    /// The column order is the grid's: frmRuleSet's Remove reads the rule set id by cell index.
     /// </summary>
     public class RuleSetMaster : LookupTable
     {
-        public int RuleSetId { get; set; }
-
         public int AuthorityCode { get; set; }
+
+        public int RuleSetId { get; set; }
 
         public int RuleSetCode { get; set; }
 
