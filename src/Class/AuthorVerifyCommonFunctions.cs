@@ -228,9 +228,10 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                             if (oFloorDetails.IsGroundAvailable(_BuildingName))
                                 _GroundMaxLevel = 1;
 
-                        // Ground entries are skipped only when the count is unchanged. Any other
-                        // count adds the ground rows again.
-                        if (_TempGroundFloor == _GroundMaxLevel)
+                        // Ground entries are skipped when the count is unchanged, and when both
+                        // the count and the saved grounds are above 1: any such count gives the
+                        // same LOWER and UPPER GROUND. Any other count adds the ground rows again.
+                        if (_TempGroundFloor == _GroundMaxLevel || (_TempGroundFloor > 1 && _GroundMaxLevel > 1))
                         {
                             _IsAddLowerUpperGround = false;
                         }

@@ -51,7 +51,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             }
             foreach (DataRow _Row in _DtBuildings.Rows)
             {
-                ProjectDetailsGrid.AddRow(dgvBuildingDetails, _Row).Tag = _Row;
+                DataGridViewRow _GridRow = ProjectDetailsGrid.AddRow(dgvBuildingDetails, _Row);
+                _GridRow.Tag = _Row;
+                // The saved name is the key its floors and marks are stored under: it stays as
+                // saved, as the road and means-of-access codes do; the display name is edited.
+                _GridRow.Cells[clBuildingName.Index].ReadOnly = true;
             }
             LoadFloors();
         }
@@ -140,6 +144,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 string _BuildingName = _Row.Cells[clBuildingName.Name].Value.ToString();
                 RemoveFloorsBeyond(_BuildingName, _Row);
                 AuthorVerifyCommonFunctions.SaveFloorDetails(Global.DrawingFilePath, dgvBuildingDetails, _BuildingName, _Row.Index, "NEWPROJECT");
+                _Row.Cells[clBuildingName.Index].ReadOnly = true;
             }
             LoadFloors();
             CommonFunction.ShowMessageBox("Building Details saved", this.Text, enumMessageIcon.Information, enumMessageButton.OK);
@@ -149,7 +154,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         /// SaveFloorDetails only adds floors. A floor the building's numbers no longer give is
         /// removed through ReduceFloorRemoveupdate: a FLOOR or BASEMENT above the number, and the
         /// stilts and ground floors whose names change with their number (STILT or STILT 1..n,
-        /// GROUND FLOOR or LOWER and UPPER GROUND), which SaveFloorDetails then adds again.
+        /// GROUND FLOOR for 1, LOWER and UPPER GROUND for 2 or more), which SaveFloorDetails then
+        /// adds again.
         /// </summary>
         private void RemoveFloorsBeyond(string _BuildingName, DataGridViewRow _Building)
         {
@@ -173,7 +179,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         _Keep = _Stilts == 1 ? _FloorName == "STILT" : _Number >= 1 && _Number <= _Stilts;
                         break;
                     case "GROUND":
-                        _Keep = _FloorName == "GROUND FLOOR" ? _Grounds == 1 : _Grounds == 2;
+                        _Keep = _FloorName == "GROUND FLOOR" ? _Grounds == 1 : _Grounds >= 2;
                         break;
                     default:
                         _Keep = true;

@@ -40,19 +40,25 @@ namespace AutoPlan.Tests.Jobs
             OnDialog<frmBuildingFloorDetails>(form =>
             {
                 DataGridView buildings = Find<DataGridView>(form, "dgvBuildingDetails");
-                buildings.Rows.Add("Building 2", "Block B", "1", "1", "1", "2");
+                buildings.Rows.Add("Building 2", "Block B", "1", "1", "3", "2");
                 Handle(form, "btnSave_Click", System.EventArgs.Empty);
                 buildings.CurrentCell = buildings.Rows[1].Cells[0];
-                Find<DataGridView>(form, "dgvFloorDetails").Rows[3].Cells["clUsesName"].Value = "COMMERCIAL";
+                Find<DataGridView>(form, "dgvFloorDetails").Rows[2].Cells["clUsesName"].Value = "COMMERCIAL";
                 Handle(form, "btnSaveFloors_Click", System.EventArgs.Empty);
+                // The saved name is the key of the building's floors: it takes no typing; the
+                // display name does, and saving again keeps the ground floors' uses.
+                buildings.CurrentCell = buildings.Rows[1].Cells["clBuildingName"];
+                Assert.False(buildings.BeginEdit(true));
+                EnterCell(buildings, 1, "clBuildingDisplayName", "Block B2");
+                Handle(form, "btnSave_Click", System.EventArgs.Empty);
                 Handle(form, "btnClose_Click", System.EventArgs.Empty);
             });
             Menu("mnuBuildingFloorDetails");
             EndDialogs();
 
-            Assert.Equal(new[] { "Building Details saved", "Floor Details saved" }, Messages);
-            Assert.Equal("Block B", new BasicProjectDetails().GetBuildingDetails(Global.DrawingFilePath, new[] { "Building 2" }).Single().BuildingDisplayName);
-            Assert.Equal(new[] { "BASEMENT 1 ", "STILT ", "GROUND FLOOR ", "FLOOR 1 COMMERCIAL", "FLOOR 2 ", "ROOF " },
+            Assert.Equal(new[] { "Building Details saved", "Floor Details saved", "Building Details saved" }, Messages);
+            Assert.Equal("Block B2", new BasicProjectDetails().GetBuildingDetails(Global.DrawingFilePath, new[] { "Building 2" }).Single().BuildingDisplayName);
+            Assert.Equal(new[] { "BASEMENT 1 ", "STILT ", "LOWER GROUND COMMERCIAL", "UPPER GROUND ", "FLOOR 1 ", "FLOOR 2 ", "ROOF " },
                 new FloorDetails().GetFloorDetails(Global.DrawingFilePath, "Building 2", 1).Rows.Cast<DataRow>().Select(r => r["FloorName"] + " " + r["FloorUses"]));
         }
 
