@@ -289,6 +289,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.LightSteelBlue;
+            // The caption before the size: under Mono a form with no control box and no text is sized
+            // without one, and the caption then took its height from the bottom, over the buttons.
+            this.Text = "Building and Floor Details";
             this.ClientSize = new System.Drawing.Size(646, 513);
             this.ControlBox = false;
             this.Controls.Add(this.dgvBuildingDetails);
@@ -303,7 +306,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.MinimizeBox = false;
             this.Name = "frmBuildingFloorDetails";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Building and Floor Details";
             this.Load += new System.EventHandler(this.frmBuildingFloorDetails_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvBuildingDetails)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvFloorDetails)).EndInit();

@@ -101,6 +101,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.LightSteelBlue;
+            // The caption before the size: under Mono a form with no control box and no text is sized
+            // without one, and the caption then took its height from the bottom, over the buttons.
+            this.Text = "Means of Access Details";
             this.ClientSize = new System.Drawing.Size(546, 292);
             this.ControlBox = false;
             this.Controls.Add(this.dgvMeansofAccessDetails);
@@ -113,7 +116,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.MinimizeBox = false;
             this.Name = "frmMeansofAccessDetails";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Means of Access Details";
             this.Load += new System.EventHandler(this.frmMeansofAccessDetails_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvMeansofAccessDetails)).EndInit();
             this.ResumeLayout(false);
