@@ -326,13 +326,7 @@ namespace AutoPlan.Tests.Jobs
         [Fact]
         public void RoomPlacedInASingleLevelPremisesIsShownInTheView()
         {
-            AddBedroomToLibrary();
-            frmMarkPremises form = Open<frmMarkPremises>(DrawingObjectType._Premises, "clMark");
-            Find<TextBox>(form, "txtUnitName").Text = "Shop B";
-            Handle(form, "txtUnitName_KeyUp", new KeyEventArgs(Keys.A));
-            Find<ComboBox>(form, "cboFloorName").Text = "GROUND FLOOR";
-            Pick("SELECT 18");
-            ClickCell(form, "dgvPremises", 0, "clMark");
+            frmMarkPremises form = MarkShopOnTheGroundFloor();
             Pick("POINT 5,16");
             Handle(form, "btnAddRoom_Click", EventArgs.Empty);
             Handle(form, "btnAdd_Click", EventArgs.Empty);
@@ -345,6 +339,17 @@ namespace AutoPlan.Tests.Jobs
         [Fact]
         public void RoomPlacedOutsideItsPremisesIsRefused()
         {
+            frmMarkPremises form = MarkShopOnTheGroundFloor();
+            Messages.Clear();
+            Pick("POINT 40,40");
+            Handle(form, "btnAddRoom_Click", EventArgs.Empty);
+            Assert.Equal(new[] { "Room must be marked inside the Premises" }, Messages);
+            Assert.Empty(Marks(DrawingObjectType.PMRoom));
+        }
+
+        /// <summary>Marks the single-level premises "Shop B" on the ground floor (entity 18), with the room library holding a bedroom.</summary>
+        private frmMarkPremises MarkShopOnTheGroundFloor()
+        {
             AddBedroomToLibrary();
             frmMarkPremises form = Open<frmMarkPremises>(DrawingObjectType._Premises, "clMark");
             Find<TextBox>(form, "txtUnitName").Text = "Shop B";
@@ -352,11 +357,7 @@ namespace AutoPlan.Tests.Jobs
             Find<ComboBox>(form, "cboFloorName").Text = "GROUND FLOOR";
             Pick("SELECT 18");
             ClickCell(form, "dgvPremises", 0, "clMark");
-            Messages.Clear();
-            Pick("POINT 40,40");
-            Handle(form, "btnAddRoom_Click", EventArgs.Empty);
-            Assert.Equal(new[] { "Room must be marked inside the Premises" }, Messages);
-            Assert.Empty(Marks(DrawingObjectType.PMRoom));
+            return form;
         }
 
         [Fact]
