@@ -37,6 +37,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.clStilt = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clGroundFloor = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clGroundUpper = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clLandUseClassification = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.clLandUseCategory = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.clLandUseAncillaryCategory = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.clConstructionType = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.lblDrawingUnit = new System.Windows.Forms.Label();
+            this.cboDrawingUnit = new System.Windows.Forms.ComboBox();
             this.dgvFloorDetails = new System.Windows.Forms.DataGridView();
             this.clFloorName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clFloorKeyName = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -68,7 +74,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.clBasement,
             this.clStilt,
             this.clGroundFloor,
-            this.clGroundUpper});
+            this.clGroundUpper,
+            this.clLandUseClassification,
+            this.clLandUseCategory,
+            this.clLandUseAncillaryCategory,
+            this.clConstructionType});
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle1.Font = new System.Drawing.Font("Calibri", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -80,11 +90,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.dgvBuildingDetails.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystrokeOrF2;
             this.dgvBuildingDetails.Location = new System.Drawing.Point(3, 4);
             this.dgvBuildingDetails.Name = "dgvBuildingDetails";
-            this.dgvBuildingDetails.Size = new System.Drawing.Size(640, 180);
+            this.dgvBuildingDetails.Size = new System.Drawing.Size(914, 180);
             this.dgvBuildingDetails.TabIndex = 0;
             this.dgvBuildingDetails.MultiSelect = false;
             this.dgvBuildingDetails.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvBuildingDetails.SelectionChanged += new System.EventHandler(this.dgvBuildingDetails_SelectionChanged);
+            this.dgvBuildingDetails.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvDetails_DataError);
             // 
             // clBuildingName
             // 
@@ -122,6 +133,34 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.clGroundUpper.HeaderText = "Floors Above";
             this.clGroundUpper.Name = "clGroundUpper";
             // 
+            // clLandUseClassification
+            // 
+            this.clLandUseClassification.DataPropertyName = "LandUseClassificationId";
+            this.clLandUseClassification.HeaderText = "Land Use Classification";
+            this.clLandUseClassification.Name = "clLandUseClassification";
+            this.clLandUseClassification.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
+            // 
+            // clLandUseCategory
+            // 
+            this.clLandUseCategory.DataPropertyName = "LandUseCategoryName";
+            this.clLandUseCategory.HeaderText = "Land Use Category";
+            this.clLandUseCategory.Name = "clLandUseCategory";
+            this.clLandUseCategory.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
+            // 
+            // clLandUseAncillaryCategory
+            // 
+            this.clLandUseAncillaryCategory.DataPropertyName = "LandUseAncillaryCategoryName";
+            this.clLandUseAncillaryCategory.HeaderText = "Ancillary Category";
+            this.clLandUseAncillaryCategory.Name = "clLandUseAncillaryCategory";
+            this.clLandUseAncillaryCategory.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
+            // 
+            // clConstructionType
+            // 
+            this.clConstructionType.DataPropertyName = "ConstructionTypeId";
+            this.clConstructionType.HeaderText = "Construction Type";
+            this.clConstructionType.Name = "clConstructionType";
+            this.clConstructionType.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
+            // 
             // dgvFloorDetails
             // 
             this.dgvFloorDetails.AllowUserToResizeRows = false;
@@ -151,11 +190,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.dgvFloorDetails.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystrokeOrF2;
             this.dgvFloorDetails.Location = new System.Drawing.Point(3, 225);
             this.dgvFloorDetails.Name = "dgvFloorDetails";
-            this.dgvFloorDetails.Size = new System.Drawing.Size(640, 246);
+            this.dgvFloorDetails.Size = new System.Drawing.Size(914, 246);
             this.dgvFloorDetails.TabIndex = 2;
             this.dgvFloorDetails.AllowUserToAddRows = false;
             this.dgvFloorDetails.AllowUserToDeleteRows = false;
-            this.dgvFloorDetails.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvFloorDetails_DataError);
+            this.dgvFloorDetails.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvDetails_DataError);
             // 
             // clFloorName
             // 
@@ -242,13 +281,28 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.clUsesName.Name = "clUsesName";
             this.clUsesName.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
             // 
+            // lblDrawingUnit
+            // 
+            this.lblDrawingUnit.AutoSize = true;
+            this.lblDrawingUnit.Location = new System.Drawing.Point(3, 197);
+            this.lblDrawingUnit.Name = "lblDrawingUnit";
+            this.lblDrawingUnit.Text = "Drawing Unit";
+            // 
+            // cboDrawingUnit
+            // 
+            this.cboDrawingUnit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboDrawingUnit.Location = new System.Drawing.Point(90, 193);
+            this.cboDrawingUnit.Name = "cboDrawingUnit";
+            this.cboDrawingUnit.Size = new System.Drawing.Size(150, 22);
+            this.cboDrawingUnit.TabIndex = 5;
+            // 
             // btnSave
             // 
             this.btnSave.BackColor = System.Drawing.Color.SteelBlue;
             this.btnSave.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.btnSave.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnSave.ForeColor = System.Drawing.Color.White;
-            this.btnSave.Location = new System.Drawing.Point(543, 190);
+            this.btnSave.Location = new System.Drawing.Point(817, 190);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(100, 29);
             this.btnSave.TabIndex = 1;
@@ -262,7 +316,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.btnSaveFloors.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.btnSaveFloors.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnSaveFloors.ForeColor = System.Drawing.Color.White;
-            this.btnSaveFloors.Location = new System.Drawing.Point(437, 477);
+            this.btnSaveFloors.Location = new System.Drawing.Point(711, 477);
             this.btnSaveFloors.Name = "btnSaveFloors";
             this.btnSaveFloors.Size = new System.Drawing.Size(100, 29);
             this.btnSaveFloors.TabIndex = 3;
@@ -276,7 +330,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.btnClose.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.btnClose.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnClose.ForeColor = System.Drawing.Color.White;
-            this.btnClose.Location = new System.Drawing.Point(543, 477);
+            this.btnClose.Location = new System.Drawing.Point(817, 477);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(100, 29);
             this.btnClose.TabIndex = 4;
@@ -292,9 +346,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             // The caption before the size: under Mono a form with no control box and no text is sized
             // without one, and the caption then took its height from the bottom, over the buttons.
             this.Text = "Building and Floor Details";
-            this.ClientSize = new System.Drawing.Size(646, 513);
+            this.ClientSize = new System.Drawing.Size(920, 513);
             this.ControlBox = false;
             this.Controls.Add(this.dgvBuildingDetails);
+            this.Controls.Add(this.lblDrawingUnit);
+            this.Controls.Add(this.cboDrawingUnit);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.dgvFloorDetails);
             this.Controls.Add(this.btnSaveFloors);
@@ -321,6 +377,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private System.Windows.Forms.DataGridViewTextBoxColumn clStilt;
         private System.Windows.Forms.DataGridViewTextBoxColumn clGroundFloor;
         private System.Windows.Forms.DataGridViewTextBoxColumn clGroundUpper;
+        private System.Windows.Forms.DataGridViewComboBoxColumn clLandUseClassification;
+        private System.Windows.Forms.DataGridViewComboBoxColumn clLandUseCategory;
+        private System.Windows.Forms.DataGridViewComboBoxColumn clLandUseAncillaryCategory;
+        private System.Windows.Forms.DataGridViewComboBoxColumn clConstructionType;
+        private System.Windows.Forms.Label lblDrawingUnit;
+        private System.Windows.Forms.ComboBox cboDrawingUnit;
         private System.Windows.Forms.DataGridView dgvFloorDetails;
         private System.Windows.Forms.DataGridViewTextBoxColumn clFloorName;
         private System.Windows.Forms.DataGridViewTextBoxColumn clFloorKeyName;

@@ -11,11 +11,13 @@ using GarmeDor.AutoPlan.Library.Forms;
 namespace GarmeDor.AutoPlan.AuthorDll.Forms
 {
     /// <summary>
-    /// Enters the project's buildings (ProjectDetails of BasicProjectDetails) and the uses of their
-    /// floors (FloorDetails). Saving the buildings gives each one its floors with the program's own
+    /// Enters the project's buildings (ProjectDetails of BasicProjectDetails) with their land use
+    /// and construction type, the drawing's unit (DrawingDetails) and the uses of the floors
+    /// (FloorDetails). Saving the buildings gives each one its floors with the program's own
     /// names through AuthorVerifyCommonFunctions.SaveFloorDetails "NEWPROJECT"; saving the floors
     /// writes the floor grid of the selected building through "FLOORFORM". Both read the grids'
-    /// cells by column name.
+    /// cells by column name. The marking forms read the land use and construction type of the
+    /// first building.
     /// </summary>
     public partial class frmBuildingFloorDetails : Form
     {
@@ -38,7 +40,22 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             FloorUses _Uses = new FloorUses();
             DataTable _DtUses = _Uses.Get(Global.DataStaticFilePath + _Uses.FileName);
             if (_DtUses != null)
-                clUsesName.Items.AddRange(_DtUses.Rows.Cast<DataRow>().Select(r => r["KeyName"].ToString()).ToArray());
+            {
+                string[] _UseKeys = _DtUses.Rows.Cast<DataRow>().Select(r => r["KeyName"].ToString()).ToArray();
+                clUsesName.Items.AddRange(_UseKeys);
+                clLandUseCategory.Items.AddRange(_UseKeys);
+                clLandUseAncillaryCategory.Items.AddRange(_UseKeys);
+            }
+            // Classification 1 is one use (its marks are Main), 2 a Main and an Ancillary use. The
+            // forms test the construction type for NEWCONSTRUCTION only and otherwise offer New
+            // and Existing.
+            FillComboColumn(clLandUseClassification, "1", "Main", "2", "Main and Ancillary");
+            FillComboColumn(clConstructionType, "NEWCONSTRUCTION", "New Construction", "ADDITIONALCONSTRUCTION", "Addition to Existing Buildings");
+            DrawingUnit _Units = new DrawingUnit();
+            cboDrawingUnit.DisplayMember = "DisplayName";
+            cboDrawingUnit.ValueMember = "DrawingUnitId";
+            cboDrawingUnit.DataSource = _Units.Get(Global.DataStaticFilePath + _Units.FileName);
+            cboDrawingUnit.SelectedValue = CommonFunction.DRAWING_UNIT.DrawingUnitId;
 
             // The project file's other tables (drawing, other details, project information) are
             // kept and saved back with the buildings.
@@ -62,7 +79,25 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private bool IsCount(DataGridViewColumn _Column)
         {
-            return _Column != clBuildingName && _Column != clBuildingDisplayName;
+            return _Column == clBasement || _Column == clStilt || _Column == clGroundFloor || _Column == clGroundUpper;
+        }
+
+        /// <summary>Lists the keys (stored) with their names (shown) in a combo column.</summary>
+        private static void FillComboColumn(DataGridViewComboBoxColumn _Column, params string[] _KeysAndNames)
+        {
+            DataTable _Dt = new DataTable();
+            _Dt.Columns.Add("TypeName");
+            _Dt.Columns.Add("DisplayName");
+            for (int i = 0; i < _KeysAndNames.Length; i += 2)
+                _Dt.Rows.Add(_KeysAndNames[i], _KeysAndNames[i + 1]);
+            _Column.ValueMember = "TypeName";
+            _Column.DisplayMember = "DisplayName";
+            _Column.DataSource = _Dt;
+        }
+
+        private static string CellText(DataGridViewRow _Row, DataGridViewColumn _Column)
+        {
+            return Convert.ToString(_Row.Cells[_Column.Index].Value).Trim();
         }
 
         private void dgvBuildingDetails_SelectionChanged(object sender, EventArgs e)
@@ -118,6 +153,14 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     CommonFunction.ShowMessageBox("Building " + _Name + " is entered more than once", this.Text, enumMessageIcon.Warning, enumMessageButton.OK);
                     return;
                 }
+                foreach (DataGridViewColumn _Column in new[] { clLandUseClassification, clLandUseCategory, clLandUseAncillaryCategory, clConstructionType })
+                {
+                    if (CellText(_Row, _Column) == "" && (_Column != clLandUseAncillaryCategory || CellText(_Row, clLandUseClassification) == "2"))
+                    {
+                        CommonFunction.ShowMessageBox("Please select the " + _Column.HeaderText + " of Building " + _Name, this.Text, enumMessageIcon.Warning, enumMessageButton.OK);
+                        return;
+                    }
+                }
             }
             foreach (DataRow _Row in _DtBuildings.Select())
             {
@@ -131,6 +174,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             {
                 if (_Row.Tag == null)
                     _Row.Tag = _DtBuildings.Rows.Add();
+                else
+                    RemoveMarksOfWhatIsGivenUp(_Row, (DataRow)_Row.Tag);
                 foreach (DataGridViewColumn _Column in dgvBuildingDetails.Columns)
                 {
                     object _Value = _Row.Cells[_Column.Index].Value;
@@ -138,7 +183,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 }
             }
             _DtBuildings.AcceptChanges();
+            _DsProject.Tables[_ProjectDetails.DrawingTabName].Rows[0]["DrawingUnitId"] = cboDrawingUnit.SelectedValue;
             _ProjectDetails.SaveDataSet(_DsProject, Global.DrawingFilePath + _ProjectDetails.FileName);
+            AuthorVerifyCommonFunctions.FillUnitAndDrafingScale();
             foreach (DataGridViewRow _Row in _Rows)
             {
                 string _BuildingName = _Row.Cells[clBuildingName.Name].Value.ToString();
@@ -148,6 +195,22 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             }
             LoadFloors();
             CommonFunction.ShowMessageBox("Building Details saved", this.Text, enumMessageIcon.Information, enumMessageButton.OK);
+        }
+
+        /// <summary>
+        /// A saved building that gives up its Ancillary use (classification 2 to 1) or its existing
+        /// buildings (construction type to NEWCONSTRUCTION) loses the marks made for them once the
+        /// user agrees (the marks store Ancillary and EXISTING); No keeps the building's old values.
+        /// </summary>
+        private void RemoveMarksOfWhatIsGivenUp(DataGridViewRow _Row, DataRow _Saved)
+        {
+            string _Ancillary = _Saved["LandUseClassificationId"].ToString() == "2" && CellText(_Row, clLandUseClassification) == "1" ? "Ancillary" : "";
+            string _Existing = _Saved["ConstructionTypeId"].ToString() != "NEWCONSTRUCTION" && CellText(_Row, clConstructionType) == "NEWCONSTRUCTION" ? "EXISTING" : "";
+            if ((_Ancillary != "" || _Existing != "") && !AuthorVerifyCommonFunctions.RemoveChangeExistingToNew(_Saved["BuildingName"].ToString(), _Existing, _Ancillary))
+            {
+                _Row.Cells[clLandUseClassification.Index].Value = _Saved["LandUseClassificationId"].ToString();
+                _Row.Cells[clConstructionType.Index].Value = _Saved["ConstructionTypeId"].ToString();
+            }
         }
 
         /// <summary>
@@ -202,8 +265,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             CommonFunction.ShowMessageBox("Floor Details saved", this.Text, enumMessageIcon.Information, enumMessageButton.OK);
         }
 
-        /// <summary>A saved value missing from the static list is kept as it is instead of raising an error for the cell.</summary>
-        private void dgvFloorDetails_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        /// <summary>A saved value missing from the list is kept as it is instead of raising an error for the cell.</summary>
+        private void dgvDetails_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             e.ThrowException = false;
         }

@@ -70,6 +70,13 @@ namespace AutoPlan.Tests.Jobs
             SaveAuthority(7, "TestCity");
             SaveAuthority(8, "MidCity");
             SaveAuthority(9, "LastCity");
+            OnDialog<frmRuleSet>(form =>
+            {
+                AddRuleSet(form, "R12", 1);
+                AddRuleSet(form, "R13", 1);
+            });
+            Menu("mnuRuleSet");
+            EndDialogs();
             string[] listed = null;
 
             OnDialog<frmAuthority>(form =>
@@ -87,6 +94,9 @@ namespace AutoPlan.Tests.Jobs
             Assert.Equal("Data Deleted..", Messages.Last());
             Assert.Equal(new[] { "TestCity", "LastCity" }, Authorities().Select(r => r["AuthorityName"].ToString()));
             Assert.Equal(new[] { "TestCity", "LastCity" }, listed);
+            // Each of its rule sets goes with it.
+            Assert.Empty(RuleSets());
+            Assert.False(Directory.Exists(_Rules + "R12") || Directory.Exists(_Rules + "R13"));
         }
 
         [Fact]
@@ -242,14 +252,14 @@ namespace AutoPlan.Tests.Jobs
 
         /// <summary>
         /// Adds rule set 12 from an .apc file named name (a zip of the rule tables, as the shipped
-        /// rule set is) for the first authority, as the user does on the Rule Sets form.
+        /// rule set is) for the authority listed at authorityIndex, as the user does on the Rule Sets form.
         /// </summary>
-        private void AddRuleSet(frmRuleSet form, string name = "R12")
+        private void AddRuleSet(frmRuleSet form, string name = "R12", int authorityIndex = 0)
         {
             string apc = Folder + Path.DirectorySeparatorChar + name + ".apc";
             new FastZip().CreateZip(apc, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Rules", Program.DefaultRuleSet), false, null);
             ComboBox authority = Find<ComboBox>(form, "cboAuthority");
-            authority.SelectedIndex = 0;
+            authority.SelectedIndex = authorityIndex;
             Handle(form, "cboAuthority_SelectionChangeCommitted", EventArgs.Empty);
             Handle(form, "btnAddRule_Click", EventArgs.Empty);
             // What btnRuleBrowseFile_Click does once the file dialog returns the file.

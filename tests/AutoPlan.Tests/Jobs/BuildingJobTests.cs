@@ -40,7 +40,7 @@ namespace AutoPlan.Tests.Jobs
             OnDialog<frmBuildingFloorDetails>(form =>
             {
                 DataGridView buildings = Find<DataGridView>(form, "dgvBuildingDetails");
-                buildings.Rows.Add("Building 2", "Block B", "1", "1", "3", "2");
+                buildings.Rows.Add("Building 2", "Block B", "1", "1", "3", "2", "1", "RESIDENTIAL", "", "NEWCONSTRUCTION");
                 Handle(form, "btnSave_Click", System.EventArgs.Empty);
                 buildings.CurrentCell = buildings.Rows[1].Cells[0];
                 Find<DataGridView>(form, "dgvFloorDetails").Rows[2].Cells["clUsesName"].Value = "COMMERCIAL";
@@ -60,6 +60,47 @@ namespace AutoPlan.Tests.Jobs
             Assert.Equal("Block B2", new BasicProjectDetails().GetBuildingDetails(Global.DrawingFilePath, new[] { "Building 2" }).Single().BuildingDisplayName);
             Assert.Equal(new[] { "BASEMENT 1 ", "STILT ", "LOWER GROUND COMMERCIAL", "UPPER GROUND ", "FLOOR 1 ", "FLOOR 2 ", "ROOF " },
                 new FloorDetails().GetFloorDetails(Global.DrawingFilePath, "Building 2", 1).Rows.Cast<DataRow>().Select(r => r["FloorName"] + " " + r["FloorUses"]));
+        }
+
+        [Fact]
+        public void GivingUpTheAncillaryUseRemovesItsMarksOnceTheUserAgrees()
+        {
+            EnterBuilding(buildings =>
+            {
+                EnterCell(buildings, 0, "clLandUseClassification", "2");
+                EnterCell(buildings, 0, "clLandUseAncillaryCategory", "COMMERCIAL");
+            });
+            MarkGrossSite();
+            frmBuildingArea form = Open<frmBuildingArea>(DrawingObjectType._Building_Area, "clMark");
+            Find<ComboBox>(form, "cboLandUseBuildingType").SelectedIndex = 1;
+            Pick("SELECT 18");
+            ClickCell(form, "dgvBuildingArea", 0, "clMark");
+            form.Close();
+            Assert.Equal("Ancillary", Marks(DrawingObjectType.BUILDING_AREA).Single()["ObjValue5"]);
+
+            // No keeps the building's Main and Ancillary use and its marks; Yes gives them up.
+            foreach (string answer in new[] { "No", "Yes" })
+            {
+                Answer = answer;
+                EnterBuilding(buildings => EnterCell(buildings, 0, "clLandUseClassification", "1"));
+                Assert.Equal(answer == "No" ? "2" : "1", new BasicProjectDetails().GetDataSet(Global.DrawingFilePath + "BasicProjectDetails.apx")
+                    .Tables["ProjectDetails"].Rows[0]["LandUseClassificationId"]);
+                Assert.Equal(answer == "No" ? 1 : 0, Marks(DrawingObjectType.BUILDING_AREA).Length);
+            }
+            Assert.Equal("Marking will remove with respect to the Changes of Existing or Ancillary. Do you want to continue ?", Messages[Messages.Count - 2]);
+        }
+
+        /// <summary>Changes the building's row in Building and Floor Details and saves it.</summary>
+        private void EnterBuilding(System.Action<DataGridView> change)
+        {
+            OnDialog<frmBuildingFloorDetails>(form =>
+            {
+                change(Find<DataGridView>(form, "dgvBuildingDetails"));
+                Handle(form, "btnSave_Click", System.EventArgs.Empty);
+                Handle(form, "btnClose_Click", System.EventArgs.Empty);
+            });
+            Menu("mnuBuildingFloorDetails");
+            EndDialogs();
         }
 
         [Fact]

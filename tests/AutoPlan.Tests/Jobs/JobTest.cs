@@ -36,14 +36,15 @@ namespace AutoPlan.Tests.Jobs
         /// Written into the copy's project details before the project opens; none leaves the
         /// example's CADNEUTRAL (by absence).
         /// </param>
-        protected JobTest(string drawingPreparationMode = null)
+        /// <param name="newProject">The folder holds only the example's drawing: a project the program makes itself.</param>
+        protected JobTest(string drawingPreparationMode = null, bool newProject = false)
         {
             Folder = Path.Combine(Path.GetTempPath(), "autoplan-" + Guid.NewGuid().ToString("N"));
             string example = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "example");
             Directory.CreateDirectory(Folder);
             foreach (string file in Directory.GetFiles(example))
             {
-                if (Path.GetFileName(file) != "picks.txt")
+                if (newProject ? Path.GetFileName(file) == "Plan.dwg" : Path.GetFileName(file) != "picks.txt")
                 {
                     File.Copy(file, Path.Combine(Folder, Path.GetFileName(file)));
                 }
@@ -137,14 +138,16 @@ namespace AutoPlan.Tests.Jobs
         /// <summary>
         /// Enters a value in a grid cell as the keyboard does: a click makes the cell current, a key
         /// starts the edit, the editing control takes the text (a combo picks the item whose value
-        /// is given, showing its text) and leaving the cell ends the edit.
+        /// is given, showing its text; a combo of plain items, that item) and leaving the cell ends the edit.
         /// </summary>
         protected static void EnterCell(DataGridView grid, int row, string column, string value)
         {
             grid.CurrentCell = grid.Rows.SharedRow(row).Cells[column];
             grid.BeginEdit(true);
             ComboBox combo = grid.EditingControl as ComboBox;
-            if (combo != null)
+            if (combo != null && combo.DataSource == null)
+                combo.SelectedItem = value;
+            else if (combo != null)
                 combo.SelectedValue = value;
             else
                 grid.EditingControl.Text = value;

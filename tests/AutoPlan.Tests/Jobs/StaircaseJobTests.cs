@@ -207,7 +207,7 @@ namespace AutoPlan.Tests.Jobs
             AddFlight(form, "Flight 2", "Intermediate Landing 1", "End Level");
         }
 
-        private static void AddStair(Form form, string name, string endFloor)
+        internal static void AddStair(Form form, string name, string endFloor)
         {
             Choose(form, "cboStairName", name);
             Choose(form, "cboTypeofStaircase", "Normal");
@@ -282,7 +282,7 @@ namespace AutoPlan.Tests.Jobs
         }
 
         /// <summary>Types a number and leaves the box, which runs its Validated handler.</summary>
-        private static void SetNumber(Form form, string box, string number, string validated)
+        internal static void SetNumber(Form form, string box, string number, string validated)
         {
             Find<Control>(form, box).Text = number;
             Handle(form, validated, EventArgs.Empty);

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using GarmeDor.AutoPlan.AuthorDll.Class;
@@ -45,6 +46,15 @@ namespace GarmeDor.AutoPlan.Author
             Global.ProjectName = new DirectoryInfo(Global.DrawingFilePath).Name;
             string[] aapFiles = Directory.GetFiles(Global.DrawingFilePath, "*.aap");
             Global.AAPFileName = aapFiles.Length > 0 ? Path.GetFileName(aapFiles[0]) : Global.ProjectName + ".aap";
+            if (aapFiles.Length == 0)
+            {
+                // A folder the program makes into a project gets its project file, which UpdateAAPFile fills in.
+                DataTable aap = new DataTable("ProjectInfo");
+                aap.Columns.Add("ProjectName");
+                aap.Columns.Add("UserFilePath");
+                aap.Rows.Add();
+                new Base().Save(aap, Global.DrawingFilePath + Global.AAPFileName);
+            }
             AuthorVerifyCommonFunctions.UpdateAAPFile();
             Global.DataPath = data;
             Global.DataStaticFilePath = data + "Static" + Path.DirectorySeparatorChar;
@@ -57,8 +67,13 @@ namespace GarmeDor.AutoPlan.Author
             Global.AutoPlanVersion = Application.ProductVersion;
             Global.NatureofDevelopment = "BUILDING";
             Global.SubNatureofDevelopment = "BUILDING";
-            // How the project's drawing was prepared, as its details file says; CADNEUTRAL when it says nothing.
+            // A folder the program makes into a project gets its project details file, of this version.
             BasicProjectDetails projectDetails = new BasicProjectDetails();
+            if (!File.Exists(Global.DrawingFilePath + projectDetails.FileName))
+            {
+                projectDetails.SaveDataSet(projectDetails.NewProjectDataSet(Global.AutoPlanVersion), Global.DrawingFilePath + projectDetails.FileName);
+            }
+            // How the project's drawing was prepared, as its details file says; CADNEUTRAL when it says nothing.
             projectDetails.ReadAdditionalProjectDetails(Global.DrawingFilePath);
             Global.DrawingPreparationMode = string.IsNullOrEmpty(projectDetails.DrawingPreparationMode) ? Global.DP_Model.CADNEUTRAL.ToString() : projectDetails.DrawingPreparationMode;
             Global.AuthorityCode = authorityCode;

@@ -298,21 +298,21 @@ namespace GarmeDor.AutoPlan.Author
                                 // Rule sets are linked to an authority by its code, not its id, so
                                 // Cells[3] must stay the AuthorityCode column.
                                 DataRow[] drow = dtRule.Select("AuthorityCode='" + dgvAuthorityDetails.Rows[e.RowIndex].Cells[3].Value.ToString() + "'");
-                                if (drow != null && drow.Length > 0)
+                                foreach (DataRow _RuleSet in drow)
                                 {
-                                    GarmeDor.AutoPlan.Library.Class.CommonFunction.DeleteDirectory(drow[0]["RuleSetPath"].ToString(), true);
+                                    GarmeDor.AutoPlan.Library.Class.CommonFunction.DeleteDirectory(_RuleSet["RuleSetPath"].ToString(), true);
 
                                     // RuleSetPath ends in one trailing character, taken to be the
                                     // folder separator, which is dropped before ".apc" is added.
                                     // For example, "C:\Rules\R1\" gives "C:\Rules\R1.apc", the
                                     // archive kept next to the folder deleted above.
-                                    string apcPath = drow[0]["RuleSetPath"].ToString().Substring(0, drow[0]["RuleSetPath"].ToString().Length - 1) + ".apc";
+                                    string apcPath = _RuleSet["RuleSetPath"].ToString().Substring(0, _RuleSet["RuleSetPath"].ToString().Length - 1) + ".apc";
                                     if (System.IO.File.Exists(apcPath))
                                     {
                                         System.IO.File.Delete(apcPath);
                                     }
 
-                                    dtRule.Rows.Remove(drow[0]);                                }
+                                    dtRule.Rows.Remove(_RuleSet);                                }
 
                                 // The rule set file is saved after the folder and .apc file are
                                 // deleted. A failed delete therefore leaves the rule set row in

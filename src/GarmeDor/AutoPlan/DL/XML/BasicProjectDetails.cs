@@ -82,6 +82,26 @@ namespace GarmeDor.AutoPlan.DL.XML
             ReadDetails(folder + FileName, ProjectInformTabName);
         }
 
+        /// <summary>
+        /// The project details file of a folder the program makes into a project: no building yet
+        /// (the Building and Floor Details dialog adds them), the drawing in millimetres at scale 1,
+        /// no stilt or multiple-road choice, and the version the project is made with.
+        /// </summary>
+        public DataSet NewProjectDataSet(string autoPlanVersion)
+        {
+            DataSet ds = new DataSet();
+            DataTable drawing = ds.Tables.Add(DrawingTabName);
+            drawing.Columns.AddRange(new[] { new DataColumn("DraftingScale"), new DataColumn("PloatingScale"), new DataColumn("SiteplanScale"),
+                new DataColumn("SiteplanScaleFactor"), new DataColumn("DrawingUnitId", typeof(int)) });
+            drawing.Rows.Add("1", "1", "1", "1", 1);
+            DataTable other = ds.Tables.Add(OtherTabName);
+            other.Columns.AddRange(new[] { new DataColumn("StiltAndGround"), new DataColumn("GroundFloorIsStilt"), new DataColumn("MultipleRoadsAbuttingSite"), new DataColumn("SetbackName") });
+            other.Rows.Add("False", "False", "False", "");
+            ds.Tables.Add(ProjectInformTabName).Columns.Add("AutoplanVersion");
+            ds.Tables[ProjectInformTabName].Rows.Add(autoPlanVersion);
+            return ds;
+        }
+
         /// <summary>Copies the first OtherDetails row (SetbackName, DrawingPreparationMode) into the properties.</summary>
         public void ReadAdditionalProjectDetails(string folder)
         {
