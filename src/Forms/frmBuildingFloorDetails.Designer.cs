@@ -90,7 +90,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.dgvBuildingDetails.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystrokeOrF2;
             this.dgvBuildingDetails.Location = new System.Drawing.Point(3, 4);
             this.dgvBuildingDetails.Name = "dgvBuildingDetails";
-            this.dgvBuildingDetails.Size = new System.Drawing.Size(914, 180);
+            this.dgvBuildingDetails.Size = new System.Drawing.Size(1054, 180);
             this.dgvBuildingDetails.TabIndex = 0;
             this.dgvBuildingDetails.MultiSelect = false;
             this.dgvBuildingDetails.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -190,7 +190,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.dgvFloorDetails.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystrokeOrF2;
             this.dgvFloorDetails.Location = new System.Drawing.Point(3, 225);
             this.dgvFloorDetails.Name = "dgvFloorDetails";
-            this.dgvFloorDetails.Size = new System.Drawing.Size(914, 246);
+            this.dgvFloorDetails.Size = new System.Drawing.Size(1054, 246);
             this.dgvFloorDetails.TabIndex = 2;
             this.dgvFloorDetails.AllowUserToAddRows = false;
             this.dgvFloorDetails.AllowUserToDeleteRows = false;
@@ -302,7 +302,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.btnSave.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.btnSave.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnSave.ForeColor = System.Drawing.Color.White;
-            this.btnSave.Location = new System.Drawing.Point(817, 190);
+            this.btnSave.Location = new System.Drawing.Point(957, 190);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(100, 29);
             this.btnSave.TabIndex = 1;
@@ -316,7 +316,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.btnSaveFloors.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.btnSaveFloors.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnSaveFloors.ForeColor = System.Drawing.Color.White;
-            this.btnSaveFloors.Location = new System.Drawing.Point(711, 477);
+            this.btnSaveFloors.Location = new System.Drawing.Point(851, 477);
             this.btnSaveFloors.Name = "btnSaveFloors";
             this.btnSaveFloors.Size = new System.Drawing.Size(100, 29);
             this.btnSaveFloors.TabIndex = 3;
@@ -330,7 +330,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.btnClose.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.btnClose.Font = new System.Drawing.Font("Calibri", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnClose.ForeColor = System.Drawing.Color.White;
-            this.btnClose.Location = new System.Drawing.Point(817, 477);
+            this.btnClose.Location = new System.Drawing.Point(957, 477);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(100, 29);
             this.btnClose.TabIndex = 4;
@@ -346,7 +346,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             // The caption before the size: under Mono a form with no control box and no text is sized
             // without one, and the caption then took its height from the bottom, over the buttons.
             this.Text = "Building and Floor Details";
-            this.ClientSize = new System.Drawing.Size(920, 513);
+            this.ClientSize = new System.Drawing.Size(1060, 513);
             this.ControlBox = false;
             this.Controls.Add(this.dgvBuildingDetails);
             this.Controls.Add(this.lblDrawingUnit);

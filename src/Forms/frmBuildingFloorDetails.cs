@@ -51,6 +51,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             // and Existing.
             FillComboColumn(clLandUseClassification, "1", "Main", "2", "Main and Ancillary");
             FillComboColumn(clConstructionType, "NEWCONSTRUCTION", "New Construction", "ADDITIONALCONSTRUCTION", "Addition to Existing Buildings");
+            // Mono's new row, made with the grid, keeps the lists its cells had then: it is made again.
+            dgvBuildingDetails.AllowUserToAddRows = false;
+            dgvBuildingDetails.AllowUserToAddRows = true;
             DrawingUnit _Units = new DrawingUnit();
             cboDrawingUnit.DisplayMember = "DisplayName";
             cboDrawingUnit.ValueMember = "DrawingUnitId";

@@ -24,7 +24,11 @@ namespace AutoPlan.Tests.Jobs
         {
             OnDialog<frmBuildingFloorDetails>(form =>
             {
-                Find<DataGridView>(form, "dgvBuildingDetails").Rows.Add("Building 1", "Block A", "0", "0", "1", "1", "1", "RESIDENTIAL", "", "NEWCONSTRUCTION");
+                DataGridView buildings = Find<DataGridView>(form, "dgvBuildingDetails");
+                // The classification is picked first, in the grid's new row.
+                EnterCell(buildings, 0, "clLandUseClassification", "1");
+                Assert.Equal("1", buildings.Rows[0].Cells["clLandUseClassification"].Value);
+                buildings.Rows[0].SetValues("Building 1", "Block A", "0", "0", "1", "1", "1", "RESIDENTIAL", "", "NEWCONSTRUCTION");
                 Find<ComboBox>(form, "cboDrawingUnit").SelectedValue = 3;
                 Handle(form, "btnSave_Click", EventArgs.Empty);
                 Handle(form, "btnClose_Click", EventArgs.Empty);
