@@ -286,12 +286,7 @@ namespace AutoPlan.Tests.Jobs
         [Fact]
         public void SingleLevelPremisesIsMarkedInTheLibraryAndViewed()
         {
-            frmMarkPremises form = Open<frmMarkPremises>(DrawingObjectType._Premises, "clMark");
-            Find<TextBox>(form, "txtUnitName").Text = "Shop B";
-            Handle(form, "txtUnitName_KeyUp", new KeyEventArgs(Keys.A));
-            Find<ComboBox>(form, "cboFloorName").Text = "GROUND FLOOR";
-            Pick("SELECT 18");
-            ClickCell(form, "dgvPremises", 0, "clMark");
+            frmMarkPremises form = MarkShopOnTheGroundFloor();
             Handle(form, "btnAdd_Click", EventArgs.Empty);
             DataRow area = Mark(DrawingObjectType.PMBuildingElement, "Builtup Area");
             Assert.Equal(new object[] { "FALSE", "PM_Shop B", "GROUND FLOOR" }, new[] { area["ObjectDir"], area["ObjValue2"], area["ObjValue3"] });
@@ -326,6 +321,7 @@ namespace AutoPlan.Tests.Jobs
         [Fact]
         public void RoomPlacedInASingleLevelPremisesIsShownInTheView()
         {
+            AddBedroomToLibrary();
             frmMarkPremises form = MarkShopOnTheGroundFloor();
             Pick("POINT 5,16");
             Handle(form, "btnAddRoom_Click", EventArgs.Empty);
@@ -339,6 +335,7 @@ namespace AutoPlan.Tests.Jobs
         [Fact]
         public void RoomPlacedOutsideItsPremisesIsRefused()
         {
+            AddBedroomToLibrary();
             frmMarkPremises form = MarkShopOnTheGroundFloor();
             Messages.Clear();
             Pick("POINT 40,40");
@@ -347,10 +344,9 @@ namespace AutoPlan.Tests.Jobs
             Assert.Empty(Marks(DrawingObjectType.PMRoom));
         }
 
-        /// <summary>Marks the single-level premises "Shop B" on the ground floor (entity 18), with the room library holding a bedroom.</summary>
+        /// <summary>Marks the single-level premises "Shop B" on the ground floor (entity 18).</summary>
         private frmMarkPremises MarkShopOnTheGroundFloor()
         {
-            AddBedroomToLibrary();
             frmMarkPremises form = Open<frmMarkPremises>(DrawingObjectType._Premises, "clMark");
             Find<TextBox>(form, "txtUnitName").Text = "Shop B";
             Handle(form, "txtUnitName_KeyUp", new KeyEventArgs(Keys.A));
