@@ -85,7 +85,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
 
                                 if (dtfloordetail.Columns.Contains("FloorUses"))
                                 {
-                                    dtfloordetail.DefaultView.RowFilter = "BuildingName= '" + objbuildItem.BuildingName + "' and FloorName= '" + _FloorName + "' and (FloorUses is not null and FloorUses<>'')";
+                                    dtfloordetail.DefaultView.RowFilter = "BuildingName= '" + objbuildItem.BuildingName.Replace("'", "''") + "' and FloorName= '" + _FloorName.Replace("'", "''") + "' and (FloorUses is not null and FloorUses<>'')";
                                     DataTable dtDV = dtfloordetail.DefaultView.ToTable();
                                     if (dtDV == null || dtDV.Rows.Count == 0)
                                     {
