@@ -203,7 +203,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 {
                                     // Section rows are matched to a building through ObjValue4
                                     // holding the building name.
-                                    dtobj.DefaultView.RowFilter = "ObjValue4= '" + bas.BuildingName + "'";
+                                    dtobj.DefaultView.RowFilter = "ObjValue4= '" + bas.BuildingName.Replace("'", "''") + "'";
                                     DataTable dtobjnew = dtobj.DefaultView.ToTable();
                                     if (dtobjnew == null || dtobjnew.Rows.Count == 0)
                                     {
@@ -466,7 +466,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 {
                     // Level marks are linked to a building by ObjValue4 and to a floor by
                     // ObjValue3.
-                    Marking.DefaultView.RowFilter = "ObjValue4='" + floorFactors[x].ToString() + "' and ( ObjectFace='GROUNDLINE' or ObjectFace= 'ROOFLINE')";
+                    Marking.DefaultView.RowFilter = "ObjValue4='" + floorFactors[x].ToString().Replace("'", "''") + "' and ( ObjectFace='GROUNDLINE' or ObjectFace= 'ROOFLINE')";
                     Marking = Marking.DefaultView.ToTable();
                     if (Marking != null && Marking.Rows.Count > 0)
                     {
@@ -519,8 +519,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 {
                     DataTable dtFloor = dsFloor.Tables[floor.FloorDetailsTableName];
                     // Single quotes in the building name are doubled for the filter. The marking
-                    // filters in this method don't do this, so a name with a quote would break
-                    // those.
+                    // filters in this method double them in the building name as well.
                     dtFloor.DefaultView.RowFilter = "FloorType<>'Roof' and BuildingName='" + floorFactors[x].ToString().Trim().Replace("'", "''") + "'";
                     dtFloor = dtFloor.DefaultView.ToTable();
                     if (dtFloor != null && dtFloor.Rows.Count > 0)
@@ -547,7 +546,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     DataTable dt = _Project.GetMarkObjDetails();
                     if (dt != null && dt.Rows.Count > 0)
                     {
-                        dt.DefaultView.RowFilter = "ObjectFace ='FLOORLEVEL' and ObjValue4= '" + floorFactors[x].ToString() + "' and ObjValue3= '" + dtFloorLevels.Rows[n]["FloorName"].ToString() + "'";
+                        dt.DefaultView.RowFilter = "ObjectFace ='FLOORLEVEL' and ObjValue4= '" + floorFactors[x].ToString().Replace("'", "''") + "' and ObjValue3= '" + dtFloorLevels.Rows[n]["FloorName"].ToString() + "'";
                         Marking = dt.DefaultView.ToTable();
                         if (Marking == null || Marking.Rows.Count == 0)
                         {
@@ -582,7 +581,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     DataTable dt = _Project.GetMarkObjDetails();
                     if (dt != null && dt.Rows.Count > 0)
                     {
-                        dt.DefaultView.RowFilter = "ObjectFace ='SLABBOTTOMLEVEL' and ObjValue4= '" + floorFactors[x].ToString() + "' and ObjValue3= '" + dtFloorLevels.Rows[n]["FloorName"].ToString() + "'";
+                        dt.DefaultView.RowFilter = "ObjectFace ='SLABBOTTOMLEVEL' and ObjValue4= '" + floorFactors[x].ToString().Replace("'", "''") + "' and ObjValue3= '" + dtFloorLevels.Rows[n]["FloorName"].ToString() + "'";
                         Marking = dt.DefaultView.ToTable();
                         if (Marking == null || Marking.Rows.Count == 0)
                         {
