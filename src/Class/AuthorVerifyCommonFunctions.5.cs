@@ -700,6 +700,19 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                             objHandle.ObjectDir = _drow["ObjectDir"].ToString();
                             objHandle.ObjValue2 = _drow["ObjValue2"].ToString();
                             objHandle.ObjValue3 = _UpdateFloorName;
+                            objHandle.DrawingName = _drow["DrawingName"].ToString();
+                            objHandle.ObjValue7 = _drow["ObjValue7"].ToString();
+                            objHandle.ObjValue8 = _drow["ObjValue8"].ToString();
+                            objHandle.ObjValue9 = _drow["ObjValue9"].ToString();
+                            objHandle.ObjValue10 = _drow["ObjValue10"].ToString();
+                            objHandle.ObjValue11 = _drow["ObjValue11"].ToString();
+                            objHandle.ObjValue12 = _drow["ObjValue12"].ToString();
+                            objHandle.ObjValue13 = _drow["ObjValue13"].ToString();
+                            objHandle.ObjValue14 = _drow["ObjValue14"].ToString();
+                            objHandle.ObjValue15 = _drow["ObjValue15"].ToString();
+                            objHandle.ObjLength = CommonFunction.Val(_drow["ObjLength"].ToString());
+                            objHandle.BlockName = _drow["BlockName"].ToString();
+                            objHandle.LayerName = _drow["LayerName"].ToString();
                             objHandle.ObjValue4 = _drow["ObjValue4"].ToString();
                             objHandle.ObjValue5 = _drow["ObjValue5"].ToString();
                             objHandle.ObjValue6 = _drow["ObjValue6"].ToString();
@@ -723,6 +736,19 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                             objHandle.ObjectType = _drow["ObjectType"].ToString();
                             objHandle.ObjHandle = _drow["ObjHandle"].ToString();
                             objHandle.ObjectFace = _UpdateFloorName;
+                            objHandle.DrawingName = _drow["DrawingName"].ToString();
+                            objHandle.ObjValue7 = _drow["ObjValue7"].ToString();
+                            objHandle.ObjValue8 = _drow["ObjValue8"].ToString();
+                            objHandle.ObjValue9 = _drow["ObjValue9"].ToString();
+                            objHandle.ObjValue10 = _drow["ObjValue10"].ToString();
+                            objHandle.ObjValue11 = _drow["ObjValue11"].ToString();
+                            objHandle.ObjValue12 = _drow["ObjValue12"].ToString();
+                            objHandle.ObjValue13 = _drow["ObjValue13"].ToString();
+                            objHandle.ObjValue14 = _drow["ObjValue14"].ToString();
+                            objHandle.ObjValue15 = _drow["ObjValue15"].ToString();
+                            objHandle.ObjLength = CommonFunction.Val(_drow["ObjLength"].ToString());
+                            objHandle.BlockName = _drow["BlockName"].ToString();
+                            objHandle.LayerName = _drow["LayerName"].ToString();
                             objHandle.ObjectDir = _drow["ObjectDir"].ToString();
                             objHandle.ObjValue2 = _drow["ObjValue2"].ToString();
                             if (_drow["ObjectFace"].ToString().ToUpper().Contains("BASEMENT"))
@@ -782,6 +808,19 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 }
                             }
                             objHandle.ObjectDir = _UpdateFloorName;
+                            objHandle.DrawingName = _drow["DrawingName"].ToString();
+                            objHandle.ObjValue7 = _drow["ObjValue7"].ToString();
+                            objHandle.ObjValue8 = _drow["ObjValue8"].ToString();
+                            objHandle.ObjValue9 = _drow["ObjValue9"].ToString();
+                            objHandle.ObjValue10 = _drow["ObjValue10"].ToString();
+                            objHandle.ObjValue11 = _drow["ObjValue11"].ToString();
+                            objHandle.ObjValue12 = _drow["ObjValue12"].ToString();
+                            objHandle.ObjValue13 = _drow["ObjValue13"].ToString();
+                            objHandle.ObjValue14 = _drow["ObjValue14"].ToString();
+                            objHandle.ObjValue15 = _drow["ObjValue15"].ToString();
+                            objHandle.ObjLength = CommonFunction.Val(_drow["ObjLength"].ToString());
+                            objHandle.BlockName = _drow["BlockName"].ToString();
+                            objHandle.LayerName = _drow["LayerName"].ToString();
                             objHandle.ObjValue2 = _drow["ObjValue2"].ToString();
                             if (GarmeDor.AutoPlan.Library.Class.CommonFunction.IntVal(_drow["ObjValue3"].ToString()) > 0)
                             {
