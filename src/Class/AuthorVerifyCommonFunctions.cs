@@ -72,6 +72,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 // Reloaded because the removal above saved through its own FloorDetails instance;
                 // the dataset read before it still holds the old rows.
                 _DsProject = oFloorDetails.GetDataSet(_FilePath + oFloorDetails.FileName);
+                if (_DsProject == null) _DsProject = oFloorDetails.CreateDatasetForFloorDetails();
 
                 DataTable _DtFloors = _DsProject.Tables[oFloorDetails.FloorDetailsTableName];
                 DataTable _DtTypicalFloor = _DsProject.Tables[oFloorDetails.TypicalFloorTableName];
