@@ -82,6 +82,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                         if (connectionid == "")
                         {
                             connectionid = Arrdrawingbildname[f];
+                            buildingtype = "Normal";
                         }
                         else
                         {
@@ -563,6 +564,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 //get calculate area
                 BuildingAreaPreserve buildingarea = new BuildingAreaPreserve();
                 DataSet DsBuildingArea = buildingarea.GetDataSet(Global.DrawingFilePath + buildingarea.FileName);
+                if (DsBuildingArea == null)
+                {
+                    frmprogress.Close();
+                    return;
+                }
                 DataTable dtBuildingAreaFloorUnit = DsBuildingArea.Tables[buildingarea.BuildingAreaItemConsolidateandFloorSplitTableName];
                 //get area split
                 DataTable dtconbuild = dsconbuild.Tables[connectedbuilding.ConnectionDetails];
@@ -913,6 +919,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                             string finalstring = "DeductionTypeId = '3'";
                             //for normal buildin Stilt, Asylum Basement
                             string finestilt = BuildupareaFilter.Replace(remstring, finalstring);
+                            if (!finestilt.Contains(finalstring))
+                                finestilt = finestilt + " and " + finalstring;
                             if (_MarkingObject != "")
                             {
                                 if (_MarkingObject.ToUpper().Contains("STILT") || _MarkingObject.ToUpper().Contains("BASEMENT"))
@@ -938,6 +946,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                             string remstring = "DeductionTypeId = '2'";
                             string finalstring = "DeductionTypeId = '3'";
                             string finestilt = BuildupareaFilter.Replace(remstring, finalstring);
+                            if (!finestilt.Contains(finalstring))
+                                finestilt = finestilt + " and " + finalstring;
                             if (_MarkingObject != "")
                             {
                                 if (_MarkingObject.ToUpper().Contains("SERVICEFLOOR"))
@@ -1070,6 +1080,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             string[] dbuildingList = ConnectedBuildingFunctions.GetBuildingList(true, false, out dbuildingname);
             BuildingAreaPreserve buildingarea = new BuildingAreaPreserve();
             DataSet DsBuildingArea = buildingarea.GetDataSet(Global.DrawingFilePath + buildingarea.FileName);
+            if (DsBuildingArea == null)
+                return _result;
             //add check for consolidated calculation
             //remove unit form final calculation
             DataTable dtBuildingArea = DsBuildingArea.Tables[buildingarea.BuildingAreaItemConsolidateandFloorSplitTableName];
@@ -1313,6 +1325,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             bool _result = true;
             BuildingAreaPreserve buildingarea = new BuildingAreaPreserve();
             DataSet DsBuildingArea = buildingarea.GetDataSet(Global.DrawingFilePath + buildingarea.FileName);
+            if (DsBuildingArea == null)
+                return _result;
             DataTable dtBuildingArea = DsBuildingArea.Tables[buildingarea.BuildingAreaItemConsolidateandFloorSplitTableName];
             if (dtBuildingArea != null && dtBuildingArea.Rows.Count > 0)
             {
