@@ -81,6 +81,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             if (_BuildingName == null) return;
             FloorDetails _FloorDetails = new FloorDetails();
             DataTable _ProjectDetailsTable = _FloorDetails.GetFloorDetails(Global.DrawingFilePath, _BuildingName, _FloorType, null, null, _Mezzanine);
+            _ComboBox.DataSource = null;
 
             if (_ProjectDetailsTable != null)
             {
@@ -315,9 +316,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
 
             DataSet _ProjectDetailsDataset = _BasicProjectDetails.GetDataSet(Global.DrawingFilePath + _BasicProjectDetails.FileName);
 
-            // _ProjectDetailsDataset is used here without a null check, unlike
+            // A missing _ProjectDetailsDataset leaves the table null, as in
             // FillBuildingDetailsToCombo.
-            DataTable _ProjectDetailsTable = _ProjectDetailsDataset.Tables[_BasicProjectDetails.ProDetTabName];
+            DataTable _ProjectDetailsTable = _ProjectDetailsDataset == null ? null : _ProjectDetailsDataset.Tables[_BasicProjectDetails.ProDetTabName];
 
             if (_ProjectDetailsTable != null && _ProjectDetailsTable.Rows.Count > 0)
             {
