@@ -96,6 +96,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 dtConnBuildDetails.DefaultView.RowFilter = "BuildingName='" + _BuildingName + "'";
 
             DataTable dtUpdateValue = dtConnBuildDetails.DefaultView.ToTable();
+            if (dtUpdateValue.Rows.Count == 0)
+                return;
 
             // Only the first matching row's ConnectionID is used. Every row of that connection is
             // then removed, including rows that belong to other buildings and floors.
