@@ -668,7 +668,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             _IsServiceAreaMarking = false;
             if (_DtDeduct != null && _DtDeduct.Rows.Count > 0)
             {
-                _DtDeduct.DefaultView.RowFilter = _FloorQry + " and MarkingObject like '%ServiceFloor%'";
+                _DtDeduct.DefaultView.RowFilter = (string.IsNullOrEmpty(_FloorQry) ? "" : _FloorQry + " and ") + "MarkingObject like '%ServiceFloor%'";
                 DataTable _DtSer = _DtDeduct.DefaultView.ToTable();
                 if (_DtSer != null && _DtSer.Rows.Count > 0)
                 {
