@@ -2279,7 +2279,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 {
                                     GarmeDor.AutoPlan.Library.Class.CommonFunction.ShowMessageBox("Selected item is not a marked item", "Information");
                                     GarmeDor.AutoPlan.Library.Class.CommonFunction.RemainCount = true;
-                                    return;
+                                    break;
                                 }
                             }
                         }
