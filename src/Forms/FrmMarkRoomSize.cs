@@ -906,6 +906,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             }
             else
             {
+                if (CheckPendingEntry())
+                {
+                    CommonFunction.ShowMessageBox("Complete the current operation and proceed", Text, enumMessageIcon.Information, enumMessageButton.OK);
+                    return;
+                }
                 if (e.ColumnIndex == clRemoveRoomLibrary.Index)
                 {
                     // Rooms placed through premises marking cannot be unmarked here. The premises
@@ -937,9 +942,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         _Project.RemoveMarkedItems(DrawingObjectType.IsRoomLink, "Width", dgvRoomSizeLibrary.Rows[e.RowIndex].Cells[clLevelDifferent.Name].Value.ToString(), txtRoomkey.Text.Trim(), dgvRoomSizeLibrary.Rows[e.RowIndex].Cells[clFloorName.Name].Value.ToString(), dgvRoomSizeLibrary.Rows[e.RowIndex].Cells[clBuildingName.Name].Value.ToString(), dgvRoomSizeLibrary.Rows[e.RowIndex].Cells[clRoomTypeKey.Name].Value.ToString(), dgvRoomSizeLibrary.Rows[e.RowIndex].Cells[clPremisesName.Name].Value.ToString(), "", "", "", "", "", "", "", "", "", false, "");
                         _Project.RemoveMarkedItems(DrawingObjectType.IsRoomLink, "Floor Level", dgvRoomSizeLibrary.Rows[e.RowIndex].Cells[clLevelDifferent.Name].Value.ToString(), txtRoomkey.Text.Trim(), dgvRoomSizeLibrary.Rows[e.RowIndex].Cells[clFloorName.Name].Value.ToString(), dgvRoomSizeLibrary.Rows[e.RowIndex].Cells[clBuildingName.Name].Value.ToString(), dgvRoomSizeLibrary.Rows[e.RowIndex].Cells[clRoomTypeKey.Name].Value.ToString(), dgvRoomSizeLibrary.Rows[e.RowIndex].Cells[clPremisesName.Name].Value.ToString(), "", "", "", "", "", "", "", "", "", false, "");
                         _Project.RemoveMarkedItems(DrawingObjectType.IsRoomLink, "Ceiling Level", dgvRoomSizeLibrary.Rows[e.RowIndex].Cells[clLevelDifferent.Name].Value.ToString(), txtRoomkey.Text.Trim(), dgvRoomSizeLibrary.Rows[e.RowIndex].Cells[clFloorName.Name].Value.ToString(), dgvRoomSizeLibrary.Rows[e.RowIndex].Cells[clBuildingName.Name].Value.ToString(), dgvRoomSizeLibrary.Rows[e.RowIndex].Cells[clRoomTypeKey.Name].Value.ToString(), dgvRoomSizeLibrary.Rows[e.RowIndex].Cells[clPremisesName.Name].Value.ToString(), "", "", "", "", "", "", "", "", "", false, "");
-                        // Opening links are matched here on the text in the name box, not on the
-                        // key that was just loaded into txtRoomkey.
-                        _Project.RemoveMarkedItems(DrawingObjectType.IsRoomLinkOpening, "Area", "", "", dgvRoomSizeLibrary.Rows[e.RowIndex].Cells[clFloorName.Name].Value.ToString(), dgvRoomSizeLibrary.Rows[e.RowIndex].Cells[clBuildingName.Name].Value.ToString(), "", txtRoomName.Text.Trim(), "", "", "", "", "", "", "", "", "", false, "");
+                        // Opening links are matched here on the key that was just loaded into
+                        // txtRoomkey.
+                        _Project.RemoveMarkedItems(DrawingObjectType.IsRoomLinkOpening, "Area", "", "", dgvRoomSizeLibrary.Rows[e.RowIndex].Cells[clFloorName.Name].Value.ToString(), dgvRoomSizeLibrary.Rows[e.RowIndex].Cells[clBuildingName.Name].Value.ToString(), "", txtRoomkey.Text.Trim(), "", "", "", "", "", "", "", "", "", false, "");
                         dgvRoomSizeLibrary.Rows.RemoveAt(e.RowIndex);
                         // Serial numbers are rewritten after a removal so they stay 1..n.
                         for (int x = 0; x < dgvRoomSizeLibrary.Rows.Count;x++)
@@ -1129,9 +1134,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             {
                 dgvRoomSizeLevelMarking.Rows[e.RowIndex].Cells[clLevelHighlight.Name].Value = dgvRoomSizeLevelMarking.Rows[e.RowIndex].Cells[clLevelHighlight.Name].Value.ToString() == Global.HighlightCaption ? Global.UnHighlightCaption : Global.HighlightCaption;
                 bool _Status = dgvRoomSizeLevelMarking.Rows[e.RowIndex].Cells[clLevelHighlight.Name].Value.ToString() == Global.HighlightCaption ? false : true;
-                // Level highlighting is looked up by the room name, while size parts are looked up
-                // by the room key.
-                _Project.HighlightFromLibrary(DrawingObjectType.IsRoomLink, txtRoomName.Text.Trim(), dgvRoomSizeLevelMarking.Rows[e.RowIndex].Cells[clLevelDescription.Name].Value.ToString(), _Status);
+                // Level highlighting is looked up by the room key, the same as the size parts.
+                _Project.HighlightFromLibrary(DrawingObjectType.MarkedObject, txtRoomkey.Text.Trim(), dgvRoomSizeLevelMarking.Rows[e.RowIndex].Cells[clLevelDescription.Name].Value.ToString(), _Status);
                 _Project.CadObj.ShowDrawingFile(Handle);
                 _Project.CadObj.GroupAndZoom();
             }
@@ -1460,7 +1464,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         {
             try
             {
-                _Project.RemoveMarkedItemsFromLibraryLink(txtRoomkey.Text.Trim(),dgvOpening.Rows[_RowIndex].Cells[clOpeningName.Name].Value.ToString(),dgvOpening.Rows[_RowIndex].Cells[clLocationCode.Name].Value.ToString(),false,"");
+                _Project.RemoveMarkedItemsFromLibraryLink(txtRoomkey.Text.Trim(),dgvOpening.Rows[_RowIndex].Cells[clOpeningNameCode.Name].Value.ToString(),dgvOpening.Rows[_RowIndex].Cells[clLocationCode.Name].Value.ToString(),false,"");
             }
             catch (Exception ex)
             {
@@ -1597,16 +1601,16 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             // now highlighted.
             btnHighlight.Text = btnHighlight.Text == Global.HighlightAllCaption ? Global.UnHighlightAllCaption : Global.HighlightAllCaption;
             bool _Status = (btnHighlight.Text == Global.HighlightAllCaption ? false : true);
-            foreach (DataGridViewRow dr in dgvRoomSizeMarking.Rows)
+            foreach (DataGridViewRow dr in dgvRoomSizeLibrary.Rows)
             {
                 // Area, Length and Width are each highlighted per row for the selected floor and
                 // building.
-                _Project.Highlight(DrawingObjectType.IsRoomLink, "Area", _Status, "", "", cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), "", dr.Cells[clRoomkey.Name].Value.ToString(), "", "", "", "", "", "", "", "", "");
-                dr.Cells[clDescription.Name].Value = _Status ? Global.UnHighlightCaption : Global.HighlightCaption;
-                _Project.Highlight(DrawingObjectType.IsRoomLink, "Length", _Status, "", "", cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), "", dr.Cells[clRoomkey.Name].Value.ToString(), "", "", "", "", "", "", "", "", "");
-                dr.Cells[clDescription.Name].Value = _Status ? Global.UnHighlightCaption : Global.HighlightCaption;
-                _Project.Highlight(DrawingObjectType.IsRoomLink, "Width", _Status, "", "", cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), "", dr.Cells[clRoomkey.Name].Value.ToString(), "", "", "", "", "", "", "", "", "");
-                dr.Cells[clDescription.Name].Value = _Status ? Global.UnHighlightCaption : Global.HighlightCaption;
+                _Project.Highlight(DrawingObjectType.IsRoomLink, "Area", _Status, "", dr.Cells[clRoomkey.Name].Value.ToString(), cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), "", "", "", "", "", "", "", "", "", "", "");
+                dr.Cells[clhighlightLibraryList.Name].Value = _Status ? Global.UnHighlightCaption : Global.HighlightCaption;
+                _Project.Highlight(DrawingObjectType.IsRoomLink, "Length", _Status, "", dr.Cells[clRoomkey.Name].Value.ToString(), cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), "", "", "", "", "", "", "", "", "", "", "");
+                dr.Cells[clhighlightLibraryList.Name].Value = _Status ? Global.UnHighlightCaption : Global.HighlightCaption;
+                _Project.Highlight(DrawingObjectType.IsRoomLink, "Width", _Status, "", dr.Cells[clRoomkey.Name].Value.ToString(), cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), "", "", "", "", "", "", "", "", "", "", "");
+                dr.Cells[clhighlightLibraryList.Name].Value = _Status ? Global.UnHighlightCaption : Global.HighlightCaption;
             }
             _Project.CadObj.ShowDrawingFile(Handle);
             _Project.CadObj.GroupAndZoom();
@@ -1743,43 +1747,41 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     }
                     if (!string.IsNullOrEmpty(_LibHandle))
                     {
-                        // The level-difference value is read from the library grid's current row.
-                        // btnAdd_Click selects the inserted row in edit mode; for a new room this
-                        // is whatever row is current when the save runs.
-                        _Project.RemoveMarkedItems(DrawingObjectType.IsRoomLink, "Area", dgvRoomSizeLibrary.Rows[dgvRoomSizeLibrary.CurrentRow.Index].Cells[clLevelDifferent.Name].Value.ToString(), _RoomName, cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), _RoomType, "-", "", "", "", "", "", "", "", "", "", false, "");
-                        _Project.ObjectDetailsSave(_LibHandle, _Table.Rows[0]["OriginalHandle"].ToString(), _Table.Rows[0]["DrawingName"].ToString(), DrawingObjectType.IsRoomLink.ToString(), "Area", dgvRoomSizeLibrary.Rows[dgvRoomSizeLibrary.CurrentRow.Index].Cells[clLevelDifferent.Name].Value.ToString(), _RoomName, cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), _RoomType, "-", "", "", "", "", "", "", "", "", "");
+                        // The level-difference value is taken from this room's height flag.
+                        _Project.RemoveMarkedItems(DrawingObjectType.IsRoomLink, "Area", (chkIsHeightDifferent.Checked ? "TRUE" : "FALSE"), _RoomName, cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), _RoomType, "-", "", "", "", "", "", "", "", "", "", false, "");
+                        _Project.ObjectDetailsSave(_LibHandle, _Table.Rows[0]["OriginalHandle"].ToString(), _Table.Rows[0]["DrawingName"].ToString(), DrawingObjectType.IsRoomLink.ToString(), "Area", (chkIsHeightDifferent.Checked ? "TRUE" : "FALSE"), _RoomName, cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), _RoomType, "-", "", "", "", "", "", "", "", "", "");
 
 
                         tblList.DefaultView.RowFilter = "LibMarkingObject ='Length'";
                         DataTable _Table2 = tblList.DefaultView.ToTable();
                         if (_Table2 != null && _Table2.Rows.Count > 0)
                         {
-                            _Project.RemoveMarkedItems(DrawingObjectType.IsRoomLink, "Length", dgvRoomSizeLibrary.Rows[dgvRoomSizeLibrary.CurrentRow.Index].Cells[clLevelDifferent.Name].Value.ToString(), _RoomName, cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), _RoomType, "-", "", "", "", "", "", "", "", "", "", false, "");
+                            _Project.RemoveMarkedItems(DrawingObjectType.IsRoomLink, "Length", (chkIsHeightDifferent.Checked ? "TRUE" : "FALSE"), _RoomName, cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), _RoomType, "-", "", "", "", "", "", "", "", "", "", false, "");
                             // Length, Width and the levels are linked to the library handles
                             // directly, without a copy. Each one is saved only if the library
                             // holds that part.
-                            _Project.ObjectDetailsSave(_Table2.Rows[0]["LibObjHandle"].ToString(), _Table2.Rows[0]["OriginalHandle"].ToString(), _Table2.Rows[0]["DrawingName"].ToString(), DrawingObjectType.IsRoomLink.ToString(), "Length", dgvRoomSizeLibrary.Rows[dgvRoomSizeLibrary.CurrentRow.Index].Cells[clLevelDifferent.Name].Value.ToString(), _RoomName, cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), _RoomType, "-", "", "", "", "", "", "", "", "", "");
+                            _Project.ObjectDetailsSave(_Table2.Rows[0]["LibObjHandle"].ToString(), _Table2.Rows[0]["OriginalHandle"].ToString(), _Table2.Rows[0]["DrawingName"].ToString(), DrawingObjectType.IsRoomLink.ToString(), "Length", (chkIsHeightDifferent.Checked ? "TRUE" : "FALSE"), _RoomName, cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), _RoomType, "-", "", "", "", "", "", "", "", "", "");
                         }
                         tblList.DefaultView.RowFilter = "LibMarkingObject ='Width'";
                         DataTable _Table3 = tblList.DefaultView.ToTable();
                         if (_Table3 != null && _Table3.Rows.Count > 0)
                         {
-                            _Project.RemoveMarkedItems(DrawingObjectType.IsRoomLink, "Width", dgvRoomSizeLibrary.Rows[dgvRoomSizeLibrary.CurrentRow.Index].Cells[clLevelDifferent.Name].Value.ToString(), _RoomName, cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), _RoomType, "-", "", "", "", "", "", "", "", "", "", false, "");
-                            _Project.ObjectDetailsSave(_Table3.Rows[0]["LibObjHandle"].ToString(), _Table3.Rows[0]["OriginalHandle"].ToString(), _Table3.Rows[0]["DrawingName"].ToString(), DrawingObjectType.IsRoomLink.ToString(), "Width", dgvRoomSizeLibrary.Rows[dgvRoomSizeLibrary.CurrentRow.Index].Cells[clLevelDifferent.Name].Value.ToString(), _RoomName, cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), _RoomType, "-", "", "", "", "", "", "", "", "", "");
+                            _Project.RemoveMarkedItems(DrawingObjectType.IsRoomLink, "Width", (chkIsHeightDifferent.Checked ? "TRUE" : "FALSE"), _RoomName, cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), _RoomType, "-", "", "", "", "", "", "", "", "", "", false, "");
+                            _Project.ObjectDetailsSave(_Table3.Rows[0]["LibObjHandle"].ToString(), _Table3.Rows[0]["OriginalHandle"].ToString(), _Table3.Rows[0]["DrawingName"].ToString(), DrawingObjectType.IsRoomLink.ToString(), "Width", (chkIsHeightDifferent.Checked ? "TRUE" : "FALSE"), _RoomName, cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), _RoomType, "-", "", "", "", "", "", "", "", "", "");
                         }
                         tblList.DefaultView.RowFilter = "LibMarkingObject ='Floor Level'";
                         DataTable _Table4 = tblList.DefaultView.ToTable();
                         if (_Table4 != null && _Table4.Rows.Count > 0)
                         {
-                            _Project.RemoveMarkedItems(DrawingObjectType.IsRoomLink, "Floor Level", dgvRoomSizeLibrary.Rows[dgvRoomSizeLibrary.CurrentRow.Index].Cells[clLevelDifferent.Name].Value.ToString(), _RoomName, cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), _RoomType, "-", "", "", "", "", "", "", "", "", "", false, "");
-                            _Project.ObjectDetailsSave(_Table4.Rows[0]["LibObjHandle"].ToString(), _Table4.Rows[0]["OriginalHandle"].ToString(), _Table4.Rows[0]["DrawingName"].ToString(), DrawingObjectType.IsRoomLink.ToString(), "Floor Level", dgvRoomSizeLibrary.Rows[dgvRoomSizeLibrary.CurrentRow.Index].Cells[clLevelDifferent.Name].Value.ToString(), _RoomName, cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), _RoomType, "-", "", "", "", "", "", "", "", "", "");
+                            _Project.RemoveMarkedItems(DrawingObjectType.IsRoomLink, "Floor Level", (chkIsHeightDifferent.Checked ? "TRUE" : "FALSE"), _RoomName, cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), _RoomType, "-", "", "", "", "", "", "", "", "", "", false, "");
+                            _Project.ObjectDetailsSave(_Table4.Rows[0]["LibObjHandle"].ToString(), _Table4.Rows[0]["OriginalHandle"].ToString(), _Table4.Rows[0]["DrawingName"].ToString(), DrawingObjectType.IsRoomLink.ToString(), "Floor Level", (chkIsHeightDifferent.Checked ? "TRUE" : "FALSE"), _RoomName, cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), _RoomType, "-", "", "", "", "", "", "", "", "", "");
                         }
                         tblList.DefaultView.RowFilter = "LibMarkingObject ='Ceiling Level'";
                         DataTable _Table5 = tblList.DefaultView.ToTable();
                         if (_Table5 != null && _Table5.Rows.Count > 0)
                         {
-                            _Project.RemoveMarkedItems(DrawingObjectType.IsRoomLink, "Ceiling Level", dgvRoomSizeLibrary.Rows[dgvRoomSizeLibrary.CurrentRow.Index].Cells[clLevelDifferent.Name].Value.ToString(), _RoomName, cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), _RoomType, "-", "", "", "", "", "", "", "", "", "", false, "");
-                            _Project.ObjectDetailsSave(_Table5.Rows[0]["LibObjHandle"].ToString(), _Table5.Rows[0]["OriginalHandle"].ToString(), _Table5.Rows[0]["DrawingName"].ToString(), DrawingObjectType.IsRoomLink.ToString(), "Ceiling Level", dgvRoomSizeLibrary.Rows[dgvRoomSizeLibrary.CurrentRow.Index].Cells[clLevelDifferent.Name].Value.ToString(), _RoomName, cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), _RoomType, "-", "", "", "", "", "", "", "", "", "");
+                            _Project.RemoveMarkedItems(DrawingObjectType.IsRoomLink, "Ceiling Level", (chkIsHeightDifferent.Checked ? "TRUE" : "FALSE"), _RoomName, cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), _RoomType, "-", "", "", "", "", "", "", "", "", "", false, "");
+                            _Project.ObjectDetailsSave(_Table5.Rows[0]["LibObjHandle"].ToString(), _Table5.Rows[0]["OriginalHandle"].ToString(), _Table5.Rows[0]["DrawingName"].ToString(), DrawingObjectType.IsRoomLink.ToString(), "Ceiling Level", (chkIsHeightDifferent.Checked ? "TRUE" : "FALSE"), _RoomName, cboFloorName.Text.Trim(), cboBuilding.SelectedValue.ToString(), _RoomType, "-", "", "", "", "", "", "", "", "", "");
                         }
                     }
                 }
