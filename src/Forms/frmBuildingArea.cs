@@ -187,7 +187,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     }
                     else
                     {
-                        dgvBuildingArea.Columns[clMark.Name].Visible = true;
+                        dgvBuildingArea.Columns[clMark.Name].Visible = !ForVerification;
                         dgvBuildingArea.Columns[clUnmark.Name].Visible = true;
 
                         dgvBuildingArea.Columns[clUnmarkAll.Name].Visible = true;
