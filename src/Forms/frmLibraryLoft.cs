@@ -671,13 +671,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     // missing levels does not appear.
                     if (dt4 != null && dt4.Rows.Count > 3)
                     {
-                        dgvLoftLevelShow.Rows.Add();
-                        dgvLoftLevelShow.Rows[i].Cells[clSlNo.Name].Value = i + 1;
-                        dgvLoftLevelShow.Rows[i].Cells[clkeyname.Name].Value = dt4.Rows[0]["LibObjCode"].ToString();
-                        dgvLoftLevelShow.Rows[i].Cells[clDescription.Name].Value = dt4.Rows[0]["LibObjDescription"].ToString();
-                        dgvLoftLevelShow.Rows[i].Cells[clLoftSection.Name].Value = dt4.Rows[0]["LibObjName"].ToString();
-                        dgvLoftLevelShow.Rows[i].Cells[clhighlightLibraryList.Name] = new DataGridViewButtonCell();
-                        dgvLoftLevelShow.Rows[i].Cells[clhighlightLibraryList.Name].Value = Global.HighlightCaption;
+                        int rowIndex = dgvLoftLevelShow.Rows.Add();
+                        dgvLoftLevelShow.Rows[rowIndex].Cells[clSlNo.Name].Value = rowIndex + 1;
+                        dgvLoftLevelShow.Rows[rowIndex].Cells[clkeyname.Name].Value = dt4.Rows[0]["LibObjCode"].ToString();
+                        dgvLoftLevelShow.Rows[rowIndex].Cells[clDescription.Name].Value = dt4.Rows[0]["LibObjDescription"].ToString();
+                        dgvLoftLevelShow.Rows[rowIndex].Cells[clLoftSection.Name].Value = dt4.Rows[0]["LibObjName"].ToString();
+                        dgvLoftLevelShow.Rows[rowIndex].Cells[clhighlightLibraryList.Name] = new DataGridViewButtonCell();
+                        dgvLoftLevelShow.Rows[rowIndex].Cells[clhighlightLibraryList.Name].Value = Global.HighlightCaption;
                     }
                 }
             }
