@@ -259,6 +259,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             dgvOpeningMarking.Rows[e.RowIndex].Cells[clHighlight.Name] = new DataGridViewTextBoxCell();
                             dgvOpeningMarking.Rows[e.RowIndex].Cells[clHighlight.Name].Value = "";
                             dgvOpeningMarking.Rows[e.RowIndex].Cells[clHighlight.Name].ReadOnly = true;
+                            _StopKey = false;
+                            SetKeyName();
                         }
                         else
                         {
