@@ -1579,13 +1579,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         }
         /// <summary>
-        /// The link is removed by room key, the opening's display name and location code.
+        /// The link is removed by room key, the opening's code and location code.
         /// </summary>
         private void RemoveOpeningDetails(int _RowIndex)
         {
             try
             {
-                _Project.RemoveMarkedItemsFromLibraryLink(txtRoomkey.Text.Trim(), dgvOpening.Rows[_RowIndex].Cells[this.clOpeningName.Name].Value.ToString(), dgvOpening.Rows[_RowIndex].Cells[this.clLocationCode.Name].Value.ToString(), false, "");
+                _Project.RemoveMarkedItemsFromLibraryLink(txtRoomkey.Text.Trim(), dgvOpening.Rows[_RowIndex].Cells[this.clOpeningNameCode.Name].Value.ToString(), dgvOpening.Rows[_RowIndex].Cells[this.clLocationCode.Name].Value.ToString(), false, "");
 
             }
             catch (Exception Ex)
