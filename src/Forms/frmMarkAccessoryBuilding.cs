@@ -47,7 +47,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         /// <summary>
         /// Verification mode hides marking and adds a Status column. It runs after both grids are
-        /// built because AddmarkingAreaDetailsToGrid resets the Mark column's visibility.
+        /// built so that the Status column is added to the finished Area grid.
         /// </summary>
         private void FormatGridForVerification()
         {
@@ -229,7 +229,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             dgvABArea.Rows.Add("Width", "Mark", "");
             dgvABArea.Rows.Add("Depth", "Mark", "");
             dgvABArea.Update();
-            if (HighLightAll)
+            if (HighLightAll || ForVerification)
                 dgvABArea.Columns[clMark.Name].Visible = false;
             else
                 dgvABArea.Columns[clMark.Name].Visible = true;
@@ -473,9 +473,15 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             bool blnFlag = false;
             foreach (DataGridViewRow dgvRow in dgvABArea.Rows)
             {
-                // Highlight All does nothing unless at least one Area grid row is marked. Level
-                // rows are not looked at when making this decision.
+                // Highlight All does nothing unless at least one row of either grid is marked.
                 if (dgvRow.Cells[clMark.Name].Value.ToString().Contains("Unmark"))
+                {
+                    blnFlag = true;
+                }
+            }
+            foreach (DataGridViewRow dgvRow in dgvABLevel.Rows)
+            {
+                if (dgvRow.Cells[clLevelMark.Name].Value.ToString().Contains("Unmark"))
                 {
                     blnFlag = true;
                 }
