@@ -119,7 +119,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                 // In HighLightAll mode the Mark column is hidden, matching the click handler that
                 // ignores it.
-                if (HighLightAll) dgvBuildingBoundary.Columns[clMark.Name].Visible = false;
+                if (HighLightAll || ForVerification) dgvBuildingBoundary.Columns[clMark.Name].Visible = false;
                 else dgvBuildingBoundary.Columns[clMark.Name].Visible = true;
 
             }
@@ -303,7 +303,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             {
                 if (dgvBuildingBoundary.Rows[i].Cells[clMark.Name].Value.ToString().Contains(Global.UnmarkCaption))
                 {
-                    _Project.Highlight(DrawingObjectType.FloorBoundary, dgvBuildingBoundary.Rows[i].Cells[clFloorLevel.Name].Value.ToString(), Highlight, dgvBuildingBoundary.Rows[i].Cells[clDescription.Name].Value.ToString(), "", "", "", "", "", "", "", "", "", "", "", "", "", "");
+                    _Project.Highlight(DrawingObjectType.FloorBoundary, dgvBuildingBoundary.Rows[i].Cells[clFloorLevel.Name].Value.ToString(), Highlight, dgvBuildingBoundary.Rows[i].Cells[clDescription.Name].Value.ToString(),
+                                      dgvBuildingBoundary.Rows[i].Cells[clFloorType.Name].Value.ToString(), dgvBuildingBoundary.Rows[i].Cells[clFloorCount.Name].Value.ToString(), cboBuilding.SelectedValue.ToString(), "", "", "",
+                                        "", "", "", "", "", "", "", "");
                     // Each marked row's Highlight caption is set to match the global state so
                     // single-row toggles continue from it.
                     dgvBuildingBoundary.Rows[i].Cells[clHighlight.Name].Value = (Highlight ? Global.UnHighlightCaption : Global.HighlightCaption);
