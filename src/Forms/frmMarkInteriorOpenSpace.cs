@@ -157,7 +157,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             dgvInteriorOpenSpaceMarking.Update();
             // In highlight-all mode the Mark column is hidden. CellContentClick also ignores
             // clicks outside the highlight column in that mode.
-            dgvInteriorOpenSpaceMarking.Columns[clMark.Name].Visible = !HighLightAll;
+            dgvInteriorOpenSpaceMarking.Columns[clMark.Name].Visible = !HighLightAll && !ForVerification;
         }
         private bool EntryIsValid(int _RowIndex)
         {
