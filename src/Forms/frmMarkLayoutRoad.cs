@@ -147,9 +147,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             if (this.chkCuldesac.Checked)
                 this.dgvRoadMarking.Rows.Add("Radius", "Mark", "");
             this.dgvRoadMarking.Update();
-            // In highlight-all mode the Mark column is hidden, and CellContentClick ignores every
-            // column except Highlight.
-            if (this.HighLightAll)
+            // In highlight-all and verification modes the Mark column is hidden. In highlight-all
+            // mode CellContentClick ignores every column except Highlight.
+            if (this.HighLightAll || this.ForVerification)
                 this.dgvRoadMarking.Columns[this.clMark.Name].Visible = false;
             else
                 this.dgvRoadMarking.Columns[this.clMark.Name].Visible = true;
