@@ -145,7 +145,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             dgvLiftDoor.Rows.Clear();
             dgvLiftDoor.Rows.Add("Width of Door", "Mark", "");
             dgvLiftDoor.Update();
-            if (HighLightAll)
+            if (HighLightAll || ForVerification)
                 dgvLiftDoor.Columns[clMark.Name].Visible = false;
             else
                 dgvLiftDoor.Columns[clMark.Name].Visible = true;
