@@ -128,16 +128,16 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             DataTable dtOpenSpace = this._Project.GetMarkObjDetails();
             if (dtOpenSpace != null && dtOpenSpace.Rows.Count > 0)
             {
-                dtOpenSpace.DefaultView.RowFilter = "ObjValue2='" + this.cboName.Text.Trim() + "' and Objvalue5='" + CboType.SelectedValue.ToString() + "'";
+                dtOpenSpace.DefaultView.RowFilter = "ObjValue2='" + this.cboName.Text.Trim().Replace("'", "''") + "' and Objvalue5='" + CboType.SelectedValue.ToString() + "'";
                 // Narrows the table once to this name and type, so each per-row filter below only
                 // has to add the ObjectFace condition.
                 dtOpenSpace = dtOpenSpace.DefaultView.ToTable();
                 for (int iRow = 0; iRow < this.dgvOpenSpace.RowCount; iRow++)
                 {
                     // The description text is put into a quoted filter literal, so each single
-                    // quote is doubled to keep the filter expression well formed; the name and
-                    // type values above are inserted as they are.
-                    dtOpenSpace.DefaultView.RowFilter = "ObjValue2='" + this.cboName.Text.Trim() + "' and Objvalue5='" + this.CboType.SelectedValue.ToString() + "' and ObjectFace='" + this.dgvOpenSpace.Rows[iRow].Cells[this.clDescription.Name].Value.ToString().Replace("'", "''") + "'";
+                    // quote is doubled to keep the filter expression well formed; the name is
+                    // quoted the same way and the type value is inserted as it is.
+                    dtOpenSpace.DefaultView.RowFilter = "ObjValue2='" + this.cboName.Text.Trim().Replace("'", "''") + "' and Objvalue5='" + this.CboType.SelectedValue.ToString() + "' and ObjectFace='" + this.dgvOpenSpace.Rows[iRow].Cells[this.clDescription.Name].Value.ToString().Replace("'", "''") + "'";
                     DataTable dtMark = dtOpenSpace.DefaultView.ToTable();
                     if (dtMark.DefaultView.Count > 0)
                     {
@@ -165,7 +165,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             if (this.HighLightAll)
                 this.dgvOpenSpace.Columns[this.clMark.Name].Visible = false;
             else
-                this.dgvOpenSpace.Columns[this.clMark.Name].Visible = true ;
+                this.dgvOpenSpace.Columns[this.clMark.Name].Visible = !this.ForVerification;
         }
 
         private void RemoveMarkedDetails(int _RowIndex)
@@ -442,7 +442,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 {
                     this.txtNumber.Text = Convert.ToString(ClsMarkCommonFunctions.MarkedObjectCount(this._Project, DrawingObjectType.MPOpenSpace, string.Empty, "", this.CboType.SelectedValue.ToString(), "", "", "", "", "", "", "", ""));
                     this.txtNumber_Validated(null, new System.EventArgs());
-                    this.cboName.Text = TblOpenSpace.Rows[0]["ObjValue2"].ToString();
+                    this.cboName.Text = Tbl.Rows[0]["ObjValue2"].ToString();
                 }
                 else
                 {
