@@ -220,7 +220,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             dgvDimenOpenSpaceAndVentilation.Rows.Add("Width", "Mark", "");
             dgvDimenOpenSpaceAndVentilation.Rows.Add("Depth", "Mark", "");
             dgvDimenOpenSpaceAndVentilation.Update();
-            if (HighLightAll) dgvDimenOpenSpaceAndVentilation.Columns[clMark.Name].Visible = false;
+            if (HighLightAll || ForVerification) dgvDimenOpenSpaceAndVentilation.Columns[clMark.Name].Visible = false;
             else dgvDimenOpenSpaceAndVentilation.Columns[clMark.Name].Visible = true;
 
             dgvLevelOpenSpaceAndVentilation.Rows.Clear();
@@ -450,8 +450,15 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 }
             }
 
-            // If no dimension row is marked, nothing happens, and marked level rows are then not
-            // highlighted either.
+            foreach (DataGridViewRow _dr in dgvLevelOpenSpaceAndVentilation.Rows)
+            {
+                if (_dr.Cells[clLevelMark.Name].Value.ToString().Contains("Unmark"))
+                {
+                    _isDimenObjExists = true;
+                }
+            }
+
+            // If no row in either grid is marked, nothing happens.
             if (!_isDimenObjExists) return;
 
             // The button caption is the only record of the all-highlighted state, and every marked
