@@ -420,7 +420,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 dgvParkingLotMark.Rows.Add("Parking Line", "Mark", "");
                 dgvParkingLotMark.Rows.Add("Boundary Line", "Mark", "");
                 dgvParkingLotMark.Update();
-                if (HighLightAll)
+                if (HighLightAll || ForVerification)
                     dgvParkingLotMark.Columns[clMark.Name].Visible = false;
                 else
                     dgvParkingLotMark.Columns[clMark.Name].Visible = true;
@@ -1169,7 +1169,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void RemoveMarkedDetails_floorlevel(int _RowIndex)
         {
             {
-                _Project.RemoveMarkedItems(DrawingObjectType.StackParkingMark, "Parking_Level", cboParkLoc.Text.ToString(), cboParkType.Text.ToString(), cboLotNum.Text.ToString(), cboBuilding.SelectedValue.ToString(), dgvparkingfloor.Rows[_RowIndex].Cells[clsfloordes.Name].Value.ToString(), "", "", "", "", "", "", "", "", "", "", true, "");
+                _Project.RemoveMarkedItems(DrawingObjectType.StackParkingMark, "Parking_Level", cboParkLoc.Text.ToString(), cboParkType.Text.ToString(), cboLotNum.Text.ToString(), cboBuilding.SelectedValue.ToString(), dgvparkingfloor.Rows[_RowIndex].Cells[clsfloordes.Name].Value.ToString(), cboFloorheight.Text.ToString(), "", "", "", "", "", "", "", "", "", true, "");
             }
 
         }
@@ -1752,7 +1752,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             {
                 if (gr.Cells[clsfloormark.Name].Value.ToString().Contains("Unmark"))
                 {
-                    _Project.Highlight(DrawingObjectType.StackParkingMark, "Parking_Level", _Show, cboParkLoc.Text, cboParkType.Text, cboLotNum.Text, cboBuilding.SelectedValue.ToString(), "", "", "", "", "", "", "", "", "", "", "");
+                    _Project.Highlight(DrawingObjectType.StackParkingMark, "Parking_Level", _Show, cboParkLoc.Text, cboParkType.Text, cboLotNum.Text, cboBuilding.SelectedValue.ToString(), gr.Cells[clsfloordes.Name].Value.ToString(), cboFloorheight.Text, "", "", "", "", "", "", "", "", "");
                     gr.Cells[clsfloorheight.Name].Value = (_Show ? Global.UnHighlightCaption : Global.HighlightCaption);
                     _Project.CadObj.ShowDrawingFile(this.Handle);
                 }
