@@ -172,11 +172,10 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             foreach (DataGridViewRow dr in dgvLevel.Rows)
             {
                 // A level row counts as marked when its Mark/Unmark cell shows "Unmark". The level
-                // value is passed as an empty string here, whereas the single-row level highlight
-                // passes cboFloorLevel.Text.
+                // value is passed as cboFloorLevel.Text, as in the single-row level highlight.
                 if (dr.Cells[clLevelmark.Name].Value.ToString().Contains("Unmark"))
                 {
-                    _Project.Highlight(DrawingObjectType.MarkingParkingSpace, dr.Cells[clLevelDescription.Name].Value.ToString(), HighlightSelectedObjects, cboParkingLocation.Text.ToString(), cboParkingType.Text.Trim(), cboFloorName.Text.ToString(), cboBuildingName.SelectedValue == null ? "" : cboBuildingName.SelectedValue.ToString(), cboTypeofParkingSpace.SelectedValue.ToString(), (cboLotName.Visible ? cboLotName.Text.ToString() : string.Empty), (cboLotName.Visible ? (optOpenParking.Checked ? "Open" : "Covered") : string.Empty), (cboDrivewayName.Visible ? cboDrivewayName.Text.ToString() : string.Empty), "", "", "", "", "", "", "");
+                    _Project.Highlight(DrawingObjectType.MarkingParkingSpace, dr.Cells[clLevelDescription.Name].Value.ToString(), HighlightSelectedObjects, cboParkingLocation.Text.ToString(), cboParkingType.Text.Trim(), cboFloorName.Text.ToString(), cboBuildingName.SelectedValue == null ? "" : cboBuildingName.SelectedValue.ToString(), cboTypeofParkingSpace.SelectedValue.ToString(), (cboLotName.Visible ? cboLotName.Text.ToString() : string.Empty), (cboLotName.Visible ? (optOpenParking.Checked ? "Open" : "Covered") : string.Empty), (cboDrivewayName.Visible ? cboDrivewayName.Text.ToString() : string.Empty), cboFloorLevel.Text.ToString(), "", "", "", "", "", "");
                     dr.Cells[clLevelHighlight.Name].Value = HighlightSelectedObjects ? Global.UnHighlightCaption : Global.HighlightCaption;
 
                     _Project.CadObj.ShowDrawingFile(this.Handle);
@@ -399,7 +398,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             }
             else
             {
-                dgvParking.Columns[clMark.Name].Visible = true;
+                dgvParking.Columns[clMark.Name].Visible = !ForVerification;
                 dgvParking.Columns[clUnmark.Name].Visible = true;
                 dgvParking.Columns[clUnmarkAll.Name].Visible = true;
             }
