@@ -619,7 +619,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     _blnAvailable = true;
                 }
                 _dtProject.DefaultView.RowFilter = "ObjValue4 ='" + cboBuilding.SelectedValue.ToString() + "' and ObjValue3 ='" + cboFloor.Text.ToString() +
-                       "' and ObjValue2 ='" + cboCorridor.Text.Trim() + "' and ObjectFace Like 'Level%'";
+                       "' and ObjValue2 ='" + cboCorridor.Text.Trim() + "' and ObjectFace Like '%Level'";
                 DataTable _dtCorridorLevelDetails = _dtProject.DefaultView.ToTable();
                 if (_dtCorridorLevelDetails.DefaultView.Count > 0)
                 {
