@@ -107,7 +107,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             
             // In highlight-all mode the Mark column is hidden so that no marks are added or
             // removed.
-            if (HighLightAll) dgvPlantation.Columns[clMark.Name].Visible = false;
+            if (HighLightAll || ForVerification) dgvPlantation.Columns[clMark.Name].Visible = false;
             else dgvPlantation.Columns[clMark.Name].Visible = true;
         }
 
@@ -496,7 +496,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             DataTable dtb = _Project.GetMarkObjDetails();
             if (dtb != null && dtb.Rows.Count > 0)
             {
-                dtb.DefaultView.RowFilter = "ObjectDir='" + cboLocation.Text.ToString() + "' and ObjValue4='" + cboBuilding.SelectedValue.ToString() + "'" + @"
+                dtb.DefaultView.RowFilter = "ObjectDir='" + cboLocation.Text.ToString() + "' and ObjValue4='" + (cboBuilding.SelectedValue == null ? "" : cboBuilding.SelectedValue.ToString()) + "'" + @"
                                             and ObjValue3='" + cboFloor.Text.ToString() + "'";
                 DataTable dttemp = dtb.DefaultView.ToTable();
                 if (dttemp != null && dttemp.Rows.Count > 0)
@@ -667,7 +667,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     CommonFunction.ObjectMarked = true;
                 }
             }
-            else if (e.ColumnIndex == clHighlight.Index)
+            else if (e.ColumnIndex == clTreeHighlight.Index)
             {
                 dgvTrees.Rows[e.RowIndex].Cells[clTreeHighlight.Name].Value = (dgvTrees.Rows[e.RowIndex].Cells[clTreeHighlight.Name].Value.ToString() == Global.HighlightCaption ? Global.UnHighlightCaption : Global.HighlightCaption);
                 bool _Unhighlight = (dgvTrees.Rows[e.RowIndex].Cells[clTreeHighlight.Name].Value.ToString() == Global.HighlightCaption ? false : true);
