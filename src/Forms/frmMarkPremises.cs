@@ -260,7 +260,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             dgvPremises.Rows.Add("Builtup Area", "Mark", "");
             dgvPremises.Rows.Add("Carpet Area", "Mark", "");
             dgvPremises.Update();
-            if (HighLightAll)
+            if (HighLightAll || ForVerification)
                 dgvPremises.Columns[clMark.Name].Visible = false;
             else
                 dgvPremises.Columns[clMark.Name].Visible = true;
@@ -1649,6 +1649,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         cboFloorStart.Text = dgvPremisesShow.Rows[_EditingRow].Cells[clStartFloor.Name].Value.ToString();
                         cboFloorEnd.Text = dgvPremisesShow.Rows[_EditingRow].Cells[clEndFloor.Name].Value.ToString();
                         cboLevel.Text = dgvPremisesShow.Rows[_EditingRow].Cells[clFloorName.Name].Value.ToString();
+                        // Tells SaveRoomMarking that an existing multi-level unit is being saved again.
+                        _MultiEdit = true;
                     }
                     string _Category = dgvPremisesShow.Rows[_EditingRow].Cells[clCategory.Name].Value.ToString();
                     if (_Category == optCommonArea.Text.Trim())
