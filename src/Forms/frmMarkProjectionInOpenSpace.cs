@@ -137,7 +137,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             // and building. dt.Rows[i] is then read from that narrowed table. The
                             // floor text has its single quotes doubled so it fits inside the
                             // RowFilter string literal.
-                            dt.DefaultView.RowFilter = "ObjValue5='" + cboProjectionType.SelectedValue.ToString() + "' and ObjValue3='" + cboFloorLevel.Text.Trim().Replace("'", "''").Replace("'", "''") + "' and ObjValue4='" + cboBuildingName.SelectedValue.ToString() + "'";
+                            dt.DefaultView.RowFilter = "ObjValue5='" + cboProjectionType.SelectedValue.ToString() + "' and ObjValue3='" + cboFloorLevel.Text.Trim().Replace("'", "''") + "' and ObjValue4='" + cboBuildingName.SelectedValue.ToString() + "'";
                             dt= dt.DefaultView.ToTable();
 
                             if (dt.DefaultView.Count>0)
@@ -195,7 +195,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             dgvProjectionInOpenspaceMarking.Update();
 
             // In HighLightAll mode the form is for viewing only, so the Mark column is hidden.
-            if (HighLightAll)
+            if (HighLightAll || ForVerification)
                 dgvProjectionInOpenspaceMarking.Columns[clMark.Name].Visible = false;
             else dgvProjectionInOpenspaceMarking.Columns[clMark.Name].Visible = true;
         }
@@ -456,7 +456,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             if (dt != null && dt.Rows.Count > 0)
             {
                 // Same prefill as for a building, but narrowed to the chosen floor too.
-                dt.DefaultView.RowFilter = "ObjValue3 = '" + cboFloorLevel.Text + "'  and ObjValue4 = '" + cboBuildingName.SelectedValue.ToString() + "'";
+                dt.DefaultView.RowFilter = "ObjValue3 = '" + cboFloorLevel.Text.Replace("'", "''") + "'  and ObjValue4 = '" + cboBuildingName.SelectedValue.ToString() + "'";
                 DataTable dt1 = dt.DefaultView.ToTable();
                 if (dt1 != null && dt1.Rows.Count > 0)
                 {
