@@ -364,7 +364,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             dgvRainWaterHarvesting.Update();
             // In highlight-only mode the Mark/Unmark column is hidden, because the cell click
             // handler ignores it.
-            if (HighLightAll) dgvRainWaterHarvesting.Columns[clMark.Name].Visible = false;
+            if (HighLightAll || ForVerification) dgvRainWaterHarvesting.Columns[clMark.Name].Visible = false;
             else dgvRainWaterHarvesting.Columns[clMark.Name].Visible = true;
         }
 
