@@ -132,7 +132,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         dgvRampMarking.Rows[_RowCount].Cells[clHighlight.Name] = new DataGridViewButtonCell();
                         dgvRampMarking.Rows[_RowCount].Cells[clHighlight.Name].Value = Global.HighlightCaption;
                         // Once any face of this ramp is marked, location, building, ramp type and
-                        // traffic controls are locked. Unmarking a face unlocks them again.
+                        // traffic controls are locked. Unmarking the last marked face unlocks them again.
                         EventEnabled(false);
                     }
                 }
@@ -155,7 +155,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             if (HighLightAll)
                 this.dgvRampMarking.Columns[clMark.Name].Visible = false;
             else
-                this.dgvRampMarking.Columns[clMark.Name].Visible = true;
+                this.dgvRampMarking.Columns[clMark.Name].Visible = !ForVerification;
         }
         /// <summary>
         /// Valid the entries are correct
@@ -207,7 +207,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         dgvRampMarking.Rows[e.RowIndex].Cells[clHighlight.Name].Value = "";
                         dgvRampMarking.Rows[e.RowIndex].Cells[clHighlight.Name].ReadOnly = true;
                         CommonFunction.ObjectMarked = true;
-                        EventEnabled(true);
+                        bool _AnyMarked = false;
+                        foreach (DataGridViewRow _Row in dgvRampMarking.Rows)
+                        {
+                            if (_Row.Cells[clMark.Name].Value.ToString() == "Unmark")
+                                _AnyMarked = true;
+                        }
+                        EventEnabled(!_AnyMarked);
                     }
                 }
                 else
