@@ -187,7 +187,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             else
                 dgvDimensions.Rows.Add(new object[] { "Area", "Mark", "" });
             dgvDimensions.Update();
-            if (HighLightAll)
+            if (HighLightAll || ForVerification)
                 dgvDimensions.Columns[clMark.Name].Visible = false;
             else
                 dgvDimensions.Columns[clMark.Name].Visible = true;
@@ -428,6 +428,14 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             foreach (DataGridViewRow _dgvRow in dgvDimensions.Rows)
             {
                 if (_dgvRow.Cells["clMark"].Value.ToString().Contains("Unmark"))
+                {
+                    _blnIsUnmarked = true;
+                }
+            }
+
+            foreach (DataGridViewRow _dgvRow in dgvLevel.Rows)
+            {
+                if (_dgvRow.Cells["clLevelMark"].Value.ToString().Contains("Unmark"))
                 {
                     _blnIsUnmarked = true;
                 }
