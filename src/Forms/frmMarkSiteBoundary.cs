@@ -764,7 +764,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
             for (int intCtr = 0; intCtr < dgvFrontage.Rows.Count; intCtr++)
             {
-                _Project.RemoveMarkedItems(DrawingObjectType.Site, dgvFrontage.Rows[intCtr].Cells[clFrontageDesc.Name].Value.ToString(), "Frontage", "", "", "", "", "", "", TypeofSiteArea, "", "", "", TypeofPlot, "", "", "", true, "");
+                _Project.RemoveMarkedItems(DrawingObjectType.Site, dgvFrontage.Rows[intCtr].Cells[clFrontageDesc.Name].Value.ToString(), "Frontage", "", "", "", "", "", "", "", "", "", "", TypeofPlot, "", "", "", true, "");
 
                 dgvFrontage.Rows[intCtr].Cells[clFrontageMark.Name].Value = "Mark";
 
@@ -1371,9 +1371,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             // type cell here throws.
             NtType.ReadNeighbouringType(Global.DataStaticFilePath, dgvSiteMarking.Rows[0].Cells[clType.Name].Value.ToString(), "", "");
             int RoadAbove = NtType.TypeId;
-            // Above starts at 5, so a marked side only counts when its type id is below 5; type
-            // ids of 5 or more never make this return true.
-            int Above = 5;
+            // Above starts at the largest possible value, so with no other side marked this
+            // never returns true.
+            int Above = int.MaxValue;
             for (int i = 0; i < dgvSiteMarking.Rows.Count; i++)
             {
                 if (i != 0)
