@@ -293,10 +293,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             {
                 for (var _RowIndex = 0; _RowIndex < dgvStaircase.Rows.Count; _RowIndex++)
                 {
-                    // Single quotes in the description are doubled so the RowFilter string literal
-                    // stays valid. Building, floor and staircase values are inserted without this
-                    // escaping.
-                    _DtMarkDetails.DefaultView.RowFilter = "ObjValue4='" + cboBuilding.SelectedValue + "' and ObjValue3 ='" + cboFloor.Text + "' and ObjValue2 ='" + cboStairName.Text + "'and ObjectFace='" + dgvStaircase.Rows[_RowIndex].Cells[clStaircaseDesc.Name].Value.ToString().Replace("'", "''") + "'";
+                    // Single quotes in the description, building, floor and staircase values are
+                    // doubled so the RowFilter string literals stay valid.
+                    _DtMarkDetails.DefaultView.RowFilter = "ObjValue4='" + Convert.ToString(cboBuilding.SelectedValue).Replace("'", "''") + "' and ObjValue3 ='" + cboFloor.Text.Replace("'", "''") + "' and ObjValue2 ='" + cboStairName.Text.Replace("'", "''") + "'and ObjectFace='" + dgvStaircase.Rows[_RowIndex].Cells[clStaircaseDesc.Name].Value.ToString().Replace("'", "''") + "'";
                     DataTable _DTMArkObjDT = _DtMarkDetails.DefaultView.ToTable();
                     if (_DTMArkObjDT != null && _DTMArkObjDT.Rows.Count > 0)
                     {
@@ -1160,9 +1159,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 {
                     if (_Row.Cells[clLevelMark.Name].Value.ToString().Contains("Unmark"))
                     {
-                        // Levels are sent with the selected landing name, while a single-level
-                        // highlight sends an empty one.
-                        _Project.Highlight(DrawingObjectType.acdet_Staircase, _Row.Cells[clLevelDesc.Name].Value.ToString(), _ToBeHighlight, "", cboStairName.Text, cboFloor.Text, cboBuilding.SelectedValue.ToString(), _TypeofStaircase, cboIntermediateLandingName.Text, _Location, _Category, _Headroom, (_Start + "~" + _End), "", "", "", "", "");
+                        // Levels are sent with an empty landing name, as a single-level
+                        // highlight does.
+                        _Project.Highlight(DrawingObjectType.acdet_Staircase, _Row.Cells[clLevelDesc.Name].Value.ToString(), _ToBeHighlight, "", cboStairName.Text, cboFloor.Text, cboBuilding.SelectedValue.ToString(), _TypeofStaircase, "", _Location, _Category, _Headroom, (_Start + "~" + _End), "", "", "", "", "");
 
                         _Row.Cells[clLevelHighlight.Name].Value = _ToBeHighlight
                                                             ? Global.UnHighlightCaption
