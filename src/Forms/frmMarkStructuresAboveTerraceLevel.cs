@@ -159,7 +159,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             dgvStructures.Rows.Add("End Level", "Mark", "");
             dgvStructures.Update();
             // In HighLightAll mode the Mark column is hidden, so only highlighting is offered.
-            if (HighLightAll)
+            if (HighLightAll || ForVerification)
                 dgvStructures.Columns[clMark.Name].Visible = false;
             else
                 dgvStructures.Columns[clMark.Name].Visible = true;
