@@ -109,7 +109,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 cboName.Text = CboType.Text + " " + txtNumber.Text;
 
                 // Assign location
-                cboLocation.Text = dtable.Rows[0]["ObjValue3"].ToString();
+                cboLocation.Text = dtable.Rows[0]["ObjectDir"].ToString();
 
                 // Assign building
                 cboBuilding.Text = dtable.Rows[0]["ObjValue4"].ToString();
@@ -184,7 +184,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             dgvTank.Rows.Add(new Object[] { "Top Level", "Mark", "" });
             dgvTank.Update();
 
-            if (HighLightAll == true)
+            if (HighLightAll == true || ForVerification)
                 dgvTank.Columns[clMark.Name].Visible = false;
             else
                 dgvTank.Columns[clMark.Name].Visible = true;
