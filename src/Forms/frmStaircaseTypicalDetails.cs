@@ -606,7 +606,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             // ids are given. Without this, a split group would keep its id.
             _StaircaseDetails.RemoveTypicalStaircaseDetails(_DsF, _TypicalTableName, _BuildingName, _StaircaseName, _FloorName);
             _StaircaseDetails.UpdateStaircaseTypicalId(_DsF, _DetailsTableName, 0, null, _BuildingName, _StaircaseName, _FloorName);
-            SaveCompleted = true;
             bool _Typical = false;
             for (int i = 0; i < dgvTypicalDetails.Rows.Count; i++)
             {
@@ -717,14 +716,19 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             }
 
           // The working tables are merged into the data set before it is written to the drawing's
-          // data file. Save is then disabled whatever the write returned.
+          // data file. Save is disabled only when the write succeeds.
           DataSet  _DsFinal = _StaircaseDetails.AddTableInDataSet(_DsF);
          
 
             if (_StaircaseDetails.SaveDataSet(_DsFinal, Global.DrawingFilePath + _StaircaseDetails.FileName))
             {
+                SaveCompleted = true;
+                btnSave.Enabled = false;
             }
-            btnSave.Enabled = false;
+            else
+            {
+                CommonFunction.ShowMessageBox("The changes could not be saved.", this.Text, enumMessageIcon.Error, enumMessageButton.OK);
+            }
         }
 
         /// <summary>
