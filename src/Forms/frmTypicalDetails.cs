@@ -148,11 +148,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             else
                             {
                                 // Only the first row asks for confirmation. A No answer abandons
-                                // the whole merge and returns the sorted original list, before any
-                                // grid row has changed.
+                                // the whole merge, before any grid row has changed, and keeps the
+                                // current list, or the sorted original list if none was built yet.
                                 if (CheckAndRemove(dgvTypicalDetails.SelectedRows[_CI].Cells[clName.Name].Value.ToString(), true))
                                 {
-                                    _ReturnDetails = AuthorVerifyCommonFunctions.NormalAndTypicalArraySort(_Details);
+                                    if (_ReturnDetails.Length == 0)
+                                        _ReturnDetails = AuthorVerifyCommonFunctions.NormalAndTypicalArraySort(_Details);
                                     return;
                                 }
                             }
@@ -202,7 +203,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 {
                     if (CheckAndRemove(dgvTypicalDetails.SelectedRows[0].Cells[clName.Name].Value.ToString(), true))
                     {
-                        _ReturnDetails = AuthorVerifyCommonFunctions.NormalAndTypicalArraySort(_Details);
+                        if (_ReturnDetails.Length == 0)
+                            _ReturnDetails = AuthorVerifyCommonFunctions.NormalAndTypicalArraySort(_Details);
                         return;
                     }
                     // Only names that sort after "TYPICAL" are split. A name that does not sort
