@@ -491,7 +491,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void dgvCupboard_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             // Row 0 has no row above to compare with.
-            if (e.RowIndex == 0) return;
+            if (e.RowIndex < 1 || e.ColumnIndex < 0) return;
             if (IsTheSameCellValue(e.ColumnIndex, e.RowIndex))
             {
                 // Only the building column has its repeated text hidden at display time.
