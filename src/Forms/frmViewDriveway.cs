@@ -439,6 +439,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             }
             else
             {
+                cboBuilding.DataSource = null;
+                cboFloorName.Items.Clear();
                 pnlBuilding.Visible = false;
                 FillDrivewayType();
             }
