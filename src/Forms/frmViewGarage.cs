@@ -351,7 +351,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 {
                     for (int j = i + 1; j <= dgvGarage.RowCount - 1; j++)
                     {
-                        if (dgvGarage.Rows[i].Cells[1].Value.ToString() == dgvGarage.Rows[j].Cells[1].Value.ToString())
+                        if (dgvGarage.Rows[j].Cells[0].Value.ToString() == "" && dgvGarage.Rows[i].Cells[1].Value.ToString() == dgvGarage.Rows[j].Cells[1].Value.ToString())
                         { dgvGarage.Rows[j].Cells[1].Value = ""; }
                         else
                             break;
