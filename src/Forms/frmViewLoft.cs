@@ -489,8 +489,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         /// </summary>
         private void dgvLoft_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            // Row 0 has no row above it, so it is returned early before the comparison.
-            if (e.RowIndex == 0)
+            // Row 0 has no row above it, and header cells (-1) are not grid cells, so they are
+            // returned early before the comparison.
+            if (e.RowIndex < 1 || e.ColumnIndex < 0)
                 return;
             if (IsTheSameCellValue(e.ColumnIndex, e.RowIndex))
             {
