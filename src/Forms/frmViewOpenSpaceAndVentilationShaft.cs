@@ -368,7 +368,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         /// </summary>
         private void dgvOpenSpaceAndVentilationShaft_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (e.RowIndex == 0)
+            if (e.RowIndex < 1 || e.ColumnIndex < 0)
                 return;
             if (IsTheSameCellValue(e.ColumnIndex, e.RowIndex))
             {
