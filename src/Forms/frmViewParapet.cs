@@ -208,15 +208,14 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 string rowfilter = "ObjectType='" + DrawingObjectType.PARAPET + @"'";
                 if (cboBuilding.Text != "" && cboBuilding.Text != "All")
                 {
-                    // Building is filtered by its stored BuildingName value, while location is
-                    // filtered by the combo's shown text. The text matches objvalue5 only if
-                    // DisplayName equals TypeName.
+                    // Building is filtered by its stored BuildingName value, and location by its
+                    // stored TypeName value.
                     rowfilter += " and objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "'";
                 }
 
                 if (cboParapetLocation.Text != "" && cboParapetLocation.Text != "All")
                 {
-                    rowfilter += " and objvalue5 ='" + cboParapetLocation.Text + "'";
+                    rowfilter += " and objvalue5 ='" + cboParapetLocation.SelectedValue.ToString() + "'";
                 }
 
                 dt.DefaultView.RowFilter = rowfilter;
@@ -293,14 +292,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     }
                 }
 
-                // Location names are compared over the whole grid, not per building. So when one
-                // location ends a building and starts the next, its name is blanked in the second
-                // building too.
+                // A location name is blanked only while the building stays the same, so it is not
+                // blanked across a building boundary.
                 for (Int32 i = 0; i <= dgvParapet.RowCount - 1; i++)
                 {
                     for (Int32 j = i + 1; j <= dgvParapet.RowCount - 1; j++)
                     {
-                        if (dgvParapet.Rows[i].Cells[1].Value.ToString() == dgvParapet.Rows[j].Cells[1].Value.ToString())
+                        if (dgvParapet.Rows[j].Cells[0].Value.ToString() == "" && dgvParapet.Rows[i].Cells[1].Value.ToString() == dgvParapet.Rows[j].Cells[1].Value.ToString())
                         {
                             dgvParapet.Rows[j].Cells[1].Value = "";
                         }
