@@ -258,8 +258,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private void dgvParking_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            // Row 0 has no row above it to compare with.
-            if (e.RowIndex == 0)
+            // Header cells (row -1) and row 0 have no row above them to compare with.
+            if (e.RowIndex < 1)
                 return;
             if (IsTheSameCellValue(e.ColumnIndex, e.RowIndex))
             {
