@@ -376,7 +376,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void dgvParking_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             // Row 0 has no previous row to compare with.
-            if (e.RowIndex == 0) return;
+            if (e.RowIndex < 1 || e.ColumnIndex < 0) return;
             if (IsTheSameCellValue(e.ColumnIndex, e.RowIndex))
             {
                 // Only the Parking Space column hides repeated text, so a kind's name appears
