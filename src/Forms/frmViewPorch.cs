@@ -128,7 +128,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 string strfilter = "ObjectType='" + DrawingObjectType.Porch.ToString() + "'";
                 if (cboBuilding.Text != "" && cboBuilding.Text != "All")
                 {
-                    strfilter += " and objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "'";
+                    strfilter += " and objvalue4 ='" + cboBuilding.SelectedValue.ToString().Replace("'", "''") + "'";
                 }
                 dtMarks.DefaultView.RowFilter = strfilter;
                 dtMarks = dtMarks.DefaultView.ToTable();
@@ -163,8 +163,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         DataTable dtarea = new DataTable();
                         // Only the first Area mark that matches is measured. Any other Area marks
                         // with the same keys are ignored.
-                        dtMarks.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Porch.ToString() + "' and objvalue2='" + dtBuildingPorchName.Rows[i]["objvalue2"].ToString() +
-                            "' and  ObjectFace ='Area' and  objvalue4 ='" + dtBuildingPorchName.Rows[i]["objvalue4"].ToString() + "' and objvalue5 = '" + dtBuildingPorchName.Rows[i]["objvalue5"].ToString() + "'";
+                        dtMarks.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Porch.ToString() + "' and objvalue2='" + dtBuildingPorchName.Rows[i]["objvalue2"].ToString().Replace("'", "''") +
+                            "' and  ObjectFace ='Area' and  objvalue4 ='" + dtBuildingPorchName.Rows[i]["objvalue4"].ToString().Replace("'", "''") + "' and objvalue5 = '" + dtBuildingPorchName.Rows[i]["objvalue5"].ToString() + "' and ObjectDir = '" + dtBuildingPorchName.Rows[i]["ObjectDir"].ToString() + "'";
                         dtarea = dtMarks.DefaultView.ToTable();
                         if (dtarea != null && dtarea.Rows.Count > 0)
                         {
@@ -177,8 +177,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         }
 
                         DataTable dtLenMax = new DataTable();
-                        dtMarks.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Porch.ToString() + "' and objvalue2='" + dtBuildingPorchName.Rows[i]["objvalue2"].ToString() +
-                            "' and  ObjectFace ='Length' and  objvalue4 ='" + dtBuildingPorchName.Rows[i]["objvalue4"].ToString() + "' and objvalue5 = '" + dtBuildingPorchName.Rows[i]["objvalue5"].ToString() + "'";
+                        dtMarks.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Porch.ToString() + "' and objvalue2='" + dtBuildingPorchName.Rows[i]["objvalue2"].ToString().Replace("'", "''") +
+                            "' and  ObjectFace ='Length' and  objvalue4 ='" + dtBuildingPorchName.Rows[i]["objvalue4"].ToString().Replace("'", "''") + "' and objvalue5 = '" + dtBuildingPorchName.Rows[i]["objvalue5"].ToString() + "' and ObjectDir = '" + dtBuildingPorchName.Rows[i]["ObjectDir"].ToString() + "'";
                         dtLenMax = dtMarks.DefaultView.ToTable();
 
                         if (dtLenMax != null && dtLenMax.Rows.Count > 0)
@@ -211,8 +211,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         }
 
                         DataTable dtWidthMin = new DataTable();
-                        dtMarks.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Porch.ToString() + "' and objvalue2='" + dtBuildingPorchName.Rows[i]["objvalue2"].ToString() +
-                            "' and  ObjectFace ='Width' and  objvalue4 ='" + dtBuildingPorchName.Rows[i]["objvalue4"].ToString() + "' and objvalue5 = '" + dtBuildingPorchName.Rows[i]["objvalue5"].ToString() + "'";
+                        dtMarks.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Porch.ToString() + "' and objvalue2='" + dtBuildingPorchName.Rows[i]["objvalue2"].ToString().Replace("'", "''") +
+                            "' and  ObjectFace ='Width' and  objvalue4 ='" + dtBuildingPorchName.Rows[i]["objvalue4"].ToString().Replace("'", "''") + "' and objvalue5 = '" + dtBuildingPorchName.Rows[i]["objvalue5"].ToString() + "' and ObjectDir = '" + dtBuildingPorchName.Rows[i]["ObjectDir"].ToString() + "'";
                         dtWidthMin = dtMarks.DefaultView.ToTable();
 
                         if (dtWidthMin != null && dtWidthMin.Rows.Count > 0)
@@ -242,8 +242,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         DataTable dtDistance = new DataTable();
                         // The two level marks must come from the same porch. Height is the least
                         // distance between them.
-                        dtMarks.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Porch.ToString() + "' and objvalue2='" + dtBuildingPorchName.Rows[i]["objvalue2"].ToString() +
-                            "'and  objvalue4 ='" + dtBuildingPorchName.Rows[i]["objvalue4"].ToString() + "' and objvalue5 = '" + dtBuildingPorchName.Rows[i]["objvalue5"].ToString() + "'and (ObjectFace='Floor Level' or ObjectFace='Ceiling Level')";
+                        dtMarks.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Porch.ToString() + "' and objvalue2='" + dtBuildingPorchName.Rows[i]["objvalue2"].ToString().Replace("'", "''") +
+                            "'and  objvalue4 ='" + dtBuildingPorchName.Rows[i]["objvalue4"].ToString().Replace("'", "''") + "' and objvalue5 = '" + dtBuildingPorchName.Rows[i]["objvalue5"].ToString() + "' and ObjectDir = '" + dtBuildingPorchName.Rows[i]["ObjectDir"].ToString() + "'and (ObjectFace='Floor Level' or ObjectFace='Ceiling Level')";
                         dtDistance = dtMarks.DefaultView.ToTable();
 
 
@@ -262,8 +262,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         // the site outline. That outline is looked up by the Area mark's
                         // ObjectDir.
                         DataTable dtset = new DataTable();
-                        dtMarks.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Porch.ToString() + "' and objvalue2='" + dtBuildingPorchName.Rows[i]["objvalue2"].ToString() +
-                            "' and  ObjectFace ='Area' and  objvalue4 ='" + dtBuildingPorchName.Rows[i]["objvalue4"].ToString() + "' and objvalue5 = '" + dtBuildingPorchName.Rows[i]["objvalue5"].ToString() + "'";
+                        dtMarks.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Porch.ToString() + "' and objvalue2='" + dtBuildingPorchName.Rows[i]["objvalue2"].ToString().Replace("'", "''") +
+                            "' and  ObjectFace ='Area' and  objvalue4 ='" + dtBuildingPorchName.Rows[i]["objvalue4"].ToString().Replace("'", "''") + "' and objvalue5 = '" + dtBuildingPorchName.Rows[i]["objvalue5"].ToString() + "' and ObjectDir = '" + dtBuildingPorchName.Rows[i]["ObjectDir"].ToString() + "'";
                         dtset = dtMarks.DefaultView.ToTable();
                         if (dtset != null && dtset.Rows.Count > 0)
                         {
@@ -303,14 +303,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     }
                 }
 
-                // This runs after the building column has been blanked, and it compares porch
-                // names only. The same porch name under two neighbouring buildings is therefore
-                // also blanked in the second building.
+                // This runs after the building column has been blanked, and it blanks a porch
+                // name only while the building stays the same.
                 for (int i = 0; i <= dgvPorch.RowCount - 1; i++)
                 {
                     for (int j = i + 1; j <= dgvPorch.RowCount - 1; j++)
                     {
-                        if (dgvPorch.Rows[i].Cells[1].Value.ToString() == dgvPorch.Rows[j].Cells[1].Value.ToString())
+                        if (dgvPorch.Rows[j].Cells[0].Value.ToString() == "" && dgvPorch.Rows[i].Cells[1].Value.ToString() == dgvPorch.Rows[j].Cells[1].Value.ToString())
                         {
                             dgvPorch.Rows[j].Cells[1].Value = "";
                         }
@@ -345,8 +344,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private void dgvPorch_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            // Row 0 has no row above it, so it is never compared.
-            if (e.RowIndex == 0)
+            // Row 0 has no row above it, so it is never compared. Header cells are skipped too.
+            if (e.RowIndex < 1 || e.ColumnIndex < 0)
                 return;
             if (IsTheSameCellValue(e.ColumnIndex, e.RowIndex))
             {
