@@ -441,7 +441,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             private void dgvProjection_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
             {
                 // Row 0 has no row above it to compare with.
-                if (e.RowIndex == 0)
+                if (e.RowIndex < 1 || e.ColumnIndex < 0)
                     return;
                 if (IsTheSameCellValue(e.ColumnIndex, e.RowIndex))
                 {
