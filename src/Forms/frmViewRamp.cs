@@ -430,7 +430,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void dgvRamp_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             // The first row has no row above it to compare with.
-            if (e.RowIndex == 0) return;
+            if (e.RowIndex == 0 || e.ColumnIndex < 0) return;
 
             if (IsTheSameCellValue(e.ColumnIndex, e.RowIndex))
             {
