@@ -122,9 +122,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             if (_dtRoadNew != null && _dtCulArea.Rows.Count > 0)
                             {
                                 verifyInfo = _Project.CadObj.VerifyArea(_dtCulArea.Rows[0]["ObjHandle"].ToString());
-                                // Areas are converted by drawing unit only, with no drafting scale
-                                // or site plan factor, unlike the road widths.
-                                cdsAreaNew = CommonFunction.GetAreaInSqMeter(verifyInfo.Area , CommonFunction.DRAWING_UNIT);
+                                // Areas are scaled by the square of the drafting scale over the
+                                // site plan factor, as the road widths are scaled by that ratio.
+                                cdsAreaNew = CommonFunction.GetAreaInSqMeter(verifyInfo.Area , CommonFunction.DRAWING_UNIT) * CommonFunction.DRAFTING_SCALE * CommonFunction.DRAFTING_SCALE / (CommonFunction.SiteplanScaleFactor * CommonFunction.SiteplanScaleFactor);
                                 _Project.CadObj.RemoveDrawnLine(verifyInfo.Handle);
                             }
                             dtSide.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.Road.ToString() + "' and ObjValue5='EXISTING' and ObjectFace ='Cul-de-sac Area'";
@@ -132,7 +132,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             if (_dtCulAreaExist != null && _dtCulAreaExist.Rows.Count > 0)
                             {
                                 verifyInfo = _Project.CadObj.VerifyArea(_dtCulAreaExist.Rows[0]["ObjHandle"].ToString());
-                                cdsAreaExists = CommonFunction.GetAreaInSqMeter(verifyInfo.Area , CommonFunction.DRAWING_UNIT);
+                                cdsAreaExists = CommonFunction.GetAreaInSqMeter(verifyInfo.Area , CommonFunction.DRAWING_UNIT) * CommonFunction.DRAFTING_SCALE * CommonFunction.DRAFTING_SCALE / (CommonFunction.SiteplanScaleFactor * CommonFunction.SiteplanScaleFactor);
                                 _Project.CadObj.RemoveDrawnLine(verifyInfo.Handle);
                             }
 
@@ -142,10 +142,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             {
 
                                 verifyInfo = _Project.CadObj.VerifyLength(_dtCulWidth.Rows[0]["ObjHandle"].ToString());
-                                // Cul-de-sac widths are converted by drawing unit only, without
-                                // the scaling used for road widths, so the two kinds of width are
-                                // on different bases.
-                                cdsWidthNew = verifyInfo.MinDistance.GetLengthInMeters(CommonFunction.DRAWING_UNIT);
+                                // Cul-de-sac widths use the same scaling as road widths, so the
+                                // two kinds of width are on the same basis.
+                                cdsWidthNew = verifyInfo.MinDistance.GetLengthInMeters(CommonFunction.DRAWING_UNIT) * CommonFunction.DRAFTING_SCALE / CommonFunction.SiteplanScaleFactor;
                                 _Project.CadObj.RemoveDrawnLine(verifyInfo.Handle);
                             }
 
@@ -154,7 +153,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             if (_dtCulWidthExists != null && _dtCulWidthExists.Rows.Count > 0)
                             {
                                 verifyInfo = _Project.CadObj.VerifyLength(_dtCulWidthExists.Rows[0]["ObjHandle"].ToString());
-                                cdsWidthExists = verifyInfo.MinDistance.GetLengthInMeters(CommonFunction.DRAWING_UNIT);
+                                cdsWidthExists = verifyInfo.MinDistance.GetLengthInMeters(CommonFunction.DRAWING_UNIT) * CommonFunction.DRAFTING_SCALE / CommonFunction.SiteplanScaleFactor;
                                 _Project.CadObj.RemoveDrawnLine(verifyInfo.Handle);
                             }
                             RoadDetail objRoad = new RoadDetail();
