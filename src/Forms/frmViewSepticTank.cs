@@ -208,11 +208,10 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                             if (dtLength.Rows[0]["ObjLength"].ToString() != "" && CommonFunction.Val(dtLength.Rows[0]["ObjLength"].ToString()) > 0)
                             {
-                                // Length uses the stored ObjLength converted to metres with no
-                                // drafting/siteplan scale applied, unlike the width, depth and
-                                // measured-length paths. A change here alters the reported tank
-                                // length for any mark that has a stored value.
-                                dgvSepticTank.Rows[i].Cells[2].Value = CommonFunction.ToRoundingString(CommonFunction.GetLengthInMeters(CommonFunction.Val(dtLength.Rows[0]["ObjLength"].ToString()), CommonFunction.DRAWING_UNIT));
+                                // Length uses the stored ObjLength converted to metres with the
+                                // drafting/siteplan scale applied, as in the width, depth and
+                                // measured-length paths.
+                                dgvSepticTank.Rows[i].Cells[2].Value = CommonFunction.ToRoundingString(CommonFunction.GetLengthInMeters(CommonFunction.Val(dtLength.Rows[0]["ObjLength"].ToString()), CommonFunction.DRAWING_UNIT) * CommonFunction.DRAFTING_SCALE / CommonFunction.SiteplanScaleFactor);
                             }
                             else
                             {
@@ -284,7 +283,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             // Area scales by the square of DRAFTING_SCALE / SiteplanScaleFactor,
                             // because both sides of the area are scaled. For example, a ratio of 2
                             // multiplies the area by 4.
-                            double dblArea = CommonFunction.GetLengthInMeters(vInfo.Area, CommonFunction.DRAWING_UNIT) * CommonFunction.DRAFTING_SCALE * CommonFunction.DRAFTING_SCALE / (CommonFunction.SiteplanScaleFactor * CommonFunction.SiteplanScaleFactor);
+                            double dblArea = CommonFunction.GetAreaInSqMeter(vInfo.Area, CommonFunction.DRAWING_UNIT) * CommonFunction.DRAFTING_SCALE * CommonFunction.DRAFTING_SCALE / (CommonFunction.SiteplanScaleFactor * CommonFunction.SiteplanScaleFactor);
                             // Volume is area times the depth computed above for this row. If no
                             // depth marks were found, dblDepth is 0 and the volume shows as 0.
                             dgvSepticTank.Rows[i].Cells[5].Value = CommonFunction.ToRoundingString(dblDepth * dblArea);
