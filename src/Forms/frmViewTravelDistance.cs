@@ -213,7 +213,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     if (DTFinal != null && DTFinal.Rows.Count > 0)
                  {
                      // Count numbers the lines within each floor. It restarts at 1 whenever
-                     // Objvalue3 differs from the previous row, which makes rows read "Travel
+                     // Objvalue3 or Objvalue4 differs from the previous row, which makes rows read "Travel
                      // Distance 1", "Travel Distance 2" and so on. This relies on the sort by
                      // Objvalue4 and Objvalue3 being done first.
                      int Count = 1;
@@ -222,7 +222,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                      {
                          if (i != 0)
                          {
-                              if (Floorname == DTFinal.Rows[i]["Objvalue3"].ToString())
+                              if (Floorname == DTFinal.Rows[i]["Objvalue3"].ToString() && DTFinal.Rows[i - 1]["Objvalue4"].ToString() == DTFinal.Rows[i]["Objvalue4"].ToString())
                                   Count++;
                               else
                                   Count = 1;
@@ -270,14 +270,14 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             }
                         }
                         // Runs after the building pass and blanks a repeated floor name in the
-                        // same way. It only compares floor names, so when two buildings in a row
-                        // share a floor name, that name is also blanked across the building
-                        // boundary.
+                        // same way. A floor name is blanked only while the building stays the
+                        // same, so it is not blanked across a building boundary.
                         for (int g = 0; g <= dgvTravelDistance.RowCount - 1; g++)
                         {
                             for (int h = g + 1; h <= dgvTravelDistance.RowCount - 1; h++)
                             {
-                                if (dgvTravelDistance.Rows[g].Cells[1].Value.ToString() == dgvTravelDistance.Rows[h].Cells[1].Value.ToString())
+                                if (dgvTravelDistance.Rows[g].Cells[1].Value.ToString() == dgvTravelDistance.Rows[h].Cells[1].Value.ToString()
+                                    && DTFinal.Rows[g]["Objvalue4"].ToString() == DTFinal.Rows[h]["Objvalue4"].ToString())
                                 {
                                     dgvTravelDistance.Rows[h].Cells[1].Value = "";
                                 }
