@@ -103,7 +103,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             // one on the same view.
                             dtWaterTank.DefaultView.RowFilter = (" ObjectType='" + DrawingObjectType.WaterTank.ToString() +
                                    "' and objvalue2='" + dtgrid.Rows[k]["objvalue2"].ToString().Replace("'", "''") +
-                                   "' and objvalue5='" + dtgrid.Rows[k]["objvalue5"].ToString().Replace("'", "''") + "' and ObjectDir='" + dtgrid.Rows[k]["ObjectDir"].ToString().Replace("'", "''") + "' and (ObjectFace='Bottom Level' or ObjectFace='Top Level')");
+                                   "' and objvalue5='" + dtgrid.Rows[k]["objvalue5"].ToString().Replace("'", "''") + "' and ObjectDir='" + dtgrid.Rows[k]["ObjectDir"].ToString().Replace("'", "''") + "' and objvalue4='" + dtgrid.Rows[k]["objvalue4"].ToString().Replace("'", "''") + "' and (ObjectFace='Bottom Level' or ObjectFace='Top Level')");
                             dtheight = dtWaterTank.DefaultView.ToTable();
                             // Both faces must be marked. With fewer than two, height stays 0 and
                             // the height cell is left empty.
@@ -125,7 +125,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             double MaxWaterLevel = 0; DataTable dtMaxWaterLevel = new DataTable();
                             dtWaterTank.DefaultView.RowFilter = (" ObjectType='" + DrawingObjectType.WaterTank.ToString() +
                                   "' and objvalue2='" + dtgrid.Rows[k]["objvalue2"].ToString().Replace("'", "''") +
-                                  "' and objvalue5='" + dtgrid.Rows[k]["objvalue5"].ToString().Replace("'", "''") + "' and ObjectDir='" + dtgrid.Rows[k]["ObjectDir"].ToString().Replace("'", "''") + "' and (ObjectFace='Bottom Level' or ObjectFace='Free Board Level / Water Level')");
+                                  "' and objvalue5='" + dtgrid.Rows[k]["objvalue5"].ToString().Replace("'", "''") + "' and ObjectDir='" + dtgrid.Rows[k]["ObjectDir"].ToString().Replace("'", "''") + "' and objvalue4='" + dtgrid.Rows[k]["objvalue4"].ToString().Replace("'", "''") + "' and (ObjectFace='Bottom Level' or ObjectFace='Free Board Level / Water Level')");
                             dtMaxWaterLevel = dtWaterTank.DefaultView.ToTable();
                             if (dtMaxWaterLevel != null && dtMaxWaterLevel.Rows.Count > 1)
                             {
@@ -138,12 +138,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                 dgvWaterTank.Rows[rowIndex].Cells[4].Value = GarmeDor.AutoPlan.Library.Class.CommonFunction.ToRoundingString(height);
                             double waterArea = 0; double waterVolume = 0;
                             DataTable dt = new DataTable();
-                            dtWaterTank.DefaultView.RowFilter = ("ObjectType='" + DrawingObjectType.WaterTank.ToString() + "' and ObjValue2='" + dtgrid.Rows[k]["ObjValue2"]?.ToString().Replace("'", "''") + "' and ObjValue5='" + dtgrid.Rows[k]["objvalue5"].ToString().Replace("'", "''") + "' and ObjectDir='" + dtgrid.Rows[k]["ObjectDir"].ToString().Replace("'", "''") + "' and ObjectFace='Internal Area'");
+                            dtWaterTank.DefaultView.RowFilter = ("ObjectType='" + DrawingObjectType.WaterTank.ToString() + "' and ObjValue2='" + dtgrid.Rows[k]["ObjValue2"]?.ToString().Replace("'", "''") + "' and ObjValue5='" + dtgrid.Rows[k]["objvalue5"].ToString().Replace("'", "''") + "' and ObjectDir='" + dtgrid.Rows[k]["ObjectDir"].ToString().Replace("'", "''") + "' and objvalue4='" + dtgrid.Rows[k]["objvalue4"].ToString().Replace("'", "''") + "' and ObjectFace='Internal Area'");
                             dt = dtWaterTank.DefaultView.ToTable();
                             if (dt != null && dt.Rows.Count > 0)
                             {
                                 info = _Project.CadObj.VerifyArea(dt.Rows[0]["ObjHandle"].ToString());
-                                waterArea = GarmeDor.AutoPlan.Library.Class.CommonFunction.GetLengthInMeters(info.Area, GarmeDor.AutoPlan.Library.Class.CommonFunction.DRAWING_UNIT);
+                                waterArea = GarmeDor.AutoPlan.Library.Class.CommonFunction.GetAreaInSqMeter(info.Area, GarmeDor.AutoPlan.Library.Class.CommonFunction.DRAWING_UNIT);
                                 // Area scales with the square of the linear scale, so both factors
                                 // appear twice. Example: a drafting scale of 100 with a site-plan
                                 // factor of 1 multiplies a drawing area by 10000.
@@ -215,7 +215,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 {
                     for (int j = i + 1; j <= dgvWaterTank.RowCount - 1; j++)
                     {
-                        if (dgvWaterTank.Rows[i].Cells[3].Value.ToString() == dgvWaterTank.Rows[j].Cells[3].Value.ToString())
+                        if (dgvWaterTank.Rows[j].Cells[2].Value.ToString() == "" && dgvWaterTank.Rows[i].Cells[3].Value.ToString() == dgvWaterTank.Rows[j].Cells[3].Value.ToString())
                         {
                             dgvWaterTank.Rows[j].Cells[3].Value = "";
                         }
@@ -253,8 +253,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private void dgvWaterTank_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            // The first row has no row above it to compare with.
-            if (e.RowIndex == 0)
+            // Header cells and the first row have no row above them to compare with.
+            if (e.RowIndex < 1)
                 return;
             if (IsTheSameCellValue(e.ColumnIndex, e.RowIndex))
             {
