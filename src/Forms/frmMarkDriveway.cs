@@ -327,7 +327,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
          dgvDriveway.Update();
          // The Mark/Unmark column is hidden in highlight-all mode, so only highlighting is
          // offered.
-         if (HighLightAll)
+         if (HighLightAll || ForVerification)
              dgvDriveway.Columns[clMark.Name].Visible = false;
          else
              dgvDriveway.Columns[clMark.Name].Visible = true;

@@ -269,7 +269,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             FillCombos();
             ShowMarkedDetailstoGrid();
             FormatGridForVerification();
-            if (HighLightAll == true)
+            if (HighLightAll == true || ForVerification)
                 dgvMeansOfAccessMarking.Columns[clMark.Name].Visible = false;
             else
                 dgvMeansOfAccessMarking.Columns[clMark.Name].Visible = true;
@@ -322,7 +322,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             dgvMeansOfAccessMarking.Rows.Add("Side2", "Mark", "");
             dgvMeansOfAccessMarking.Update();
 
-            if (HighLightAll == true)
+            if (HighLightAll == true || ForVerification)
                 dgvMeansOfAccessMarking.Columns[clMark.Name].Visible = false;
             else
                 dgvMeansOfAccessMarking.Columns[clMark.Name].Visible = true;

@@ -103,7 +103,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             dgvAreaDetails.Rows.Add("Floor Area", "Mark", "");
             dgvAreaDetails.Rows.Add("Mezzanine Floor Area", "Mark", "");
             dgvAreaDetails.Update();
-            if (HighLightAll)
+            if (HighLightAll || ForVerification)
                 dgvAreaDetails.Columns[mark_Unmark.Name].Visible = false;
             else
                 dgvAreaDetails.Columns[mark_Unmark.Name].Visible = true;

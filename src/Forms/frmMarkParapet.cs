@@ -166,7 +166,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             dgvParapetMarking.Rows.Add(new object[] { "Start Level", "Mark", "" });
             dgvParapetMarking.Rows.Add(new object[] { "End Level", "Mark", "" });
             dgvParapetMarking.Update();
-            if (HighLightAll)
+            if (HighLightAll || ForVerification)
                 dgvParapetMarking.Columns[clMark.Name].Visible = false;
             else
                 dgvParapetMarking.Columns[clMark.Name].Visible = true;

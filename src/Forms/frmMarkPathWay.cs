@@ -375,7 +375,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             dgvPathWayMarking.Rows.Add(new object[] { "Side1", "Mark", "" });
             dgvPathWayMarking.Rows.Add(new object[] { "Side2", "Mark", "" });
             dgvPathWayMarking.Update();
-            if(HighLightAll)
+            if(HighLightAll || ForVerification)
             dgvPathWayMarking.Columns[clMark.Name].Visible = false;
             else
             dgvPathWayMarking.Columns[clMark.Name].Visible = true;

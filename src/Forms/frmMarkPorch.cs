@@ -130,7 +130,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
             dgvArea.Rows.Clear();
             dgvArea.Rows.Add("Area", "Mark", "");
-            if (HighLightAll)
+            if (HighLightAll || ForVerification)
                 dgvArea.Columns[clAreaMark.Name].Visible = false;
             else
                 dgvArea.Columns[clAreaMark.Name].Visible = true;

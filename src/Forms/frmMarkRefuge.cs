@@ -174,7 +174,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             
             dgvRefuge.Update();
             //If highlight all column is enabled then mark column is not visible
-            if (HighLightAll)  dgvRefuge.Columns[clMark.Name].Visible = false; else dgvRefuge.Columns[clMark.Name].Visible = true;  
+            if (HighLightAll || ForVerification)  dgvRefuge.Columns[clMark.Name].Visible = false; else dgvRefuge.Columns[clMark.Name].Visible = true;  
         }
 
         #region Entry Validation

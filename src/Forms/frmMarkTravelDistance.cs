@@ -154,7 +154,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             dgvTravelDistanceMarking.Update();
 
 
-            if(HighLightAll) dgvTravelDistanceMarking.Columns[clMark.Name].Visible = false;
+            if(HighLightAll || ForVerification) dgvTravelDistanceMarking.Columns[clMark.Name].Visible = false;
             else dgvTravelDistanceMarking.Columns[clMark.Name].Visible =true; 
         }
 

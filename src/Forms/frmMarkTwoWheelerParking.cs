@@ -357,7 +357,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             }
             else
             {
-                dgvParkingMark.Columns[clsmark.Name].Visible = true;
+                dgvParkingMark.Columns[clsmark.Name].Visible = !ForVerification;
                 dgvParkingParkMarkSelection.Columns[clsMarkSelection.Name].Visible = true;
             }
             dgvParkingLotMark.Update();
