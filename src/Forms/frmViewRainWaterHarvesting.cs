@@ -176,7 +176,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                 // factors appear twice. For example, a drafting scale of 100 with
                                 // a site plan factor of 1 would multiply the measured area by
                                 // 10000.
-                                dArea = CommonFunction.GetLengthInMeters(verify.Area, CommonFunction.DRAWING_UNIT) * CommonFunction.DRAFTING_SCALE * CommonFunction.DRAFTING_SCALE / (CommonFunction.SiteplanScaleFactor * CommonFunction.SiteplanScaleFactor);
+                                dArea = CommonFunction.GetAreaInSqMeter(verify.Area, CommonFunction.DRAWING_UNIT) * CommonFunction.DRAFTING_SCALE * CommonFunction.DRAFTING_SCALE / (CommonFunction.SiteplanScaleFactor * CommonFunction.SiteplanScaleFactor);
                                 _Project.CadObj.RemoveDrawnLine(verify.Handle);
 
                                 // Both factors are rounded the same way ToRoundingString rounds
