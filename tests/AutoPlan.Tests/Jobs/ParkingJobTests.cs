@@ -110,6 +110,24 @@ namespace AutoPlan.Tests.Jobs
             Assert.Contains("1CB", Cad.Highlighted);
         }
 
+        /// <summary>Unmarking Start on one stack parking level keeps the Start marked on another level.</summary>
+        [Fact]
+        public void UnmarkingAStackParkingLevelKeepsTheOtherLevelsMark()
+        {
+            frmMarkParking form = Open<frmMarkParking>(DrawingObjectType._Stack_Parking, "clHighlight");
+            ComboBox level = Find<ComboBox>(form, "cboFloorheight");
+            Pick("SELECT 1C0");
+            ClickCell(form, "dgvparkingfloor", 0, "clsfloormark");
+            level.SelectedIndex = 1;
+            Pick("SELECT 1CB");
+            ClickCell(form, "dgvparkingfloor", 0, "clsfloormark");
+            Assert.Equal(2, Marks(DrawingObjectType.StackParkingMark).Length);
+
+            Answer = "Yes";
+            ClickCell(form, "dgvparkingfloor", 0, "clsfloormark");
+            Assert.Equal(new[] { "Parking Level 1" }, Marks(DrawingObjectType.StackParkingMark).Select(r => r["ObjValue6"]));
+        }
+
         [Fact]
         public void ParkingKindsWithoutAMarkingFormSayTheFeatureIsNotAvailable()
         {

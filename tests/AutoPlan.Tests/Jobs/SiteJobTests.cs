@@ -131,6 +131,20 @@ namespace AutoPlan.Tests.Jobs
             Assert.Empty(Messages);
         }
 
+        /// <summary>Unmarking the gross site boundary takes the frontage marked on it away too.</summary>
+        [Fact]
+        public void UnmarkingTheGrossSiteRemovesItsFrontage()
+        {
+            frmMarkSiteBoundary form = MarkGrossSite();
+            Pick("DIM 0,0 30,0");
+            ClickCell(form, "dgvFrontage", 0, "clFrontageMark");
+            Assert.Single(Marks(DrawingObjectType.Site), r => r["ObjectDir"].ToString() == "Frontage");
+
+            Answer = "Yes";
+            ClickCell(form, "dgvSiteBoundaryMarking", 0, "clSiteMark");
+            Assert.DoesNotContain(Marks(DrawingObjectType.Site), r => r["ObjectDir"].ToString() == "Frontage");
+        }
+
         [Fact]
         public void SideIsRefusedBeforeTheSiteBoundary()
         {
