@@ -133,5 +133,33 @@ namespace AutoPlan.Tests.Jobs
             Assert.Equal(4, Library(DrawingObjectType.LoftLibrary).Count(r => (string)r["LibObjCode"] == "L1"));
             Assert.Equal("L1", Find<DataGridView>(form, "dgvLoftLevelShow").Rows.Cast<DataGridViewRow>().Single().Cells["clkeyname"].Value);
         }
+
+        /// <summary>A section left partly marked (its levels are kept as soon as marked) does not upset the listing of the complete ones.</summary>
+        [Fact]
+        public void LoftLibraryListsTheCompleteSectionBesideAPartlyMarkedOne()
+        {
+            frmLibraryLoft form = OpenLibrary<frmLibraryLoft>("mnuLoftLibrary");
+            Type(form, "txtName", "L1");
+            Pick("SELECT 186", "SELECT 187");
+            ClickCell(form, "dgvLoftLevel", 0, "clMark");
+            ClickCell(form, "dgvLoftLevel", 1, "clMark");
+            // The user closes the window mid-entry.
+            form.Close();
+
+            form = OpenLibrary<frmLibraryLoft>("mnuLoftLibrary");
+            Type(form, "txtName", "L2");
+            Pick("SELECT 186", "SELECT 187", "SELECT 185", "SELECT 188");
+            for (int level = 0; level < 4; level++)
+            {
+                ClickCell(form, "dgvLoftLevel", level, "clMark");
+            }
+            Handle(form, "btnAdd_Click", EventArgs.Empty);
+            form.Close();
+
+            form = OpenLibrary<frmLibraryLoft>("mnuLoftLibrary");
+            Assert.Equal(2, Library(DrawingObjectType.LoftLibrary).Count(r => (string)r["LibObjCode"] == "L1"));
+            DataGridViewRow row = Find<DataGridView>(form, "dgvLoftLevelShow").Rows.Cast<DataGridViewRow>().Single();
+            Assert.Equal(new object[] { 1, "L2" }, new[] { row.Cells["clSlNo"].Value, row.Cells["clkeyname"].Value });
+        }
     }
 }

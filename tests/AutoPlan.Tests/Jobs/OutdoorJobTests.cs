@@ -37,8 +37,25 @@ namespace AutoPlan.Tests.Jobs
             Assert.Equal("6.00", Cell(view, "dgvGarage", 0, 4));
         }
 
+        /// <summary>Two garages of the same type each show the type in the view.</summary>
         [Fact]
-        public void DrivewaySidesAreMarkedAndItsWidthIsShownInItsView()
+        public void GaragesOfTheSameTypeBothShowTheTypeInTheView()
+        {
+            frmMarkGarage form = Open<frmMarkGarage>(DrawingObjectType._Garage, "clMark");
+            Pick("SELECT 1C3");
+            ClickCell(form, "dgvGarage", 0, "clMark");
+            Find<ComboBox>(form, "cboName").Text = "Garage 2";
+            Pick("SELECT 1C3");
+            ClickCell(form, "dgvGarage", 0, "clMark");
+            Assert.Equal(new[] { "Garage 1", "Garage 2" }, Marks(DrawingObjectType.Garage).Select(m => m["ObjValue2"].ToString()).OrderBy(n => n));
+
+            frmViewGarage view = Open<frmViewGarage>(DrawingObjectType._Garage, "clView");
+            Assert.Equal("Garage 2", Cell(view, "dgvGarage", 1, 0));
+            Assert.Equal(new[] { "Attached Garage", "Attached Garage" }, new[] { Cell(view, "dgvGarage", 0, 1), Cell(view, "dgvGarage", 1, 1) });
+        }
+
+        /// <summary>Marks the sides (1C1, 1C2) of "Driveway 1", a two-way LMV driveway in the setback.</summary>
+        private void MarkSetbackDriveway()
         {
             frmMarkDriveway form = Open<frmMarkDriveway>(DrawingObjectType._Driveway, "clMark");
             Find<ComboBox>(form, "CboLocation").SelectedValue = "SETBACK";
@@ -49,6 +66,12 @@ namespace AutoPlan.Tests.Jobs
             Pick("SELECT 1C1", "SELECT 1C2");
             ClickCell(form, "dgvDriveway", 0, "clMark");
             ClickCell(form, "dgvDriveway", 1, "clMark");
+        }
+
+        [Fact]
+        public void DrivewaySidesAreMarkedAndItsWidthIsShownInItsView()
+        {
+            MarkSetbackDriveway();
             Assert.Equal(new[] { "Side1", "Side2" }, Marks(DrawingObjectType.Driveway).Select(m => m["ObjectFace"].ToString()).OrderBy(f => f));
 
             frmViewDriveway view = Open<frmViewDriveway>(DrawingObjectType._Driveway, "clView");
@@ -57,6 +80,21 @@ namespace AutoPlan.Tests.Jobs
             Assert.Equal("Driveway 1", Cell(view, "dgvDriveway", 0, 4));
             Assert.Equal("Two Way", Cell(view, "dgvDriveway", 0, 5));
             Assert.Equal("2.50", Cell(view, "dgvDriveway", 0, 7));
+        }
+
+        /// <summary>Going back to all locations after choosing a building and floor lists the setback driveway again.</summary>
+        [Fact]
+        public void DrivewayViewDropsTheBuildingFilterWhenAllLocationsAreChosen()
+        {
+            MarkSetbackDriveway();
+            frmViewDriveway view = Open<frmViewDriveway>(DrawingObjectType._Driveway, "clView");
+            Find<ComboBox>(view, "cboLocation").SelectedValue = "BUILDING";
+            Find<ComboBox>(view, "cboBuilding").SelectedIndex = 1;
+            Find<ComboBox>(view, "cboFloorName").SelectedIndex = 1;
+            Assert.Empty(Find<DataGridView>(view, "dgvDriveway").Rows);
+
+            Find<ComboBox>(view, "cboLocation").SelectedValue = "All";
+            Assert.Equal("Driveway 1", Cell(view, "dgvDriveway", 0, 4));
         }
 
         [Fact]
