@@ -118,6 +118,35 @@ namespace AutoPlan.Tests.Jobs
             Assert.Equal(new object[] { "D12", "0.40", 2 }, new[] { row.Cells[1].Value, row.Cells[2].Value, row.Cells[3].Value });
         }
 
+        /// <summary>Removing a room from the list removes its own opening links, not those of the floor's other rooms.</summary>
+        [Fact]
+        public void RemovingARoomKeepsTheOpeningLinksOfTheOtherRooms()
+        {
+            AddDoorToLibrary();
+            MarkKitchen(2).Close();
+            // A second room, Store (outline 1C), with one door on the same floor.
+            frmMarkRoomSize form = Open<frmMarkRoomSize>(DrawingObjectType._RoomSize, "clMark");
+            Find<ComboBox>(form, "cboRoomType").SelectedValue = "KITCHEN";
+            Find<TextBox>(form, "txtRoomName").Text = "Store";
+            Handle(form, "txtname_KeyUp", new KeyEventArgs(Keys.S));
+            Pick("SELECT 1C");
+            ClickCell(form, "dgvRoomSizeMarking", 0, "clMark");
+            Find<ComboBox>(form, "cboOpeningName").SelectedValue = "D12";
+            Find<TextBox>(form, "txtNumberofOpenings").Text = "1";
+            Handle(form, "btnOpeningAdd_Click", EventArgs.Empty);
+            Handle(form, "btnAdd_Click", EventArgs.Empty);
+            Assert.Equal(2, Marks(DrawingObjectType.IsRoomLinkOpening).Length);
+
+            DataGridView list = Find<DataGridView>(form, "dgvRoomSizeLibrary");
+            int kitchen = list.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["clRoomkey"].Value == "RM_Kitchen").Index;
+            // Remove: the user confirms and selects the kitchen's highlighted area.
+            Answer = "Yes";
+            Pick("SELECT " + Marks(DrawingObjectType.IsRoomLink).Single(r => (string)r["ObjValue2"] == "RM_Kitchen" && (string)r["ObjectFace"] == "Area")["ObjHandle"]);
+            Handle(form, "dgvRoomSizeLibrary_CellClick", new DataGridViewCellEventArgs(list.Columns["clRemoveRoomLibrary"].Index, kitchen));
+            DataRow door = Marks(DrawingObjectType.IsRoomLinkOpening).Single();
+            Assert.Equal(new object[] { "RM_Store", "1" }, new[] { door["ObjValue6"], door["ObjValue10"] });
+        }
+
         [Fact]
         public void RoomIsNotAddedWithoutItsArea()
         {
@@ -248,8 +277,11 @@ namespace AutoPlan.Tests.Jobs
             Assert.Equal("Unmark", Find<DataGridView>(form, "dgvAccesspath").Rows[0].Cells["claccess_mark"].Value);
         }
 
-        /// <summary>Marks the built-up area (the building outline 18, 506.88 m2) of a two-level unit "Flat A" on its ground floor and adds the unit.</summary>
-        private frmMarkPremises MarkFlatBuiltupArea()
+        /// <summary>
+        /// Marks the built-up area (the building outline 18, 506.88 m2) of a two-level unit "Flat A" on its ground floor and adds the unit;
+        /// with room, the library BEDROOM (see AddBedroomToLibrary) is placed in it at 5,16 first.
+        /// </summary>
+        private frmMarkPremises MarkFlatBuiltupArea(bool room = false)
         {
             frmMarkPremises form = Open<frmMarkPremises>(DrawingObjectType._Premises, "clMark");
             Handle(form, "chkMultiLevelUnit_Click", EventArgs.Empty);
@@ -260,6 +292,11 @@ namespace AutoPlan.Tests.Jobs
             Find<ComboBox>(form, "cboLevel").Text = "GROUND FLOOR";
             Pick("SELECT 18");
             ClickCell(form, "dgvPremises", 0, "clMark");
+            if (room)
+            {
+                Pick("POINT 5,16");
+                Handle(form, "btnAddRoom_Click", EventArgs.Empty);
+            }
             Handle(form, "btnAdd_Click", EventArgs.Empty);
             return form;
         }
@@ -371,6 +408,20 @@ namespace AutoPlan.Tests.Jobs
             ClickCell(form, "dgvPremises", 0, "clMark");
             Pick("POINT 5,16");
             Handle(form, "btnAddRoom_Click", EventArgs.Empty);
+            Handle(form, "btnAdd_Click", EventArgs.Empty);
+            form.Close();
+
+            DataGridViewRow row = ViewedRoom();
+            Assert.Equal(new object[] { "GROUND FLOOR", "RL_BEDROOM", "100.00" }, new[] { row.Cells[0].Value, row.Cells[2].Value, row.Cells[4].Value });
+        }
+
+        /// <summary>A listed multi-level unit opened with Edit and saved again keeps its room in the drawing.</summary>
+        [Fact]
+        public void MultiLevelPremisesEditedWithTheEditButtonKeepsItsRoom()
+        {
+            AddBedroomToLibrary();
+            frmMarkPremises form = MarkFlatBuiltupArea(room: true);
+            Handle(form, "btnEdit_Click", EventArgs.Empty);
             Handle(form, "btnAdd_Click", EventArgs.Empty);
             form.Close();
 
