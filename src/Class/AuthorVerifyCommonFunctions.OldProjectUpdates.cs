@@ -6,7 +6,10 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 using GarmeDor.AutoPlan.Library;
 using GarmeDor.AutoPlan.Library.Class;
-using GarmeDor.AutoPlan.AuthorDll.UserControls; using GarmeDor.AutoPlan.AuthorDll.Forms; namespace GarmeDor.AutoPlan.AuthorDll.Class {
+using GarmeDor.AutoPlan.AuthorDll.UserControls;
+using GarmeDor.AutoPlan.AuthorDll.Forms;
+
+namespace GarmeDor.AutoPlan.AuthorDll.Class {
     public partial class AuthorVerifyCommonFunctions {
 
         #region Update Parking Details
