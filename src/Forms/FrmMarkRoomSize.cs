@@ -1222,7 +1222,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             if (tblList != null && tblList.Rows.Count > 0)
             {
                 DataTable _Table = new DataTable();
-                _Table = new DataTable();
                 _Table.Columns.Add("Displayname", typeof(string));
                 _Table.Columns.Add("TypeName", typeof(string));
                 DataTable _OpeningTable = tblList.DefaultView.ToTable(true, new string[] { "LibObjType" });

@@ -108,7 +108,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             // the "Mark" caption and an empty, read-only highlight cell. The other rows keep
             // whatever AddmarkingDetailsToGrid just wrote.
             dgvInteriorOpenSpaceMarking.Rows[0].Cells[clMark.Name].Value = "Mark";
-            dgvInteriorOpenSpaceMarking.Rows[0].Cells[clHighlight.Name].Value = (string)null;
+            dgvInteriorOpenSpaceMarking.Rows[0].Cells[clHighlight.Name].Value = null;
             dgvInteriorOpenSpaceMarking.Rows[0].Cells[clHighlight.Name].ReadOnly = true;
             _Project.ObjType = DrawingObjectType.InteriorOpenspace;
             DataTable dt = _Project.GetMarkObjDetails();

@@ -185,7 +185,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             // Places the window at the right edge of the primary screen's working area, 50 pixels
             // from the top, so it sits beside the drawing.
             int workingWidth = Screen.PrimaryScreen.WorkingArea.Width - Width;
-            int workingHeight = (int)(50);
+            int workingHeight = 50;
             Location = new Point(workingWidth, workingHeight);
 
             // Column order must match the order of values added per road in ShowRoadDetails.
