@@ -227,7 +227,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         {
             int _Stilts = CommonFunction.IntVal(_Building.Cells[clStilt.Name].Value);
             int _Grounds = CommonFunction.IntVal(_Building.Cells[clGroundFloor.Name].Value);
-            DataTable _DtFloors = new FloorDetails().GetFloorDetails(Global.DrawingFilePath, _BuildingName, 1);
+            DataTable _DtFloors = new FloorDetails().GetFloorDetails(Global.DrawingFilePath, _BuildingName, (int)EnumFloorDetailList.FloorName);
             foreach (DataRow _Floor in _DtFloors.Rows)
             {
                 string _FloorName = _Floor["FloorName"].ToString();

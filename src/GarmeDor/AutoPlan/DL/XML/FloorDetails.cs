@@ -168,7 +168,7 @@ namespace GarmeDor.AutoPlan.DL.XML
         /// </summary>
         public int GetFloorMaxLevel(string folder, string buildingName, string floorType)
         {
-            DataRow[] rows = GetFloorDetails(folder, buildingName, 1, floorType, null, false).Select();
+            DataRow[] rows = GetFloorDetails(folder, buildingName, (int)GarmeDor.AutoPlan.Library.Class.EnumFloorDetailList.FloorName, floorType, null, false).Select();
             int level = rows.Select(r => Convert.ToInt32(r["FloorLevel"])).OrderByDescending(Math.Abs).FirstOrDefault();
             if (level != 0)
             {
@@ -199,7 +199,7 @@ namespace GarmeDor.AutoPlan.DL.XML
         /// </summary>
         public string GetNameInBaseLevelHierarchy(string buildingName)
         {
-            DataRow row = GetFloorDetails(GarmeDor.AutoPlan.Library.Class.Global.DrawingFilePath, buildingName, 1)
+            DataRow row = GetFloorDetails(GarmeDor.AutoPlan.Library.Class.Global.DrawingFilePath, buildingName, (int)GarmeDor.AutoPlan.Library.Class.EnumFloorDetailList.FloorName)
                 .Select("FloorLevel >= 0", "FloorLevel, FloorSubLevel1, FloorSubLevel2").FirstOrDefault();
             return row == null ? string.Empty : row["FloorName"].ToString();
         }
@@ -222,7 +222,7 @@ namespace GarmeDor.AutoPlan.DL.XML
 
         private bool HasFloor(string buildingName, string floorType, string floorName)
         {
-            return GetFloorDetails(GarmeDor.AutoPlan.Library.Class.Global.DrawingFilePath, buildingName, 1, floorType, floorName, true).Rows.Count > 0;
+            return GetFloorDetails(GarmeDor.AutoPlan.Library.Class.Global.DrawingFilePath, buildingName, (int)GarmeDor.AutoPlan.Library.Class.EnumFloorDetailList.FloorName, floorType, floorName, true).Rows.Count > 0;
         }
     }
 }
