@@ -23,7 +23,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             _Project = new ProjectMarkDetail();
             // The lot count box accepts letters, digits and forward slash. IntVal later turns the
             // text into the count.
-            txtLotNumber.AllowedCharset = Library.Class.AllowedCharacterSet.Alphabets | Library.Class.AllowedCharacterSet.Numbers | Library.Class.AllowedCharacterSet.ForwardSlash;//Bug #53942
+            txtLotNumber.AllowedCharset = Library.Class.AllowedCharacterSet.Alphabets | Library.Class.AllowedCharacterSet.Numbers | Library.Class.AllowedCharacterSet.ForwardSlash;
         }
 
         #endregion
@@ -38,7 +38,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private void frmMarkTwoWheelerParking_Load(object sender, EventArgs e)
         {
-            //Bug #72929, 53682
 
             _ToolTip.ShowAlways = true;
             // Other marking forms are closed before this one sets up.
@@ -59,19 +58,18 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             AddmarkingParkAreaDetailsToGrid();
             ShowMarkedDetailstoGrid_initial(); //#63070
             FormatGridForVerification();
-            //Bug #57067,51590,Bug #52982
             if (MarkIsSelection())
             {
-                chkIsSelect.Checked = true;//Bug #54773
-                chkIsSelect.Enabled = false;//Bug #54773
+                chkIsSelect.Checked = true;
+                chkIsSelect.Enabled = false;
                 // The handler is called directly because assigning Checked its current value
                 // raises no CheckedChanged, and the panels must still be shown or hidden.
                 this.chkIsSelect_CheckedChanged(null, new EventArgs());
             }
             else
             {
-                chkIsSelect.Checked = false;//Bug #54773
-                chkIsSelect.Enabled = false;//Bug #54773
+                chkIsSelect.Checked = false;
+                chkIsSelect.Enabled = false;
                 this.chkIsSelect_CheckedChanged(null, new EventArgs());
             }
             // The lot count can be edited unless both the park and lot highlight-all modes are on.
@@ -209,7 +207,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         }
         private void btnHighlight_Click(object sender, EventArgs e)
         {
-            //Bug #48908
             if (dgvParkingMark.Visible)
             {
                 bool unmarked = false;
@@ -244,7 +241,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             }
             else  //For Parking_parkmarkingselection
             {
-                //Bug #48908
                 bool unmarked = false;
                 foreach (DataGridViewRow dr in dgvParkingParkMarkSelection.Rows)
                 {
@@ -279,7 +275,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         #region Grid Events
         private void cboParkType_SelectedValueChanged(object sender, EventArgs e)//#46487
         {
-            //Bug #75957
             _ToolTip.SetToolTip(cboParkType, cboParkType.Text);
             if (cboParkType.Text.ToString() == "Angular Parking")
             {
@@ -371,7 +366,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         /// </summary>
         private void ShowMarkedDetailstoGrid_initial()
         {
-            //Bug# 60790 - IF Building name is empty
             if (cboBuilding.SelectedValue == null)
             {
                 //Building name is Empty
@@ -424,7 +418,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     {
                         // Single quotes in the description are doubled so the value stays one
                         // string literal inside the DataView RowFilter expression.
-                        dsMarkInfo.DefaultView.RowFilter = "ObjectFace='Parking_Lot' and ObjectDir='" + cboParkLoc.Text.ToString() + "' and Objvalue3='" + cboLotNum.Text.ToString() + "' and Objvalue4='" + cboBuilding.SelectedValue.ToString() + "' and Objvalue2='" + cboParkType.Text.ToString() + "' and Objvalue5='" + dgvParkingLotMark.Rows[i].Cells[clDescription.Name].Value.ToString().Replace("'", "''") + "'";//Bug #52450
+                        dsMarkInfo.DefaultView.RowFilter = "ObjectFace='Parking_Lot' and ObjectDir='" + cboParkLoc.Text.ToString() + "' and Objvalue3='" + cboLotNum.Text.ToString() + "' and Objvalue4='" + cboBuilding.SelectedValue.ToString() + "' and Objvalue2='" + cboParkType.Text.ToString() + "' and Objvalue5='" + dgvParkingLotMark.Rows[i].Cells[clDescription.Name].Value.ToString().Replace("'", "''") + "'";
                         if (dsMarkInfo.DefaultView.Count > 0)
                         {
                             // The text cell is swapped for a button cell so Highlight becomes
@@ -526,7 +520,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private void dgvParkingMark_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            //Bug #50068
             if (e.ColumnIndex != clshighlight.Index)
             {
                 // In highlight-all mode only the Highlight column responds, so nothing can be
@@ -541,7 +534,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             }
             if (e.ColumnIndex == clsmark.Index)
             {
-                //Bug #62117 Start
                 if (dgvParkingMark.Rows[e.RowIndex].Cells[clsmark.Name].Value.ToString() == "Unmark")
                 {
                     Library.Class.CommonFunction.ShowMessageBox(Global.UnmarkConformation, this.Text, enumMessageIcon.Question, enumMessageButton.YesNo, enumDefaultButton.Button2);
@@ -558,18 +550,18 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         cboangle.Enabled = true;//#70711
                         cbokurbDirection.Enabled = true;//#70711
                         cboParkType.Enabled = true;//#70711
-                        CommonFunction.ObjectMarked = true; //Bug #57067,51590,Bug #52982
+                        CommonFunction.ObjectMarked = true;
                         if (MarkIsSelection())
                         {
-                            chkIsSelect.Checked = true;//Bug #54773
-                            chkIsSelect.Enabled = false;//Bug #54773
+                            chkIsSelect.Checked = true;
+                            chkIsSelect.Enabled = false;
                             this.chkIsSelect_CheckedChanged(null, new EventArgs());
 
                         }
                         else
                         {
-                            chkIsSelect.Checked = false;//Bug #54773
-                            chkIsSelect.Enabled = false;//Bug #54773
+                            chkIsSelect.Checked = false;
+                            chkIsSelect.Enabled = false;
                             this.chkIsSelect_CheckedChanged(null, new EventArgs());
                         }
                     }
@@ -577,7 +569,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     {
                         return;
                     }
-                    //Bug #62117 End
                     
 
                     return;
@@ -594,11 +585,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 }
                 else if (String.IsNullOrEmpty(cbokurbDirection.Text.ToString()))
                 {
-                    Library.Class.CommonFunction.ShowMessageBox("Please select the Parking direction", this.Text, enumMessageIcon.Error, enumMessageButton.OK);//Bug #73406
+                    Library.Class.CommonFunction.ShowMessageBox("Please select the Parking direction", this.Text, enumMessageIcon.Error, enumMessageButton.OK);
                 }
                 else if (String.IsNullOrEmpty(cboangle.Text))
                 {
-                    Library.Class.CommonFunction.ShowMessageBox("Please select the Angle", this.Text, enumMessageIcon.Error, enumMessageButton.OK);//Bug #73406
+                    Library.Class.CommonFunction.ShowMessageBox("Please select the Angle", this.Text, enumMessageIcon.Error, enumMessageButton.OK);
 
                 }
                 else
@@ -624,7 +615,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     _Project.ClosePLineboundary = false;
                     _Project.JoinPLine = false;
                     _Project.MultiMark = false;
-                    DrawingColors PrevcolorIndex = DrawingColors.Red;//BUG #54311(PQ)
+                    DrawingColors PrevcolorIndex = DrawingColors.Red;
 
                     _Project.MarkingColor = PrevcolorIndex;
                     // Red marking with ColorIndex 8, the same values the selection grid uses for
@@ -637,7 +628,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     // Vehicle length is returned and width comes back through ref, both looked up
                     // by the row description. They size the marked parking.
                     vehilength = PD.GetVehicleDimensions(Global.DataRuleSetPath, _Project.ObjType.ToString(), _Project.ObjValue6, ref vehiWidth);
-                    _Project.VehicleLength = vehilength;//Bug #57067,51590,Bug-52449,57067
+                    _Project.VehicleLength = vehilength;
                     _Project.VehicleWidth = vehiWidth;
 
                     AutoMarkResult = _Project.Mark();
@@ -654,18 +645,18 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     _Project.CadObj.ShowDrawingFile(this.Handle);
                     // The global flag is set after every mark attempt, including ones that
                     // produced no marking.
-                    CommonFunction.ObjectMarked = true; //Bug #57067,51590,Bug #52982
-                    if (MarkIsSelection())//Bug #54773
+                    CommonFunction.ObjectMarked = true;
+                    if (MarkIsSelection())
                     {
-                        chkIsSelect.Checked = true;//Bug #54773
-                        chkIsSelect.Enabled = false;//Bug #54773
+                        chkIsSelect.Checked = true;
+                        chkIsSelect.Enabled = false;
                         this.chkIsSelect_CheckedChanged(null, new EventArgs());
 
                     }
                     else
                     {
-                        chkIsSelect.Checked = false;//Bug #54773
-                        chkIsSelect.Enabled = false;//Bug #54773
+                        chkIsSelect.Checked = false;
+                        chkIsSelect.Enabled = false;
                         this.chkIsSelect_CheckedChanged(null, new EventArgs());
                     }
 
@@ -690,7 +681,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private void cboBuilding_SelectedValueChanged(object sender, EventArgs e)//#46487
         {
-            //Bug #75957
             _ToolTip.SetToolTip(cboBuilding, cboBuilding.Text);
             if (cboBuilding.SelectedValue == null)
             {
@@ -740,7 +730,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         #region Auto Marking
         private void cboAngle_SelectedValueChanged(object sender, EventArgs e)
         {
-            //Bug #75957
             _ToolTip.SetToolTip(cboangle, cboangle.Text);
             AddmarkingParkAreaDetailsToGrid();
             ShowMarkedDetailstoGrid_initial();
@@ -798,7 +787,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                 for (int i = 0; i < dgvParkingLotMark.Rows.Count; i++)
                 {
-                    dsMarkInfo.DefaultView.RowFilter = "ObjectFace='Parking_Lot' and ObjectDir='" + cboParkLoc.Text.ToString() + "' and Objvalue3='" + cboLotNum.Text.ToString() + "' and Objvalue4='" + cboBuilding.SelectedValue.ToString() + "' and Objvalue2='" + cboParkType.Text.ToString() + "' and Objvalue5='" + dgvParkingLotMark.Rows[i].Cells[clDescription.Name].Value.ToString().Replace("'", "''") + "'";//Bug #52450
+                    dsMarkInfo.DefaultView.RowFilter = "ObjectFace='Parking_Lot' and ObjectDir='" + cboParkLoc.Text.ToString() + "' and Objvalue3='" + cboLotNum.Text.ToString() + "' and Objvalue4='" + cboBuilding.SelectedValue.ToString() + "' and Objvalue2='" + cboParkType.Text.ToString() + "' and Objvalue5='" + dgvParkingLotMark.Rows[i].Cells[clDescription.Name].Value.ToString().Replace("'", "''") + "'";
                     if (dsMarkInfo.DefaultView.Count > 0)
                     {
                         dgvParkingLotMark.Rows[i].Cells[clMark.Name] = new DataGridViewButtonCell();
@@ -884,7 +873,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         /// </summary>
         private void dgvParkingLotMark_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            //Bug #50068
             if (e.ColumnIndex != clHighlight.Index)
             {
                 if (HighLightAll_lot)
@@ -896,7 +884,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             }
             if (e.ColumnIndex == clMark.Index)
             {
-                //Bug #62117 Start
                 if (dgvParkingLotMark.Rows[e.RowIndex].Cells[clMark.Name].Value.ToString() == "Unmark")
                 {
                     Library.Class.CommonFunction.ShowMessageBox(Global.UnmarkConformation, this.Text, enumMessageIcon.Question, enumMessageButton.YesNo, enumDefaultButton.Button2);
@@ -907,7 +894,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         dgvParkingLotMark.Rows[e.RowIndex].Cells[clHighlight.Name] = new DataGridViewTextBoxCell();
                         dgvParkingLotMark.Rows[e.RowIndex].Cells[clHighlight.Name].Value = null;
                         dgvParkingLotMark.Rows[e.RowIndex].Cells[clHighlight.Name].ReadOnly = true;
-                        CommonFunction.ObjectMarked = true; //Bug #57067,51590,Bug #52982
+                        CommonFunction.ObjectMarked = true;
                         if (MarkIsSelection())
                         {
                             chkIsSelect.Checked = true;
@@ -925,7 +912,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     {
                         return;
                     }
-                    //Bug #62117 End
                     
                 }
                 else if (String.IsNullOrEmpty(cboBuilding.Text))
@@ -951,7 +937,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 else
                 {
                     int AutoMarkResult = 0;
-                    DrawingColors PrevcolorIndex = DrawingColors.Grey;//BUG #54311(PQ)
+                    DrawingColors PrevcolorIndex = DrawingColors.Grey;
                     _Project.CadObj.ShowDrawingFile(this.Handle);
                     _Project.ObjType = DrawingObjectType.Parking;
                     _Project.ObjFace = "Parking_Lot";
@@ -971,8 +957,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         ShowMarkedDetailstoGrid_lot();
                     }
                     _Project.CadObj.ShowDrawingFile(this.Handle);
-                    CommonFunction.ObjectMarked = true; //Bug #57067,51590,Bug #52982
-                    if (MarkIsSelection())//Bug #54773
+                    CommonFunction.ObjectMarked = true;
+                    if (MarkIsSelection())
                     {
                         chkIsSelect.Checked = true;
                         chkIsSelect.Enabled = false;
@@ -1054,7 +1040,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private void cboParkLoc_SelectedValueChanged(object sender, EventArgs e)
         {
-            //Bug #75957
             _ToolTip.SetToolTip(cboBuilding, cboBuilding.Text);
             if (cboBuilding.SelectedValue == null)
             {
@@ -1083,7 +1068,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private void cboLotNum_SelectedValueChanged(object sender, EventArgs e)
         {
-            //Bug #75957
             _ToolTip.SetToolTip(cboLotNum, cboLotNum.Text);
             AddmarkingParkAreaDetailsToGrid();
             ShowMarkedDetailstoGrid_initial();
@@ -1091,13 +1075,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private void cbokurbDirection_SelectedValueChanged(object sender, EventArgs e)
         {
-            //Bug #75957
             _ToolTip.SetToolTip(cbokurbDirection, cbokurbDirection.Text);
         }
 
         private void chkIsSelect_CheckedChanged(object sender, EventArgs e)
         {
-            if (chkIsSelect.Checked)//Bug #54773
+            if (chkIsSelect.Checked)
             {
                 grbParkingdetails.Visible = true;
                 grbParkingdetailsNormal.Visible = false;
@@ -1128,7 +1111,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private void dgvParkingParkMarkSelection_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            //Bug #50068
             if (e.ColumnIndex != clsHighlightSelection.Index)
             {
                 if (HighLightAll)
@@ -1188,7 +1170,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     _Project.MultiMark = true;
                     _Project.ParkingMarkIsSelection = true;
 
-                    DrawingColors PrevcolorIndex = DrawingColors.Red;//BUG #54311(PQ)
+                    DrawingColors PrevcolorIndex = DrawingColors.Red;
                     _Project.MarkingColor = PrevcolorIndex;
                     _Project.ColorIndex = 8;
                     AutoMarkResult = _Project.Mark();
@@ -1197,7 +1179,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         ShowMarkedDetailstoGrid_Park(); //#53906
                     }
                     _Project.CadObj.ShowDrawingFile(this.Handle);
-                    CommonFunction.ObjectMarked = true; //Bug #57067,51590,Bug #52982
+                    CommonFunction.ObjectMarked = true;
                 }
                 if (e.ColumnIndex == clsUnmarkSelection.Index)
                 {
@@ -1223,7 +1205,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             dgvParkingParkMarkSelection.Rows[e.RowIndex].Cells[clsHighlightSelection.Name].ReadOnly = true;
                          
                         }
-                        CommonFunction.ObjectMarked = true; //Bug #57067,51590,Bug #52982
+                        CommonFunction.ObjectMarked = true;
                         if (MarkIsSelection())
                         {
                             chkIsSelect.Checked = true;
@@ -1260,7 +1242,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         dgvParkingParkMarkSelection.Rows[e.RowIndex].Cells[clsHighlightSelection.Name].Value = null;
                         dgvParkingParkMarkSelection.Rows[e.RowIndex].Cells[clsHighlightSelection.Name].ReadOnly = true;
                         _Project.CadObj.ShowDrawingFile(this.Handle); 
-                        CommonFunction.ObjectMarked = true; //Bug #57067,51590,Bug #52982
+                        CommonFunction.ObjectMarked = true;
                         if (MarkIsSelection())
                         {
                             chkIsSelect.Checked = true;
