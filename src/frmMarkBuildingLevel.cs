@@ -49,7 +49,7 @@ namespace GarmeDor.AutoPlan.AuthorDll
             FloorDetails _FloorDetails = new FloorDetails();
             // FloorType ROOF rows are filtered out, so the roof cannot be picked as a floor. If
             // nothing is left after filtering, the floor combo keeps its previous data source.
-            DataTable _dtAllFloorDetails = _FloorDetails.GetFloorDetails(Global.DrawingFilePath, cboBuilding.SelectedValue.ToString().Trim(), 1);
+            DataTable _dtAllFloorDetails = _FloorDetails.GetFloorDetails(Global.DrawingFilePath, cboBuilding.SelectedValue.ToString().Trim(), (int)EnumFloorDetailList.FloorName);
             _dtAllFloorDetails.DefaultView.RowFilter = "FloorType<>'ROOF'";
             DataTable _DtFilteredFloordetails = _dtAllFloorDetails.DefaultView.ToTable();
             if( _DtFilteredFloordetails != null && _DtFilteredFloordetails.Rows.Count > 0  )

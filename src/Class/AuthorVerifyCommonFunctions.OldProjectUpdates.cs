@@ -433,10 +433,10 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class {
                             string StartFloor = dt.Rows[0]["ObjValue3"].ToString().Split('-')[0].ToString();
                             // ReadFloorDetails sets objFloor.FloorLevel, so each level must be
                             // read straight after its own call, before the next call replaces it.
-                            objFloor.ReadFloorDetails(Global.DrawingFilePath, strblock, 1, "", StartFloor, false);
+                            objFloor.ReadFloorDetails(Global.DrawingFilePath, strblock, (int)EnumFloorDetailList.FloorName, "", StartFloor, false);
                             int intStartFloorLevel = objFloor.FloorLevel;
                             string EndFloor = dt.Rows[0]["ObjValue3"].ToString().Split('-')[1].ToString();
-                            objFloor.ReadFloorDetails(Global.DrawingFilePath, strblock, 1, "", EndFloor, false);
+                            objFloor.ReadFloorDetails(Global.DrawingFilePath, strblock, (int)EnumFloorDetailList.FloorName, "", EndFloor, false);
                             int intEndFloorLevel = objFloor.FloorLevel;
                             if (CheckStartandEndFloor(strblock, intStartFloorLevel.ToString(), true, "")) {
                                 return IsWronglyMarked = true;

@@ -838,7 +838,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                             else if (Global.ClientName == "CALMEVEL" || Global.ClientName == "ELNELIA")
                             {
                                 FloorDetails floordetail = new FloorDetails();
-                                floordetail.ReadFloorDetails(Global.DrawingFilePath, _BuildingName, 1, "", comfloorname, false);
+                                floordetail.ReadFloorDetails(Global.DrawingFilePath, _BuildingName, (int)EnumFloorDetailList.FloorName, "", comfloorname, false);
                                 if (floordetail.FloorUses.ToUpper() == "SERVICES")
                                 {
                                     DataTable dt_verify_marks = null;

@@ -616,7 +616,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     if (_HeadRoomHeight <= 0)
                         _HeadRoomHeight = _ClearHeight;
                     FloorDetails _FloorDetails = new FloorDetails();
-                    _FloorDetails.ReadFloorDetails(Global.DrawingFilePath, _DtStilt.Rows[0]["BuildingId"].ToString(), 1, "", _DtStilt.Rows[0]["FloorId"].ToString(), false);
+                    _FloorDetails.ReadFloorDetails(Global.DrawingFilePath, _DtStilt.Rows[0]["BuildingId"].ToString(), (int)EnumFloorDetailList.FloorName, "", _DtStilt.Rows[0]["FloorId"].ToString(), false);
                     // A stilt is proper only when its uses include parking and head room is at
                     // most 2.4 m.
                     if (_FloorDetails.FloorUses.ToUpper().Contains("PARKING") && _HeadRoomHeight <= 2.4)

@@ -105,7 +105,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             ClsMarkCommonFunctions.FillBuildingDetailsToCombo(cboBuilding,false);
             // Only the start floor list is filled here. The end floor list is built from the
             // chosen start floor.
-            ClsMarkCommonFunctions.FillFloorDetailsToCombo(cboFloorLevelStart, cboBuilding.SelectedValue.ToString(), 1, false);
+            ClsMarkCommonFunctions.FillFloorDetailsToCombo(cboFloorLevelStart, cboBuilding.SelectedValue.ToString(), (int)EnumFloorDetailList.FloorName, false);
             LiftType objLiftType = new LiftType();
             DataTable dtbLift = objLiftType.Get(Global.DataStaticFilePath + objLiftType.FileName);
             cboLiftType.ValueMember = "TypeName";
@@ -462,8 +462,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             _ToolTip.SetToolTip(cboBuilding, cboBuilding.Text);
             if (cboBuilding.SelectedValue == null)
                 return;
-            ClsMarkCommonFunctions.FillFloorDetailsToCombo(cboFloorLevelStart, cboBuilding.SelectedValue.ToString(), 1, true);
-            ClsMarkCommonFunctions.FillFloorDetailsToCombo(cboFloorLevelEnd, cboBuilding.SelectedValue.ToString(), 1, true);
+            ClsMarkCommonFunctions.FillFloorDetailsToCombo(cboFloorLevelStart, cboBuilding.SelectedValue.ToString(), (int)EnumFloorDetailList.FloorName, true);
+            ClsMarkCommonFunctions.FillFloorDetailsToCombo(cboFloorLevelEnd, cboBuilding.SelectedValue.ToString(), (int)EnumFloorDetailList.FloorName, true);
             _Project.ObjType = DrawingObjectType.LIFT_Details;
             DataTable dtbMarking = _Project.GetMarkObjDetails();
             if (dtbMarking != null && dtbMarking.Rows.Count > 0)
@@ -880,8 +880,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             if (cboFloorLevelStart.SelectedValue == null)
                 return;
             cboFloorLevelEnd.DataSource = null;
-            GarmeDor.AutoPlan.DL.XML.FloorDetails xmlManual = new GarmeDor.AutoPlan.DL.XML.FloorDetails();
-            DataTable FloorDetails = xmlManual.GetFloorDetails(Global.DrawingFilePath, cboBuilding.SelectedValue.ToString(), 1, null, null, true);
+            GarmeDor.AutoPlan.DL.XML.FloorDetails objFloor = new GarmeDor.AutoPlan.DL.XML.FloorDetails();
+            DataTable FloorDetails = objFloor.GetFloorDetails(Global.DrawingFilePath, cboBuilding.SelectedValue.ToString(), (int)EnumFloorDetailList.FloorName, null, null, true);
             if (FloorDetails != null && FloorDetails.Rows.Count > 0)
             {
 

@@ -378,7 +378,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void AddFloorDetailsToCombo()
         {
             if (cboBuildingName.SelectedValue  == null) return;
-            ClsMarkCommonFunctions.FillFloorDetailsToCombo(cboFloorName, cboBuildingName.SelectedValue.ToString(),1,false);
+            ClsMarkCommonFunctions.FillFloorDetailsToCombo(cboFloorName, cboBuildingName.SelectedValue.ToString(),(int)EnumFloorDetailList.FloorName,false);
            
         }
         #region Combobox events

@@ -399,7 +399,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             if (cboStartFloor.SelectedValue == null) return;
             cboEndFloor.DataSource = null;
             FloorDetails _FloorDetails = new FloorDetails();
-            DataTable _Dt = _FloorDetails.GetFloorDetails(Global.DrawingFilePath, cboBuilding.SelectedValue.ToString(), 1, null, null, true);
+            DataTable _Dt = _FloorDetails.GetFloorDetails(Global.DrawingFilePath, cboBuilding.SelectedValue.ToString(), (int)EnumFloorDetailList.FloorName, null, null, true);
             if (_Dt != null && _Dt.Rows.Count > 0)
             {
 
@@ -981,7 +981,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         {
             string _BuildingName = dgvStaircase.Rows[_RowIndex].Cells[clBuildingKeyName.Name].Value.ToString();
             FloorDetails _FloorDetails = new FloorDetails();
-            DataTable _Dt = _FloorDetails.GetFloorDetails(Global.DrawingFilePath, _BuildingName, 1, null, null, true);
+            DataTable _Dt = _FloorDetails.GetFloorDetails(Global.DrawingFilePath, _BuildingName, (int)EnumFloorDetailList.FloorName, null, null, true);
             if (_Dt != null && _Dt.Rows.Count > 0)
             {
                 _FloorDetails.ReadFloorDetails(Global.DrawingFilePath, _BuildingName, 1, "", dgvStaircase.Rows[_RowIndex].Cells[clStartFloor.Name].Value.ToString());

@@ -70,7 +70,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             if (cboBuilding.Text != "All")
             {
                 FloorDetails _Obj = new FloorDetails();
-                DataTable _DTFloor = _Obj.GetFloorDetails(Global.DrawingFilePath,cboBuilding.SelectedValue.ToString(), 1,null,null,false);
+                DataTable _DTFloor = _Obj.GetFloorDetails(Global.DrawingFilePath,cboBuilding.SelectedValue.ToString(), (int)EnumFloorDetailList.FloorName,null,null,false);
 
                 if (_DTFloor != null && _DTFloor.Rows.Count > 0)
                 {
@@ -264,7 +264,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 dtJoin.Columns.Add("FloorLevel", typeof(Int64));
 
                 FloorDetails FloorObj = new FloorDetails();
-                DataTable _DTFloor = FloorObj.GetFloorDetails(Global.DrawingFilePath,cboBuilding.SelectedValue.ToString(),1,null,null,false);
+                DataTable _DTFloor = FloorObj.GetFloorDetails(Global.DrawingFilePath,cboBuilding.SelectedValue.ToString(),(int)EnumFloorDetailList.FloorName,null,null,false);
 
                 if (_DTFloor != null )
                 {

@@ -414,7 +414,7 @@ namespace GarmeDor.AutoPlan.Stubs.CAD
             if (e == null)
                 return "";
             double[] b = e.Extents;
-            return Draw("PLINE", VerifyLayer, 256, true, new[] { At(b[0], b[1]), At(b[2], b[1]), At(b[2], b[3]), At(b[0], b[3]) }, "");
+            return Draw("PLINE", VerifyLayer, (int)DrawingColors.ByLayer, true, new[] { At(b[0], b[1]), At(b[2], b[1]), At(b[2], b[3]), At(b[0], b[3]) }, "");
         }
 
         public bool CheckObjectInsideAnotherbyWindowPolygon(string containerHandle, string objectHandle)
@@ -457,7 +457,7 @@ namespace GarmeDor.AutoPlan.Stubs.CAD
         private string Label(DrawingEntity e, double value)
         {
             double[] b = e.Extents;
-            return Draw("TEXT", VerifyLayer, 256, false, new[] { At((b[0] + b[2]) / 2, (b[1] + b[3]) / 2) },
+            return Draw("TEXT", VerifyLayer, (int)DrawingColors.ByLayer, false, new[] { At((b[0] + b[2]) / 2, (b[1] + b[3]) / 2) },
                 value.ToString("0.###", CultureInfo.InvariantCulture));
         }
 
