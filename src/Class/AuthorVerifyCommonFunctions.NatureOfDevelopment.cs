@@ -833,7 +833,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     {
                         // Takes the distinct floor ids, so each floor is checked and updated only
                         // once.
-                        System.Collections.Generic.List<Object> FloorIdList = ((System.Collections.Generic.IEnumerable<DataRow>)drow3).AsEnumerable().Select(d => d["ObjValue2"]).Distinct().ToList<Object>();
+                        System.Collections.Generic.List<Object> FloorIdList = drow3.AsEnumerable().Select(d => d["ObjValue2"]).Distinct().ToList<Object>();
                         for (int i = 0; i <= FloorIdList.Count - 1; i++)
                         {
                             string objectDirGarage = "";

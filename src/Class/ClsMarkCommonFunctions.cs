@@ -945,8 +945,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 List<DL.XML.Library> PremisesDetails = _Library.GetLibraryLinkDetails(_PremisesName, "");
                 foreach (DL.XML.Library _ChildDetail in CurrentPremisesDetails)
                 {
-                    int TotalChildRowCount = PremisesDetails.Where(s => s.ChildName == _ChildDetail.ChildName).Count();
-                    TotalRowCount = TotalChildRowCount;
+                    TotalRowCount = PremisesDetails.Where(s => s.ChildName == _ChildDetail.ChildName).Count();
                     _Project.LibraryType = DrawingObjectType.RoomSpaceLibrary;
                     DataTable dt = _Project.GetMarkObjDetailsFromLibrary();
                     if (dt != null && dt.Rows.Count > 0)
@@ -997,8 +996,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                             List<DL.XML.Library> PremisesDetails = _Library.GetLibraryLinkDetails(_PremisesName, "");
                             foreach (DL.XML.Library _ChildDetail in CurrentPremisesDetails)
                             {
-                                int TotalChildRowCount = PremisesDetails.Where(s => s.ChildName == _ChildDetail.ChildName).Count();
-                                TotalRowCount = TotalChildRowCount;
+                                TotalRowCount = PremisesDetails.Where(s => s.ChildName == _ChildDetail.ChildName).Count();
                                 _Project.LibraryType = DrawingObjectType.RoomSpaceLibrary;
                                 DataTable dt1 = _Project.GetMarkObjDetailsFromLibrary();
                                 if (dt1 != null && dt1.Rows.Count > 0)
@@ -1079,7 +1077,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
 
         protected internal static string TypicalNameToValueSplit(string _TypicalName)
         {
-            string _NormalName = string.Empty;
             string[] _TypicalNames = new string[] { };
             int _Topfloor;
             string _Name = string.Empty;
@@ -1099,8 +1096,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             {
                 _Name = _Name + i.ToString() + (i == _TypicalLastNumber ? "" : ", ");
             }
-            _NormalName = _TypicalNameValue[0] + " " + _TypicalNameValue[1] + " " + _Name;
-            return _NormalName;
+            return _TypicalNameValue[0] + " " + _TypicalNameValue[1] + " " + _Name;
         }
 
         /// <summary>

@@ -47,8 +47,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             // by the square of the linear ratio DRAFTING_SCALE / SiteplanScaleFactor. For example,
             // 2 sqm drawn with a linear ratio of 2 gives 8 sqm.
             double sqmtr = CommonFunction.GetAreaInSqMeter(_Area.Area, CommonFunction.DRAWING_UNIT);
-            double result = (sqmtr * CommonFunction.DRAFTING_SCALE * CommonFunction.DRAFTING_SCALE) / (CommonFunction.SiteplanScaleFactor * CommonFunction.SiteplanScaleFactor);
-            return result;
+            return (sqmtr * CommonFunction.DRAFTING_SCALE * CommonFunction.DRAFTING_SCALE) / (CommonFunction.SiteplanScaleFactor * CommonFunction.SiteplanScaleFactor);
         }
         /// <summary>
         /// Returns plot width when _Width is true, otherwise plot depth, in metres. A typed "Site
@@ -164,8 +163,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             }
             
             double sqmtr = CommonFunction.GetAreaInSqMeter(_totArea, CommonFunction.DRAWING_UNIT);
-            double result = ((sqmtr * CommonFunction.DRAFTING_SCALE * CommonFunction.DRAFTING_SCALE) /(CommonFunction.SiteplanScaleFactor * CommonFunction.SiteplanScaleFactor));
-            return result;
+            return ((sqmtr * CommonFunction.DRAFTING_SCALE * CommonFunction.DRAFTING_SCALE) /(CommonFunction.SiteplanScaleFactor * CommonFunction.SiteplanScaleFactor));
 
         }
         /// <summary>
@@ -225,8 +223,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 }
             }
             double sqmtr = CommonFunction.GetAreaInSqMeter(_totArea, CommonFunction.DRAWING_UNIT);
-            double result = ((sqmtr * CommonFunction.DRAFTING_SCALE * CommonFunction.DRAFTING_SCALE) / (CommonFunction.SiteplanScaleFactor * CommonFunction.SiteplanScaleFactor));
-            return result;
+            return ((sqmtr * CommonFunction.DRAFTING_SCALE * CommonFunction.DRAFTING_SCALE) / (CommonFunction.SiteplanScaleFactor * CommonFunction.SiteplanScaleFactor));
         }
         /// <summary>
         /// For every site area type in the static data file, finds its deduction items and saves
@@ -720,8 +717,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             _Project.CadObj.RemoveDrawnLine(_BoundingBoxHandle);
             _Project.CadObj.RemoveDrawnLine(_Area.Handle);
             double sqmtr = CommonFunction.GetAreaInSqMeter(_Area.Area, CommonFunction.DRAWING_UNIT);
-            double result = (sqmtr * CommonFunction.DRAFTING_SCALE * CommonFunction.DRAFTING_SCALE) / (CommonFunction.SiteplanScaleFactor * CommonFunction.SiteplanScaleFactor);
-            return result;
+            return (sqmtr * CommonFunction.DRAFTING_SCALE * CommonFunction.DRAFTING_SCALE) / (CommonFunction.SiteplanScaleFactor * CommonFunction.SiteplanScaleFactor);
         }
 
         /// <summary>

@@ -846,13 +846,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 double _AllowedArea = 0;
                 if (_Area <= 200)
                 {
-                    double TempArea = _Area * 70 / 100;
-                    _AllowedArea = TempArea;
+                    _AllowedArea = _Area * 70 / 100;
                 }
                 else
                 {
-                    double TempArea = _Area * 80 / 100;
-                    _AllowedArea = TempArea;
+                    _AllowedArea = _Area * 80 / 100;
                 }
                 if (_RoomArea < _AllowedArea)
                 {
@@ -943,7 +941,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
         }
         private static double CoverageDeductionBuildingWise(string _BuildingName)
         {
-            double _TotalDeduction = 0;
             double _Building = 0;
             double _VentilationArea = 0;
             double _OpenCourtyardArea = 0;
@@ -955,8 +952,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 _VentilationArea = CoverageVentilationShaftDeduction(_BuildingName);
                 _OpenCourtyardArea = CoverageOpenCourtyardDeduction(_BuildingName);
             }
-            _TotalDeduction = _Building + _VentilationArea + _OpenCourtyardArea;
-            return _TotalDeduction;
+            return _Building + _VentilationArea + _OpenCourtyardArea;
         }
         private static double CoverageBuildingMarkingDeduction(string _BuildingName)
         {

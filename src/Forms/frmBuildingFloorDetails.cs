@@ -231,7 +231,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             foreach (DataRow _Floor in _DtFloors.Rows)
             {
                 string _FloorName = _Floor["FloorName"].ToString();
-                int _Number = CommonFunction.IntVal(CommonFunction.IntFromMixStringNumber(_FloorName));
+                int _Number = CommonFunction.IntFromMixStringNumber(_FloorName);
                 bool _Keep;
                 switch (_Floor["FloorType"].ToString())
                 {

@@ -32,8 +32,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         {
             InitializeComponent();
             _Project = new ProjectMarkDetail();
-            ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).AllowedCharset = GarmeDor.AutoPlan.Library.Class.AllowedCharacterSet.UpperAlpha;
-            ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtNumberofOpenings).AllowedCharset = GarmeDor.AutoPlan.Library.Class.AllowedCharacterSet.NumericOnly;
+            txtRoomName.AllowedCharset = GarmeDor.AutoPlan.Library.Class.AllowedCharacterSet.UpperAlpha;
+            txtNumberofOpenings.AllowedCharset = GarmeDor.AutoPlan.Library.Class.AllowedCharacterSet.NumericOnly;
         }
         #region "FormEvents"
         /// <summary>
@@ -41,7 +41,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         /// </summary>
         private bool CheckPendingEntry()
         {
-            if (((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Text != "") return true;
+            if (txtRoomName.Text != "") return true;
             else
                 return false;
         }
@@ -365,7 +365,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 CommonFunction.ShowMessageBox("Select " + lblRoomType.Text, this.Text, GarmeDor.AutoPlan.Library.Forms.enumMessageIcon.Critical, GarmeDor.AutoPlan.Library.Forms.enumMessageButton.Ok);
                 return false;
             }
-            else if (((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Text.Trim() == "")
+            else if (txtRoomName.Text.Trim() == "")
             {
                 // ROOM / SPACE NAME
                 CommonFunction.ShowMessageBox("Enter the " + lblName.Text + " of the Room", this.Text, GarmeDor.AutoPlan.Library.Forms.enumMessageIcon.Critical, GarmeDor.AutoPlan.Library.Forms.enumMessageButton.Ok);
@@ -457,7 +457,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     _Project.LibraryType = DrawingObjectType.RoomSpaceLibrary;
                     _Project.LibObjType = cboRoomType.SelectedValue.ToString();
                     _Project.LibObjCode = txtRoomkey.Text.Trim();
-                    _Project.LibObjName = ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Text.Trim();
+                    _Project.LibObjName = txtRoomName.Text.Trim();
                     _Project.LibObjLength = string.Empty;
                     _Project.LibObjWidth = string.Empty;
                     _Project.LibObjHeight = string.Empty;
@@ -510,7 +510,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             {
                                 _Status = true;
                             }
-                            if (dt.Rows[i]["LibObjName"].ToString() != ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Text.Trim())
+                            if (dt.Rows[i]["LibObjName"].ToString() != txtRoomName.Text.Trim())
                             {
                                 _Status = true;
                             }
@@ -523,7 +523,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         // ChangeValueUpdate rewrites every record of this key, not only the
                         // mismatched ones.
                         if (_Status) ChangeValueUpdate(txtRoomkey.Text.Trim(), cboRoomType.SelectedValue.ToString(),
-                                                       ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Text.Trim());
+                                                       txtRoomName.Text.Trim());
                     }
                     //==============================================================================
                     ShowMarkedDetailsToGrid(txtRoomkey.Text.Trim(), "");
@@ -653,7 +653,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         /// </summary>
         private void SetKeyName()
         {
-            if (!_EditMode && !_StopKey) txtRoomkey.Text = "RL_" + ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Text.Trim();
+            if (!_EditMode && !_StopKey) txtRoomkey.Text = "RL_" + txtRoomName.Text.Trim();
         }
 
         private void txtname_KeyUp(object sender, KeyEventArgs e)
@@ -663,7 +663,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         }
         private void EditCancelSet()
         {
-            if (((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Text == "")
+            if (txtRoomName.Text == "")
                 btnEditLibrary.Text = "Edit";
             else
                 btnEditLibrary.Text = "Cancel";
@@ -727,7 +727,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             // replaced in place, so a stale edit index never overwrites an unrelated room.
             if (!_EditMode || !(_EditingRow <= dgvRoomSizeLibrary.Rows.Count - 1) || dgvRoomSizeLibrary.Rows[_EditingRow].Cells[this.clRoomkey.Name].Value.ToString() != this.txtRoomkey.Text)
             {
-                dgvRoomSizeLibrary.Rows.Add(dgvRoomSizeLibrary.Rows.Count + 1, this.txtRoomkey.Text.Trim(), this.cboRoomType.Text.Trim(), ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Text.Trim(), this.cboRoomType.SelectedValue.ToString(), "Highlight", chkIsHeightDifferent.Checked ? "TRUE" : "FALSE");
+                dgvRoomSizeLibrary.Rows.Add(dgvRoomSizeLibrary.Rows.Count + 1, this.txtRoomkey.Text.Trim(), this.cboRoomType.Text.Trim(), txtRoomName.Text.Trim(), this.cboRoomType.SelectedValue.ToString(), "Highlight", chkIsHeightDifferent.Checked ? "TRUE" : "FALSE");
                 _StopKey = false;
                 btnEditLibrary.Text = "Edit";
             }
@@ -749,13 +749,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 }
                 // The serial number written here is index plus one, so a room re-inserted at index
                 // 2 shows as 3, matching the numbering FillRoomSizeLibrary gives on load.
-                dgvRoomSizeLibrary.Rows.Insert(_EditingRow, _EditingRow + 1, this.txtRoomkey.Text.Trim(), this.cboRoomType.Text.Trim(), ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Text.Trim(), this.cboRoomType.SelectedValue.ToString(), Global.HighlightCaption, chkIsHeightDifferent.Checked ? "TRUE" : "FALSE");
+                dgvRoomSizeLibrary.Rows.Insert(_EditingRow, _EditingRow + 1, this.txtRoomkey.Text.Trim(), this.cboRoomType.Text.Trim(), txtRoomName.Text.Trim(), this.cboRoomType.SelectedValue.ToString(), Global.HighlightCaption, chkIsHeightDifferent.Checked ? "TRUE" : "FALSE");
                 _StopKey = false;
                 dgvRoomSizeLibrary.Rows[_EditingRow].Selected = true;
                 _EditMode = false;
                 btnEditLibrary.Text = "Edit";
                 dgvRoomSizeLibrary.Enabled = true;
-                ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Enabled = true;
+                txtRoomName.Enabled = true;
                 cboRoomType.Enabled = true;
                 btnEditLibrary.Enabled = true;
             }
@@ -770,7 +770,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         private void Clearcontrols()
         {
             txtRoomkey.Text = string.Empty;
-            ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Text = string.Empty;
+            txtRoomName.Text = string.Empty;
             dgvRoomSizeMarking.Rows.Clear();
             dgvRoomSizeMarking.Rows.Add("Area", "Mark", "");
             dgvRoomSizeMarking.Rows.Add("Length", "Mark", "");
@@ -785,13 +785,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             cboOpeningName.SelectedIndex = -1;
             cboLocation.SelectedIndex = -1;
 
-            ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtNumberofOpenings).Text = string.Empty;
+            txtNumberofOpenings.Text = string.Empty;
 
             _EditModeOpening = false;
             dgvOpening.Rows.Clear();
 
             cboRoomType.Enabled = true;
-            ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Enabled = true;
+            txtRoomName.Enabled = true;
             chkIsHeightDifferent.Enabled = true;
             dgvRoomSizeMarking.Enabled = true;
             dgvRoomSizeLevelMarking.Enabled = true;
@@ -802,7 +802,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             cboOpeningType.Enabled = true;
             cboOpeningName.Enabled = true;
             cboLocation.Enabled = true;
-            ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtNumberofOpenings).Enabled = true;
+            txtNumberofOpenings.Enabled = true;
 
 
 
@@ -820,12 +820,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     _EditingRow = dgvRoomSizeLibrary.CurrentRow.Index;
                     _EditMode = true;
                     txtRoomkey.Text = dgvRoomSizeLibrary.Rows[_EditingRow].Cells[this.clRoomkey.Name].Value.ToString();
-                    ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Text = dgvRoomSizeLibrary.Rows[_EditingRow].Cells[this.clRoomName.Name].Value.ToString();
+                    txtRoomName.Text = dgvRoomSizeLibrary.Rows[_EditingRow].Cells[this.clRoomName.Name].Value.ToString();
                     cboRoomType.Text = dgvRoomSizeLibrary.Rows[_EditingRow].Cells[this.clRoomType.Name].Value.ToString();
                     ShowMarkedDetailsToGrid(txtRoomkey.Text.Trim(), "");
                     btnEditLibrary.Text = "Cancel";
                     dgvRoomSizeLibrary.Enabled = false;
-                    ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Enabled = false;
+                    txtRoomName.Enabled = false;
                     cboRoomType.Enabled = false;
 
                     ShowMarkedDetailsToLevelGrid(txtRoomkey.Text.Trim(), "");
@@ -842,7 +842,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         cboOpeningType.Enabled = false;
                         cboOpeningName.Enabled = false;
                         cboLocation.Enabled = false;
-                        ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtNumberofOpenings).Enabled = false;
+                        txtNumberofOpenings.Enabled = false;
 
                     }
 
@@ -862,7 +862,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 _StopKey = false;
                 btnEditLibrary.Text = "Edit";
                 dgvRoomSizeLibrary.Enabled = true;
-                ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Enabled = true;
+                txtRoomName.Enabled = true;
                 cboRoomType.Enabled = true;
                 dgvRoomSizeMarking.Columns[this.clMark.Name].Visible = true;
                 dgvRoomSizeLevelMarking.Columns[this.clLevelMark.Name].Visible = true;
@@ -884,9 +884,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 DataTable _DtTemHC = _DtTempH.DefaultView.ToTable(true, "LibObjName");
                 for (int i = 0; i < _DtTemHC.Rows.Count; i++)
                 {
-                    if (_DtTemHC.Rows[i]["LibObjName"].ToString().ToUpper().Trim() == ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Text.Trim().ToUpper())
+                    if (_DtTemHC.Rows[i]["LibObjName"].ToString().ToUpper().Trim() == txtRoomName.Text.Trim().ToUpper())
                     {
-                        ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Text = string.Empty;
+                        txtRoomName.Text = string.Empty;
                         CommonFunction.ShowMessageBox(lblName.Text + " already exists in library", this.Text, GarmeDor.AutoPlan.Library.Forms.enumMessageIcon.Critical, GarmeDor.AutoPlan.Library.Forms.enumMessageButton.Ok);
                         return false;
                     }
@@ -1074,7 +1074,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             _StopKey = false;
             btnEditLibrary.Text = "Edit";
             dgvRoomSizeLibrary.Enabled = true;
-            ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Enabled = true;
+            txtRoomName.Enabled = true;
             cboRoomType.Enabled = true;
         }
 
@@ -1094,12 +1094,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             _EditingRow = dgvRoomSizeLibrary.CurrentRow.Index;
             _EditMode = true;
             txtRoomkey.Text = dgvRoomSizeLibrary.Rows[_EditingRow].Cells[this.clRoomkey.Name].Value.ToString();
-            ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Text = dgvRoomSizeLibrary.Rows[_EditingRow].Cells[this.clRoomName.Name].Value.ToString();
+            txtRoomName.Text = dgvRoomSizeLibrary.Rows[_EditingRow].Cells[this.clRoomName.Name].Value.ToString();
             cboRoomType.Text = dgvRoomSizeLibrary.Rows[_EditingRow].Cells[this.clRoomType.Name].Value.ToString();
             ShowMarkedDetailsToGrid(txtRoomkey.Text.Trim(), "");
             btnEditLibrary.Text = "Cancel";
             dgvRoomSizeLibrary.Enabled = false;
-            ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Enabled = false;
+            txtRoomName.Enabled = false;
             cboRoomType.Enabled = false;
 
             // Level and opening data are loaded before the usage check, so a room in use is still
@@ -1119,7 +1119,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 cboOpeningType.Enabled = false;
                 cboOpeningName.Enabled = false;
                 cboLocation.Enabled = false;
-                ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtNumberofOpenings).Enabled = false;
+                txtNumberofOpenings.Enabled = false;
 
             }
 
@@ -1216,7 +1216,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     _Project.LibraryType = DrawingObjectType.RoomSpaceLibrary;
                     _Project.LibObjType = cboRoomType.SelectedValue.ToString();
                     _Project.LibObjCode = txtRoomkey.Text.Trim();
-                    _Project.LibObjName = ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Text.Trim();
+                    _Project.LibObjName = txtRoomName.Text.Trim();
                     _Project.LibObjLength = string.Empty;
                     _Project.LibObjWidth = string.Empty;
                     _Project.LibObjHeight = string.Empty;
@@ -1247,7 +1247,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             {
                                 _Status = true;
                             }
-                            if (dt.Rows[i]["LibObjName"].ToString() != ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Text.Trim())
+                            if (dt.Rows[i]["LibObjName"].ToString() != txtRoomName.Text.Trim())
                             {
                                 _Status = true;
                             }
@@ -1258,7 +1258,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         }
 
                         if (_Status) ChangeValueUpdate(txtRoomkey.Text.Trim(), cboRoomType.SelectedValue.ToString(),
-                                                       ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Text.Trim());
+                                                       txtRoomName.Text.Trim());
                     }
                     //==============================================================================
                     ShowMarkedDetailsToLevelGrid(txtRoomkey.Text.Trim(), "");
@@ -1360,7 +1360,6 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             if (dtt != null && dtt.Rows.Count > 0)
             {
                 DataTable dtD = new DataTable();
-                dtD = new DataTable();
                 dtD.Columns.Add("Displayname", typeof(string));
                 dtD.Columns.Add("TypeName", typeof(string));
                 DataTable dtTableObj = dtt.DefaultView.ToTable(true, "LibObjType");
@@ -1438,7 +1437,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         && dgvOpening.Rows[i].Cells[clLocationCode.Name].Value.ToString() == cboLocation.SelectedValue.ToString())
                     {
                         _EditingRowOpening = i;
-                        ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtNumberofOpenings).Text = Convert.ToString(CommonFunction.IntVal(dgvOpening.Rows[i].Cells[clNumbers.Name].Value.ToString()) + CommonFunction.IntVal(((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtNumberofOpenings).Text.ToString().Trim()));
+                        txtNumberofOpenings.Text = Convert.ToString(CommonFunction.IntVal(dgvOpening.Rows[i].Cells[clNumbers.Name].Value.ToString()) + CommonFunction.IntVal(txtNumberofOpenings.Text.ToString().Trim()));
                         _EditModeOpening = true;
                     }
                 }
@@ -1461,7 +1460,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             // opening code as the combo selection.
             if (!_EditModeOpening || !(_EditingRowOpening <= dgvOpening.Rows.Count - 1) || dgvOpening.Rows[_EditingRowOpening].Cells[this.clOpeningNameCode.Name].Value.ToString() != cboOpeningName.SelectedValue.ToString())
             {
-                dgvOpening.Rows.Add(dgvOpening.Rows.Count + 1, cboOpeningType.SelectedValue.ToString(), cboOpeningName.SelectedValue.ToString(), cboOpeningName.Text.Trim(), cboLocation.SelectedValue.ToString(), cboLocation.Text.Trim(), ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtNumberofOpenings).Text.Trim(), CommonFunction.ToRoundingString(nArea), _Handle, _DrawingName);
+                dgvOpening.Rows.Add(dgvOpening.Rows.Count + 1, cboOpeningType.SelectedValue.ToString(), cboOpeningName.SelectedValue.ToString(), cboOpeningName.Text.Trim(), cboLocation.SelectedValue.ToString(), cboLocation.Text.Trim(), txtNumberofOpenings.Text.Trim(), CommonFunction.ToRoundingString(nArea), _Handle, _DrawingName);
                 _StopKey = false;
                 btnEditLibrary.Text = "Edit";
             }
@@ -1476,12 +1475,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     _EditingRowOpening = dgvOpening.Rows.Count;
                 }
 
-                dgvOpening.Rows.Insert(_EditingRowOpening, _EditingRowOpening + 1, cboOpeningType.SelectedValue.ToString(), cboOpeningName.SelectedValue.ToString(), cboOpeningName.Text.Trim(), cboLocation.SelectedValue.ToString(), cboLocation.Text.Trim(), ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtNumberofOpenings).Text.Trim(), CommonFunction.ToRoundingString(nArea), _Handle, _DrawingName);
+                dgvOpening.Rows.Insert(_EditingRowOpening, _EditingRowOpening + 1, cboOpeningType.SelectedValue.ToString(), cboOpeningName.SelectedValue.ToString(), cboOpeningName.Text.Trim(), cboLocation.SelectedValue.ToString(), cboLocation.Text.Trim(), txtNumberofOpenings.Text.Trim(), CommonFunction.ToRoundingString(nArea), _Handle, _DrawingName);
             }
             cboOpeningType.SelectedIndex = -1;
             cboOpeningName.SelectedIndex = -1;
             cboLocation.SelectedIndex = -1;
-            ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtNumberofOpenings).Text = string.Empty;
+            txtNumberofOpenings.Text = string.Empty;
             _EditModeOpening = false;
         }
 
@@ -1503,7 +1502,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 CommonFunction.ShowMessageBox("Select location", this.Text, GarmeDor.AutoPlan.Library.Forms.enumMessageIcon.Critical, GarmeDor.AutoPlan.Library.Forms.enumMessageButton.Ok);
                 return false;
             }
-            if (string.IsNullOrEmpty(((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtNumberofOpenings).Text.Trim()))
+            if (string.IsNullOrEmpty(txtNumberofOpenings.Text.Trim()))
             {
                 CommonFunction.ShowMessageBox("Enter number of openings", this.Text, GarmeDor.AutoPlan.Library.Forms.enumMessageIcon.Critical, GarmeDor.AutoPlan.Library.Forms.enumMessageButton.Ok);
 
@@ -1659,11 +1658,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             cboOpeningType.SelectedValue = dgvOpening.Rows[_EditingRowOpening].Cells[this.clOpeningType.Name].Value.ToString();
             cboOpeningName.SelectedValue = dgvOpening.Rows[_EditingRowOpening].Cells[this.clOpeningNameCode.Name].Value.ToString();
             cboLocation.SelectedValue = dgvOpening.Rows[_EditingRowOpening].Cells[this.clLocationCode.Name].Value.ToString();
-            ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtNumberofOpenings).Text = dgvOpening.Rows[_EditingRowOpening].Cells[this.clNumbers.Name].Value.ToString();
+            txtNumberofOpenings.Text = dgvOpening.Rows[_EditingRowOpening].Cells[this.clNumbers.Name].Value.ToString();
             ShowMarkedDetailsToGrid(txtRoomkey.Text.Trim(), "");
             btnEditLibrary.Text = "Cancel";
             dgvRoomSizeLibrary.Enabled = false;
-            ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Enabled = false;
+            txtRoomName.Enabled = false;
             cboRoomType.Enabled = false;
 
             ShowMarkedDetailsToLevelGrid(txtRoomkey.Text.Trim(), "");
@@ -1740,7 +1739,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             cboOpeningType.SelectedIndex = -1;
             cboOpeningName.SelectedIndex = -1;
             cboLocation.SelectedIndex = -1;
-            ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtNumberofOpenings).Text = string.Empty;
+            txtNumberofOpenings.Text = string.Empty;
             _EditModeOpening = false;
         }
         #endregion
@@ -1838,20 +1837,20 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 dgvRoomSizeMarking.Rows[2].Cells[clMark.Name].Value.ToString() == "Unmark")
             {
                 cboRoomType.Enabled = false;
-                ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Enabled = false;
+                txtRoomName.Enabled = false;
                 chkIsHeightDifferent.Enabled = false;
             }
             else if (dgvRoomSizeLevelMarking.Rows[0].Cells[clLevelMark.Name].Value.ToString() == "Unmark" ||
                     dgvRoomSizeLevelMarking.Rows[1].Cells[clLevelMark.Name].Value.ToString() == "Unmark")
             {
                 cboRoomType.Enabled = false;
-                ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Enabled = false;
+                txtRoomName.Enabled = false;
                 chkIsHeightDifferent.Enabled = false;
             }
             else
             {
                 cboRoomType.Enabled = true;
-                ((AutoPlan.UserControls.UserControls.TextBoxValidationControl)txtRoomName).Enabled = true;
+                txtRoomName.Enabled = true;
                 chkIsHeightDifferent.Enabled = true;
             }
         }

@@ -834,9 +834,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             {
                 for (int i = 0; i < dgvParkingMark.Rows.Count; i++)
                 {
-                    DataTable dse = dsMarkInfo;
-                    dse.DefaultView.RowFilter = "ObjectFace='Parking_Area' and ObjectDir='" + cboParkLoc.Text.ToString() + "' and Objvalue3='" + cboLotNum.Text.ToString() + "' and Objvalue4='" + cboBuilding.SelectedValue.ToString() + "' and Objvalue2='" + cboParkType.Text.ToString() + "' and Objvalue5='" + cboangle.Text.ToString() + "' and Objvalue6='" + dgvParkingMark.Rows[i].Cells[clsdesc.Name].Value.ToString() + "'";
-                    if (dse.DefaultView.Count > 0)
+                    dsMarkInfo.DefaultView.RowFilter = "ObjectFace='Parking_Area' and ObjectDir='" + cboParkLoc.Text.ToString() + "' and Objvalue3='" + cboLotNum.Text.ToString() + "' and Objvalue4='" + cboBuilding.SelectedValue.ToString() + "' and Objvalue2='" + cboParkType.Text.ToString() + "' and Objvalue5='" + cboangle.Text.ToString() + "' and Objvalue6='" + dgvParkingMark.Rows[i].Cells[clsdesc.Name].Value.ToString() + "'";
+                    if (dsMarkInfo.DefaultView.Count > 0)
                     {
                         dgvParkingMark.Rows[i].Cells[clsmark.Name] = new DataGridViewButtonCell();
                         dgvParkingMark.Rows[i].Cells[clsmark.Name].Value = "Unmark";
@@ -848,9 +847,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 }
                 for (int i = 0; i < dgvParkingParkMarkSelection.Rows.Count; i++)
                 {
-                    DataTable dse = dsMarkInfo;
-                    dse.DefaultView.RowFilter = "ObjectFace='Parking_Area' and ObjectDir='" + cboParkLoc.Text.ToString() + "' and Objvalue3='" + cboLotNum.Text.ToString() + "' and Objvalue4='" + cboBuilding.SelectedValue.ToString() + "' and Objvalue2='" + cboParkType.Text.ToString() + "' and Objvalue5='" + "Area" + "' and Objvalue6='" + dgvParkingParkMarkSelection.Rows[i].Cells[clsDescriptionSelection.Name].Value.ToString() + "'";
-                    if (dse.DefaultView.Count > 0)
+                    dsMarkInfo.DefaultView.RowFilter = "ObjectFace='Parking_Area' and ObjectDir='" + cboParkLoc.Text.ToString() + "' and Objvalue3='" + cboLotNum.Text.ToString() + "' and Objvalue4='" + cboBuilding.SelectedValue.ToString() + "' and Objvalue2='" + cboParkType.Text.ToString() + "' and Objvalue5='" + "Area" + "' and Objvalue6='" + dgvParkingParkMarkSelection.Rows[i].Cells[clsDescriptionSelection.Name].Value.ToString() + "'";
+                    if (dsMarkInfo.DefaultView.Count > 0)
                     {
                         dgvParkingParkMarkSelection.Rows[i].Cells[clsUnmarkSelection.Name] = new DataGridViewButtonCell();
                         dgvParkingParkMarkSelection.Rows[i].Cells[clsUnmarkSelection.Name].Value = "Unmark";
@@ -1289,11 +1287,10 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             DataTable dsMarkInfo = _Project.GetMarkObjDetails();
             if (dsMarkInfo != null && dsMarkInfo.Rows.Count > 0)
             {
-                DataTable dse = dsMarkInfo;
                 // The filter is set on the shared DefaultView of the returned table. Any caller
                 // that reuses this table's view afterwards sees this filter until it sets its own.
-                dse.DefaultView.RowFilter = "ObjValue5 <>'Area'";
-                if (dse.DefaultView.Count > 0)
+                dsMarkInfo.DefaultView.RowFilter = "ObjValue5 <>'Area'";
+                if (dsMarkInfo.DefaultView.Count > 0)
                 {
                     IsSelection = false;
                     return IsSelection;

@@ -513,8 +513,7 @@ namespace GarmeDor.AutoPlan.Stubs.CAD
             {
                 distance = PlaneGeometry.SetDistance(a.Segments, b.Segments, out onA, out onB);
             }
-            string line = Draw("LINE", VerifyLayer, 256, false, new[] { At(onA[0], onA[1]), At(onB[0], onB[1]) }, "");
-            return new VerifyInfo { MinDistance = distance, Handle = line };
+            return new VerifyInfo { MinDistance = distance, Handle = Draw("LINE", VerifyLayer, (int)DrawingColors.ByLayer, false, new[] { At(onA[0], onA[1]), At(onB[0], onB[1]) }, "") };
         }
 
         /// <summary>
