@@ -345,7 +345,7 @@ namespace GarmeDor.AutoPlan.AuthorDll
             this.MinimizeBox = false;
             this.Name = "frmMarkBuildingLevel";
             this.Text = "Floor Level";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMarkFloorLevel_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMarkBuildingLevel_FormClosing);
             this.Load += new System.EventHandler(this.frmMarkBuildingLevel_Load);
             this.Shown += new System.EventHandler(this.frmMarkBuildingLevel_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.dgvFloorLevel)).EndInit();

@@ -346,7 +346,7 @@ namespace GarmeDor.AutoPlan.AuthorDll
             }
         }
 
-        private void frmMarkFloorLevel_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmMarkBuildingLevel_FormClosing(object sender, FormClosingEventArgs e)
         {
             Base.ActivateWindow(Base.AppCaption, FormWindowState.Maximized);
         }

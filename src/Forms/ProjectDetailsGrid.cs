@@ -21,7 +21,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         /// bound grid adds extra rows as the user starts the new row and drops what was typed,
         /// so Save copies the grid's rows into the table.
         /// </summary>
-        internal static DataTable Bind(GarmeDor.AutoPlan.DL.XML.Base _Details, DataGridView _Grid)
+        internal static DataTable LoadIntoGrid(GarmeDor.AutoPlan.DL.XML.Base _Details, DataGridView _Grid)
         {
             DataTable _Dt = _Details.Get(Global.DrawingFilePath + _Details.FileName, "");
             if (_Dt == null || _Dt.Columns.Count == 0)

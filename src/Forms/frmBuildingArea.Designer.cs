@@ -346,9 +346,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.Name = "frmBuildingArea";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Building Area";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMarkBuildingArea_FormClosing);
-            this.Load += new System.EventHandler(this.frmMarkBuildingArea_Load);
-            this.Shown += new System.EventHandler(this.frmMarkBuildingArea_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmBuildingArea_FormClosing);
+            this.Load += new System.EventHandler(this.frmBuildingArea_Load);
+            this.Shown += new System.EventHandler(this.frmBuildingArea_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.dgvBuildingArea)).EndInit();
             this.panelNewExit.ResumeLayout(false);
             this.panelNewExit.PerformLayout();

@@ -42,7 +42,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 dgvBuildingArea.Columns.Add(clVerifyStatus);
             }
         }
-        private void frmMarkBuildingArea_Load(object sender, EventArgs e)
+        private void frmBuildingArea_Load(object sender, EventArgs e)
         {
             _ToolTip.ShowAlways = true;
             CommonFunction.CloseMarkingForms(this);
@@ -634,14 +634,14 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         /// Runs after Load has filled the grid, so with HighLightAll set the highlight-all path
         /// starts on rows that already show their marked state.
         /// </summary>
-        private void frmMarkBuildingArea_Shown(object sender, EventArgs e)
+        private void frmBuildingArea_Shown(object sender, EventArgs e)
         {
             if (HighLightAll)
             {
                 btnHighlight_Click(this.btnHighlight, new EventArgs());
             }
         }
-        private void frmMarkBuildingArea_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmBuildingArea_FormClosing(object sender, FormClosingEventArgs e)
         {
             GarmeDor.AutoPlan.CADLibrary.Base.ActivateWindow(GarmeDor.AutoPlan.CADLibrary.Base.AppCaption, GarmeDor.AutoPlan.CADLibrary.WindowState.Show);
         }

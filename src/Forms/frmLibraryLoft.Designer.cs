@@ -377,7 +377,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.ShowIcon = false;
             this.Text = "Loft Library";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.frmLibraryOpening_Load);
+            this.Load += new System.EventHandler(this.frmLibraryLoft_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvLoftLevel)).EndInit();
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();

@@ -75,7 +75,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         #endregion
 
         #region Frmload
-        private void frmLibraryOpening_Load(object sender, EventArgs e)
+        private void frmLibraryLoft_Load(object sender, EventArgs e)
         {
             GridCellReplacement.Watch(this);
             // Docks the form against the right edge of the primary screen's working area, 50
@@ -85,7 +85,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.Location = new System.Drawing.Point(xCordn, yCordn);
             btnEdit.Text = "Edit";
             AddmarkingDetailsToGrid();
-            FillOpeningLibrary();
+            FillLoftLibrary();
             if (FormFromStatus == "MainForm")
                 _Project.CadObj.ZoomExtents();
         }
@@ -648,11 +648,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             return true;
         }
         #endregion
-        #region FillOpeningLibrary
+        #region FillLoftLibrary
         /// <summary>
         /// Lists each distinct key once, using the name and description from its first level row.
         /// </summary>
-        private void FillOpeningLibrary()
+        private void FillLoftLibrary()
         {
             dgvLoftLevelShow.Rows.Clear();
             _Project.LibraryType = DrawingObjectType.LoftLibrary;

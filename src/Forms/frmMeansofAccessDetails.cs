@@ -28,7 +28,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private void frmMeansofAccessDetails_Load(object sender, EventArgs e)
         {
-            _DtMeans = ProjectDetailsGrid.Bind(_MeansofAccessDetail, dgvMeansofAccessDetails);
+            _DtMeans = ProjectDetailsGrid.LoadIntoGrid(_MeansofAccessDetail, dgvMeansofAccessDetails);
         }
 
         private void btnSave_Click(object sender, EventArgs e)

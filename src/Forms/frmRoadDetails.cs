@@ -31,7 +31,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         {
             FillComboColumn(clRoadClassification, new RoadClassification());
             FillComboColumn(clRoadCategory, new RoadCategory());
-            _DtRoads = ProjectDetailsGrid.Bind(_RoadDetail, dgvRoadDetails);
+            _DtRoads = ProjectDetailsGrid.LoadIntoGrid(_RoadDetail, dgvRoadDetails);
         }
 
         /// <summary>

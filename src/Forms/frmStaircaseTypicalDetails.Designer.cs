@@ -172,7 +172,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.MinimizeBox = false;
             this.Name = "frmStaircaseTypicalDetails";
             this.Text = "Typical Details";
-            this.Load += new System.EventHandler(this.frmTypicalDetails_Load);
+            this.Load += new System.EventHandler(this.frmStaircaseTypicalDetails_Load);
             this.pnlgrid.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgvTypicalDetails)).EndInit();
             this.ResumeLayout(false);

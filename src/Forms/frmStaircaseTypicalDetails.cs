@@ -24,7 +24,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         {
             InitializeComponent();
         }
-        private void frmTypicalDetails_Load(object sender, EventArgs e)
+        private void frmStaircaseTypicalDetails_Load(object sender, EventArgs e)
         {
             int iScreenWidth, iPositionX;
             StaircaseDetails _StairDetails;

@@ -101,7 +101,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.cboName.Name = "cboName";
             this.cboName.Size = new System.Drawing.Size(287, 22);
             this.cboName.TabIndex = 1;
-            this.cboName.SelectedIndexChanged += new System.EventHandler(this.cboRampLocation_SelectedIndexChanged);
+            this.cboName.SelectedIndexChanged += new System.EventHandler(this.cboName_SelectedIndexChanged);
             // 
             // lblName
             // 

@@ -99,7 +99,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             Close();
         }
 
-        private void cboRampLocation_SelectedIndexChanged(object sender, EventArgs e)
+        private void cboName_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Close is held disabled while the grid is rebuilt, so the window cannot be closed
             // while measurements are being taken on the drawing.

@@ -102,7 +102,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.cboFloor.Name = "cboFloor";
             this.cboFloor.Size = new System.Drawing.Size(198, 22);
             this.cboFloor.TabIndex = 6;
-            this.cboFloor.SelectedIndexChanged += new System.EventHandler(this.cboFloorName_SelectedIndexChanged);
+            this.cboFloor.SelectedIndexChanged += new System.EventHandler(this.cboFloor_SelectedIndexChanged);
             // 
             // lblFloorName
             // 

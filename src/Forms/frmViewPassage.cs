@@ -162,7 +162,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             btnClose.Enabled = true;
         }
 
-        private void cboFloorName_SelectedIndexChanged(object sender, EventArgs e)
+        private void cboFloor_SelectedIndexChanged(object sender, EventArgs e)
         {
             btnClose.Enabled = false;
             dgvCorridorDetails.Rows.Clear();

@@ -348,7 +348,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         /// </summary>
         /// <param name="sender">sender object</param>
         /// <param name="e">EventArgs</param>
-        private void dgvRoomSize_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void dgvRoomDetails_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             CommonFunction.FormEnableDisableEditing(this, false);
             if (e.RowIndex >= 0)
@@ -911,7 +911,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.dgvRoomDetails.Size = new System.Drawing.Size(715, 99);
             this.dgvRoomDetails.TabIndex = 15;
             this.dgvRoomDetails.Visible = false;
-            this.dgvRoomDetails.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvRoomSize_CellDoubleClick);
+            this.dgvRoomDetails.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvRoomDetails_CellDoubleClick);
             // 
             // dgvOpeningDetails
             // 

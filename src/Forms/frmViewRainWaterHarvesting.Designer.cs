@@ -64,8 +64,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             this.dgvRainWaterHarvesting.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvRainWaterHarvesting.Size = new System.Drawing.Size(686, 219);
             this.dgvRainWaterHarvesting.TabIndex = 3;
-            this.dgvRainWaterHarvesting.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvWaterTank_CellFormatting);
-            this.dgvRainWaterHarvesting.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dgvWaterTank_CellPainting);
+            this.dgvRainWaterHarvesting.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvRainWaterHarvesting_CellFormatting);
+            this.dgvRainWaterHarvesting.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dgvRainWaterHarvesting_CellPainting);
             // 
             // pnlgrid
             // 

@@ -78,7 +78,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             return value == null ? null : value.Replace("'", "''");
         }
 
-        private void ShowWaterTankDetails()
+        private void ShowRainWaterHarvestingDetails()
         {
             // Close stays disabled while the measurements are drawn and removed, and is re-enabled
             // only when filling ends.
@@ -279,7 +279,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 return false;
         }
 
-        private void dgvWaterTank_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        private void dgvRainWaterHarvesting_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             // Row 0 has no row above it, and IsTheSameCellValue reads row - 1.
             if (e.RowIndex == 0)
@@ -296,7 +296,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             }
         }
 
-        private void dgvWaterTank_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        private void dgvRainWaterHarvesting_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
             // Columns 0 and 1 never draw a bottom border, so grouped rows read as one block.
             if (e.ColumnIndex == 0 || e.ColumnIndex == 1)
@@ -322,7 +322,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         {
             // The table is filled on Shown rather than Load, so the form is already visible while
             // the drawing is measured.
-            ShowWaterTankDetails();
+            ShowRainWaterHarvestingDetails();
         }
 
     }
