@@ -263,17 +263,17 @@ namespace GarmeDor.AutoPlan.AuthorDll
         /// </summary>
         private void btnHighlight_Click(object sender, EventArgs e)
         {
-            bool _dtUnmarkedDetails = false;
+            bool _IsBuildingRowMarked = false;
             bool _HighlightFlag = false;
             foreach (DataGridViewRow _Gvr in dgvFloorLevelbuilding.Rows)
             {
                 if (_Gvr.Cells[clbBuildingMark.Name].Value.ToString().Contains("Unmark"))
                 {
-                    _dtUnmarkedDetails = true;
+                    _IsBuildingRowMarked = true;
                 }
             }
 
-            if (_dtUnmarkedDetails)
+            if (_IsBuildingRowMarked)
             {
                 btnHighlight.Text = btnHighlight.Text == Global.HighlightAllCaption
                                     ? Global.UnHighlightAllCaption
@@ -302,16 +302,16 @@ namespace GarmeDor.AutoPlan.AuthorDll
                 }
             }
 
-            bool _dtUnmarkedFloorDetails = false;
+            bool _IsFloorRowMarked = false;
             foreach (DataGridViewRow _Gvr in dgvFloorLevel.Rows)
             {
                 if (_Gvr.Cells[clMark.Name].Value.ToString().Contains("Unmark"))
                 {
-                    _dtUnmarkedFloorDetails = true;
+                    _IsFloorRowMarked = true;
                 }
             }
 
-            if (_dtUnmarkedFloorDetails)
+            if (_IsFloorRowMarked)
             {
                 foreach (DataGridViewRow _Gvr in dgvFloorLevel.Rows)
                 {
@@ -328,7 +328,7 @@ namespace GarmeDor.AutoPlan.AuthorDll
             }
 
             // Grouping and zooming is skipped when nothing in either grid is marked.
-            if (_dtUnmarkedDetails || _dtUnmarkedFloorDetails)
+            if (_IsBuildingRowMarked || _IsFloorRowMarked)
             {
                 _Project.CadObj.GroupAndZoom();
             }

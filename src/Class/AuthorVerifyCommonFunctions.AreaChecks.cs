@@ -357,10 +357,10 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 _MarkMissingHeader = "";
 
                 //DRAWING BOUNDARY
-                string _PorjMarkMissingHeader = "";
-                if (BasicMarkCheckDrawingBound(out _PorjMarkMissingHeader))
+                string _DrawingBoundMissingHeader = "";
+                if (BasicMarkCheckDrawingBound(out _DrawingBoundMissingHeader))
                 {
-                    _MarkMissingHeader = _PorjMarkMissingHeader;
+                    _MarkMissingHeader = _DrawingBoundMissingHeader;
                     IsVerificationCanceled = true;
                 }
 
@@ -433,13 +433,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 }
 
                 //BUILDING
-                string _BldBoupePurp = "";
-                if (BasicMarkCheckBuildingBoundary(out _BldBoupePurp))
+                string _BuildingBoundaryMissingHeader = "";
+                if (BasicMarkCheckBuildingBoundary(out _BuildingBoundaryMissingHeader))
                 {
                     if (_MarkMissingHeader == "")
-                        _MarkMissingHeader = _BldBoupePurp;
+                        _MarkMissingHeader = _BuildingBoundaryMissingHeader;
                     else
-                        _MarkMissingHeader = _MarkMissingHeader + Environment.NewLine + _BldBoupePurp;
+                        _MarkMissingHeader = _MarkMissingHeader + Environment.NewLine + _BuildingBoundaryMissingHeader;
                     IsVerificationCanceled = true;
                 }
 
@@ -453,13 +453,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     IsVerificationCanceled = true;
                 }
 
-                string _BldOtLnOBBMissingHeader = "";
-                if (BasicMarkCheckBuildingOuterLine(out _BldOtLnOBBMissingHeader))
+                string _OuterLineMissingHeader = "";
+                if (BasicMarkCheckBuildingOuterLine(out _OuterLineMissingHeader))
                 {
                     if (_MarkMissingHeader == "")
-                        _MarkMissingHeader = _BldOtLnOBBMissingHeader;
+                        _MarkMissingHeader = _OuterLineMissingHeader;
                     else
-                        _MarkMissingHeader = _MarkMissingHeader + Environment.NewLine + _BldOtLnOBBMissingHeader;
+                        _MarkMissingHeader = _MarkMissingHeader + Environment.NewLine + _OuterLineMissingHeader;
                     IsVerificationCanceled = true;
                 }
 

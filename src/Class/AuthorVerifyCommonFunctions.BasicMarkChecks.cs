@@ -181,10 +181,10 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                         {
                             foreach (BasicProjectDetails bas in basic)
                             {
-                                // For example, ground 1, stilt 0, below 0, above 2 gives bno = 3,
+                                // For example, ground 1, stilt 0, below 0, above 2 gives floorCount = 3,
                                 // so this building needs a Section.
-                                int bno = bas.GroundFloor + bas.StiltNumber + bas.FloorsBelow + bas.FloorsAbove;
-                                if (bno > 1)
+                                int floorCount = bas.GroundFloor + bas.StiltNumber + bas.FloorsBelow + bas.FloorsAbove;
+                                if (floorCount > 1)
                                 {
                                     if (_MarkMissingHeader == "")
                                         _MarkMissingHeader = " * " + dr["MarkingDisplayName"].ToString() + " for " + bas.BuildingDisplayName + Environment.NewLine;
@@ -198,8 +198,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                         {
                             foreach (BasicProjectDetails bas in basic)
                             {
-                                int bno = bas.GroundFloor + bas.StiltNumber + bas.FloorsBelow + bas.FloorsAbove;
-                                if (bno > 1)
+                                int floorCount = bas.GroundFloor + bas.StiltNumber + bas.FloorsBelow + bas.FloorsAbove;
+                                if (floorCount > 1)
                                 {
                                     // Section rows are matched to a building through ObjValue4
                                     // holding the building name.
@@ -235,16 +235,16 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
         }
 
         /// <summary>
-        /// Despite the name, this returns true when something is missing. For each building it
+        /// This returns true when something is missing. For each building it
         /// lists non-basement floors that have no Building Boundary, or whose boundary lies outside
         /// the GROSS site boundary.
         /// </summary>
         public static bool BasicMarkCheckBuildingBoundary(out string _MarkMissingHeader)
         {
-            bool isMarkAvailable = false;
+            bool isMarkMissing = false;
             _MarkMissingHeader = "";
-            string[] buildingFactor = new string[0];
-            string[] _buildingList = ConnectedBuildingFunctions.GetBuildingList(true, true, out buildingFactor);
+            string[] buildingKeys = new string[0];
+            string[] _buildingList = ConnectedBuildingFunctions.GetBuildingList(true, true, out buildingKeys);
             for (int n = 0; n < _buildingList.Length; n++)
             {
                 ConnectedBuildings connect = new ConnectedBuildings();
@@ -256,9 +256,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 }
                 string FloorMissing = "";
                 FloorDetails floor = new FloorDetails();
-                // buildingFactor[n] is assumed to match _buildingList[n] position by position. It
+                // buildingKeys[n] is assumed to match _buildingList[n] position by position. It
                 // is used as the key for floor lookups.
-                DataTable dtbuilding = floor.GetFloorDetails(Global.DrawingFilePath, buildingFactor[n].ToString(), 5, null, null, false);
+                DataTable dtbuilding = floor.GetFloorDetails(Global.DrawingFilePath, buildingKeys[n].ToString(), 5, null, null, false);
                 for (int i = 0; i < dtbuilding.Rows.Count; i++)
                 {
                     // Floors whose name contains "BASEMENT" need no building boundary.
@@ -270,7 +270,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                         {
                             // A boundary belongs to a floor when ObjValue4 is the building key and
                             // ObjectDir is the floor name.
-                            dt.DefaultView.RowFilter = "ObjValue4= '" + buildingFactor[n].ToString() + "' and ObjectDir= '" + dtbuilding.Rows[i]["FloorName"].ToString() + "'";
+                            dt.DefaultView.RowFilter = "ObjValue4= '" + buildingKeys[n].ToString() + "' and ObjectDir= '" + dtbuilding.Rows[i]["FloorName"].ToString() + "'";
                             DataTable dt1 = dt.DefaultView.ToTable();
                             if (dt1 == null || dt1.Rows.Count == 0)
                             {
@@ -281,26 +281,26 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                     FloorMissing = FloorMissing + "#" + dtbuilding.Rows[i]["FloorName"].ToString();
                                 else
                                     FloorMissing = "Building Boundary for " + dtbuilding.Rows[i]["FloorName"].ToString();
-                                isMarkAvailable = true;
+                                isMarkMissing = true;
                             }
                             else
                             {
                                 // The containment test runs only when a GROSS site boundary
                                 // exists. If there isn't one, a marked boundary is accepted.
-                                string point = GetSiteBoundary("GROSS");
-                                if (!string.IsNullOrEmpty(point))
+                                string siteBoundaryHandle = GetSiteBoundary("GROSS");
+                                if (!string.IsNullOrEmpty(siteBoundaryHandle))
                                 {
                                     // Only the first matching boundary row is tested against the
                                     // site.
                                     _Project.CadObj.ShowMarkingDrawingFile(dt1.Rows[0]["DrawingName"].ToString());
-                                    if (!_Project.CadObj.CheckObjectInsideAnotherbyCrossingPolygon(point, dt1.Rows[0]["ObjHandle"].ToString()))
+                                    if (!_Project.CadObj.CheckObjectInsideAnotherbyCrossingPolygon(siteBoundaryHandle, dt1.Rows[0]["ObjHandle"].ToString()))
                                     {
                                         if (FloorMissing != "")
                                             FloorMissing = FloorMissing + "# Building boundary location is not marked inside the site boundary " + dtbuilding.Rows[i]["FloorName"].ToString();
                                         else
                                             FloorMissing = "Building boundary location is not marked inside the site boundary " + dtbuilding.Rows[i]["FloorName"].ToString();
 
-                                        isMarkAvailable = true;
+                                        isMarkMissing = true;
                                     }
                                 }
                             }
@@ -311,32 +311,32 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 FloorMissing = "Building Boundary for " + dtbuilding.Rows[i]["FloorName"].ToString();
                             else
                                 FloorMissing = FloorMissing + "#" + dtbuilding.Rows[i]["FloorName"].ToString();
-                            isMarkAvailable = true;
+                            isMarkMissing = true;
                         }
                     }
                 }
                 if (FloorMissing != "")
                 {
                     // Splitting on '#' assumes floor names never contain '#'.
-                    string[] stringSeparators = FloorMissing.Split(new char[] { '#' });
-                    if (stringSeparators.Length > 1)
+                    string[] splitNames = FloorMissing.Split(new char[] { '#' });
+                    if (splitNames.Length > 1)
                     {
                         FloorMissing = "";
-                        for (int i = 0; i < stringSeparators.Length; i++)
+                        for (int i = 0; i < splitNames.Length; i++)
                         {
                             if (FloorMissing == "")
                             {
-                                FloorMissing = FloorMissing + stringSeparators[i];
+                                FloorMissing = FloorMissing + splitNames[i];
                             }
                             else
                             {
-                                if (i == stringSeparators.Length - 1)
+                                if (i == splitNames.Length - 1)
                                 {
-                                    FloorMissing = FloorMissing + " and " + stringSeparators[i];
+                                    FloorMissing = FloorMissing + " and " + splitNames[i];
                                 }
                                 else
                                 {
-                                    FloorMissing = FloorMissing + ", " + stringSeparators[i];
+                                    FloorMissing = FloorMissing + ", " + splitNames[i];
                                 }
                             }
                         }
@@ -344,7 +344,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     _MarkMissingHeader = _MarkMissingHeader + " * " + _buildingList[n].ToString() + " - " + FloorMissing + Environment.NewLine;
                 }
             }
-            return isMarkAvailable;
+            return isMarkMissing;
         }
 
         /// <summary>
@@ -354,7 +354,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
         /// </summary>
         public static bool BasicMarkCheckRoad(out string _MarkMissingHeader)
         {
-            bool isMarkAvailable = false; _MarkMissingHeader = string.Empty;
+            bool isMarkMissing = false; _MarkMissingHeader = string.Empty;
             _Project.ObjType = DrawingObjectType.Road;
             DataTable dt = _Project.GetMarkObjDetails();
             if (dt != null && dt.Rows.Count > 0)
@@ -405,19 +405,19 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 if (!isSide2 && !isSide1)
                                 {
                                     roadName = dr["ObjValue2"].ToString() + " (" + drs["ObjValue5"].ToString() + ") - Side1 and Side2";
-                                    isMarkAvailable = true;
+                                    isMarkMissing = true;
                                 }
                                 else if (!isSide1)
                                 {
                                     // dtside has at least one row on this path, because the
                                     // both-missing case is caught first.
                                     roadName = dtside.Rows[0]["ObjValue2"].ToString() + " (" + dtside.Rows[0]["ObjValue5"].ToString() + ") - Side1";
-                                    isMarkAvailable = true;
+                                    isMarkMissing = true;
                                 }
                                 else if (!isSide2)
                                 {
                                     roadName = dtside.Rows[0]["ObjValue2"].ToString() + " (" + dtside.Rows[0]["ObjValue5"].ToString() + ") - Side2";
-                                    isMarkAvailable = true;
+                                    isMarkMissing = true;
                                 }
                                 if (roadName != "")
                                 {
@@ -434,15 +434,15 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 else
                 {
                     _MarkMissingHeader = " * Road";
-                    isMarkAvailable = true;
+                    isMarkMissing = true;
                 }
             }
             else
             {
                 _MarkMissingHeader = " * Road";
-                isMarkAvailable = true;
+                isMarkMissing = true;
             }
-            return isMarkAvailable;
+            return isMarkMissing;
         }
 
         /// <summary>
@@ -452,21 +452,21 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
         /// </summary>
         public static bool BasicMarkCheckLevelMarking(out string _MarkMissingHeader)
         {
-            bool isMarkAvailable = false; _MarkMissingHeader = "";
-            string[] floorFactors = new string[0];
-            string[] _buildingList = ConnectedBuildingFunctions.GetBuildingList(false, false, out floorFactors);
+            bool isMarkMissing = false; _MarkMissingHeader = "";
+            string[] buildingKeys = new string[0];
+            string[] _buildingList = ConnectedBuildingFunctions.GetBuildingList(false, false, out buildingKeys);
             for (int x = 0; x < _buildingList.Length; x++)
             {
                 string MissingMarkLine = string.Empty;
                 _Project.ObjType = DrawingObjectType.SECTION;
-                // ObjType is Level here, and the floor loops below call GetMarkObjDetails again
+                // ObjType is SECTION here, and the floor loops below call GetMarkObjDetails again
                 // with that same type still set.
                 DataTable Marking = _Project.GetMarkObjDetails();
                 if (Marking != null && Marking.Rows.Count > 0)
                 {
                     // Level marks are linked to a building by ObjValue4 and to a floor by
                     // ObjValue3.
-                    Marking.DefaultView.RowFilter = "ObjValue4='" + floorFactors[x].ToString().Replace("'", "''") + "' and ( ObjectFace='GROUNDLINE' or ObjectFace= 'ROOFLINE')";
+                    Marking.DefaultView.RowFilter = "ObjValue4='" + buildingKeys[x].ToString().Replace("'", "''") + "' and ( ObjectFace='GROUNDLINE' or ObjectFace= 'ROOFLINE')";
                     Marking = Marking.DefaultView.ToTable();
                     if (Marking != null && Marking.Rows.Count > 0)
                     {
@@ -486,29 +486,29 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                         if (!grnd && !rooof)
                         {
                             MissingMarkLine = "Ground Line, Roof Line";
-                            isMarkAvailable = true;
+                            isMarkMissing = true;
                         }
                         else if (!grnd)
                         {
                             MissingMarkLine = "Ground Line";
-                            isMarkAvailable = true;
+                            isMarkMissing = true;
                         }
                         else if (!rooof)
                         {
                             MissingMarkLine = "Roof Line";
-                            isMarkAvailable = true;
+                            isMarkMissing = true;
                         }
                     }
                     else
                     {
                         MissingMarkLine = "Ground Line, Roof Line";
-                        isMarkAvailable = true;
+                        isMarkMissing = true;
                     }
                 }
                 else
                 {
                     MissingMarkLine = "Ground Line, Roof Line";
-                    isMarkAvailable = true;
+                    isMarkMissing = true;
                 }
                 // If floor details are missing, this table has no columns and no rows, so the
                 // per-floor loops do nothing.
@@ -520,7 +520,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     DataTable dtFloor = dsFloor.Tables[floor.FloorDetailsTableName];
                     // Single quotes in the building name are doubled for the filter. The marking
                     // filters in this method double them in the building name as well.
-                    dtFloor.DefaultView.RowFilter = "FloorType<>'Roof' and BuildingName='" + floorFactors[x].ToString().Trim().Replace("'", "''") + "'";
+                    dtFloor.DefaultView.RowFilter = "FloorType<>'Roof' and BuildingName='" + buildingKeys[x].ToString().Trim().Replace("'", "''") + "'";
                     dtFloor = dtFloor.DefaultView.ToTable();
                     if (dtFloor != null && dtFloor.Rows.Count > 0)
                     {
@@ -546,19 +546,19 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     DataTable dt = _Project.GetMarkObjDetails();
                     if (dt != null && dt.Rows.Count > 0)
                     {
-                        dt.DefaultView.RowFilter = "ObjectFace ='FLOORLEVEL' and ObjValue4= '" + floorFactors[x].ToString().Replace("'", "''") + "' and ObjValue3= '" + dtFloorLevels.Rows[n]["FloorName"].ToString() + "'";
+                        dt.DefaultView.RowFilter = "ObjectFace ='FLOORLEVEL' and ObjValue4= '" + buildingKeys[x].ToString().Replace("'", "''") + "' and ObjValue3= '" + dtFloorLevels.Rows[n]["FloorName"].ToString() + "'";
                         Marking = dt.DefaultView.ToTable();
                         if (Marking == null || Marking.Rows.Count == 0)
                         {
                             if (FloorMissing == "")
                             {
                                 FloorMissing = "Floor Level for " + dtFloorLevels.Rows[n]["FloorName"].ToString();
-                                isMarkAvailable = true;
+                                isMarkMissing = true;
                             }
                             else
                             {
                                 FloorMissing = FloorMissing + "," + dtFloorLevels.Rows[n]["FloorName"].ToString();
-                                isMarkAvailable = true;
+                                isMarkMissing = true;
                             }
                         }
                     }
@@ -567,12 +567,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                         if (FloorMissing == "")
                         {
                             FloorMissing = "Floor Level for " + dtFloorLevels.Rows[n]["FloorName"].ToString();
-                            isMarkAvailable = true;
+                            isMarkMissing = true;
                         }
                         else
                         {
                             FloorMissing = FloorMissing + "," + dtFloorLevels.Rows[n]["FloorName"].ToString();
-                            isMarkAvailable = true;
+                            isMarkMissing = true;
                         }
                     }
                 }
@@ -581,19 +581,19 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     DataTable dt = _Project.GetMarkObjDetails();
                     if (dt != null && dt.Rows.Count > 0)
                     {
-                        dt.DefaultView.RowFilter = "ObjectFace ='SLABBOTTOMLEVEL' and ObjValue4= '" + floorFactors[x].ToString().Replace("'", "''") + "' and ObjValue3= '" + dtFloorLevels.Rows[n]["FloorName"].ToString() + "'";
+                        dt.DefaultView.RowFilter = "ObjectFace ='SLABBOTTOMLEVEL' and ObjValue4= '" + buildingKeys[x].ToString().Replace("'", "''") + "' and ObjValue3= '" + dtFloorLevels.Rows[n]["FloorName"].ToString() + "'";
                         Marking = dt.DefaultView.ToTable();
                         if (Marking == null || Marking.Rows.Count == 0)
                         {
                             if (SlabBottomMissing == "")
                             {
                                 SlabBottomMissing = "Slab bottom Level for " + dtFloorLevels.Rows[n]["FloorName"].ToString();
-                                isMarkAvailable = true;
+                                isMarkMissing = true;
                             }
                             else
                             {
                                 SlabBottomMissing = SlabBottomMissing + "," + dtFloorLevels.Rows[n]["FloorName"].ToString();
-                                isMarkAvailable = true;
+                                isMarkMissing = true;
                             }
                         }
                     }
@@ -602,12 +602,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                         if (SlabBottomMissing == "")
                         {
                             SlabBottomMissing = "Slab bottom Level for " + dtFloorLevels.Rows[n]["FloorName"].ToString();
-                            isMarkAvailable = true;
+                            isMarkMissing = true;
                         }
                         else
                         {
                             SlabBottomMissing = SlabBottomMissing + "," + dtFloorLevels.Rows[n]["FloorName"].ToString();
-                            isMarkAvailable = true;
+                            isMarkMissing = true;
                         }
                     }
                 }
@@ -689,7 +689,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     }
                 }
             }
-            return isMarkAvailable;
+            return isMarkMissing;
         }
 
         /// <summary>
@@ -699,14 +699,14 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
         /// </summary>
         public static bool BasicMarkCheckBuildingOuterLine(out string _MarkMissingHeader)
         {
-            bool isMarkAvailable = false; _MarkMissingHeader = "";
-            string[] _FloorFactors = new string[0];
-            string[] _buildingList = ConnectedBuildingFunctions.GetBuildingList(true, false, out _FloorFactors);
+            bool isMarkMissing = false; _MarkMissingHeader = "";
+            string[] _BuildingKeys = new string[0];
+            string[] _buildingList = ConnectedBuildingFunctions.GetBuildingList(true, false, out _BuildingKeys);
             for (int x = 0; x < _buildingList.Length; x++)
             {
                 string MissingMarkLine = "";
                 FloorDetails floors = new FloorDetails();
-                DataTable dtFloors = floors.GetFloorDetails(Global.DrawingFilePath, _FloorFactors[x].ToString(), 5, null, null, true);
+                DataTable dtFloors = floors.GetFloorDetails(Global.DrawingFilePath, _BuildingKeys[x].ToString(), 5, null, null, true);
 
                 for (int y = 0; y < dtFloors.Rows.Count; y++)
                 {
@@ -721,11 +721,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                         {
                             // For outer lines, ObjectFace holds the floor name and ObjectDir
                             // separates passage lines from building lines.
-                            Marking.DefaultView.RowFilter = "ObjectDir='PassageOuterLine' and  ObjValue4= '" + _FloorFactors[x].ToString() + "' and ObjectFace= '" + dtFloors.Rows[y]["FloorName"].ToString() + "'";
+                            Marking.DefaultView.RowFilter = "ObjectDir='PassageOuterLine' and  ObjValue4= '" + _BuildingKeys[x].ToString() + "' and ObjectFace= '" + dtFloors.Rows[y]["FloorName"].ToString() + "'";
                         }
                         else
                         {
-                            Marking.DefaultView.RowFilter = "ObjectDir='BuildingOuterLine' and  ObjValue4= '" + _FloorFactors[x].ToString() + "' and ObjectFace= '" + dtFloors.Rows[y]["FloorName"].ToString() + "'";
+                            Marking.DefaultView.RowFilter = "ObjectDir='BuildingOuterLine' and  ObjValue4= '" + _BuildingKeys[x].ToString() + "' and ObjectFace= '" + dtFloors.Rows[y]["FloorName"].ToString() + "'";
                         }
 
                         DataTable dt1 = Marking.DefaultView.ToTable();
@@ -737,12 +737,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                     MissingMarkLine = "Passage Outer Line for " + dtFloors.Rows[y]["FloorName"].ToString();
                                 else
                                     MissingMarkLine = "Building Outer Line for " + dtFloors.Rows[y]["FloorName"].ToString();
-                                isMarkAvailable = true;
+                                isMarkMissing = true;
                             }
                             else
                             {
                                 MissingMarkLine = MissingMarkLine + "#" + dtFloors.Rows[y]["FloorName"].ToString();
-                                isMarkAvailable = true;
+                                isMarkMissing = true;
                             }
 
                         }
@@ -754,12 +754,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                         if (MissingMarkLine == "")
                         {
                             MissingMarkLine = "Building Outer Line for " + dtFloors.Rows[y]["FloorName"].ToString();
-                            isMarkAvailable = true;
+                            isMarkMissing = true;
                         }
                         else
                         {
                             MissingMarkLine = MissingMarkLine + "#" + dtFloors.Rows[y]["FloorName"].ToString();
-                            isMarkAvailable = true;
+                            isMarkMissing = true;
                         }
                     }
                 }
@@ -793,7 +793,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     _MarkMissingHeader = _MarkMissingHeader + " * " + _buildingList[x].ToString() + " - " + MissingMarkLine + Environment.NewLine;
                 }
             }
-            return isMarkAvailable;
+            return isMarkMissing;
         }
 
         /// <summary>
@@ -802,16 +802,16 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
         /// </summary>
         static bool BasicMarkCheckDrawingBound(out string _MarkMissingHeader)
         {
-            bool isMarkAvailable = false; _MarkMissingHeader = "";
+            bool isMarkMissing = false; _MarkMissingHeader = "";
             if (!_Project.CadObj.IsLayoutAvailable())
             {
                 if (!BasicMarkCheckDrawingBound())
                 {
                     _MarkMissingHeader = " * Drawing Bound";
-                    isMarkAvailable = true;
+                    isMarkMissing = true;
                 }
             }
-            return isMarkAvailable;
+            return isMarkMissing;
         }
 
         /// <summary>
@@ -852,7 +852,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
         /// </summary>
         public static bool RoadorMeansofAccessAbuttingSiteValidation(out string _MarkMissingHeader)
         {
-            bool isMarkAvailable = false; _MarkMissingHeader = "";
+            bool isMarkMissing = false; _MarkMissingHeader = "";
             _Project.ObjType = DrawingObjectType.Site;
             DataTable dt = _Project.GetMarkObjDetails();
             if (dt != null && dt.Rows.Count > 0)
@@ -870,31 +870,31 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                         {
                             // ObjValue6 of the site mark is the code used to look up the road or
                             // means of access and its side marks, which match through ObjValue2.
-                            string buildingCode = dr["ObjValue6"].ToString();
+                            string roadOrAccessCode = dr["ObjValue6"].ToString();
                             string objType = string.Empty; string name = string.Empty;
                             DataTable dtRoadObjs;
                             if (dr["ObjValue5"].ToString().ToUpper().Contains("ROAD"))
                             {
                                 objType = DrawingObjectType.Road.ToString();
                                 RoadDetail road = new RoadDetail();
-                                road.ReadRoadDetail(Global.DrawingFilePath, road.FileName, buildingCode, "");
+                                road.ReadRoadDetail(Global.DrawingFilePath, road.FileName, roadOrAccessCode, "");
                                 name = road.NameofRoad;
                             }
                             else if (dr["ObjValue5"].ToString().ToUpper().Contains("MEANS"))
                             {
                                 objType = DrawingObjectType.MeansofAccess.ToString();
                                 MeansofAccessDetail means = new MeansofAccessDetail();
-                                means.ReadMeansofAccessDetail(Global.DrawingFilePath, buildingCode, "");
+                                means.ReadMeansofAccessDetail(Global.DrawingFilePath, roadOrAccessCode, "");
                                 name = means.MeansofAccessName;
                             }
                             dtRoadObjs = objHandle.Get(Global.DrawingFilePath + objHandle.FileName, "");
-                            dtRoadObjs.DefaultView.RowFilter = "ObjectType='" + objType.ToString() + "'and ObjValue2='" + buildingCode + "' and ObjValue5='PROPOSED' and (ObjectFace='Side1' or ObjectFace='Side2')";
+                            dtRoadObjs.DefaultView.RowFilter = "ObjectType='" + objType.ToString() + "'and ObjValue2='" + roadOrAccessCode + "' and ObjValue5='PROPOSED' and (ObjectFace='Side1' or ObjectFace='Side2')";
                             DataTable dtNew = dtRoadObjs.DefaultView.ToTable();
                             // Exactly two side rows are needed. One side, or three or more rows,
                             // counts as missing unless the EXISTING set has exactly two.
                             if (dtNew == null || dtNew.Rows.Count != 2)
                             {
-                                dtRoadObjs.DefaultView.RowFilter = "ObjectType='" + objType.ToString() + "'and ObjValue2='" + buildingCode + "' and ObjValue5='EXISTING' and (ObjectFace='Side1' or ObjectFace='Side2')";
+                                dtRoadObjs.DefaultView.RowFilter = "ObjectType='" + objType.ToString() + "'and ObjValue2='" + roadOrAccessCode + "' and ObjValue5='EXISTING' and (ObjectFace='Side1' or ObjectFace='Side2')";
                                 DataTable dtNew1 = dtRoadObjs.DefaultView.ToTable();
                                 if (dtNew1 == null || dtNew1.Rows.Count != 2)
                                 {
@@ -903,7 +903,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                         missingRoad = dr["ObjectFace"].ToString() + " side abutting road of " + name + " is missing in road marked details.";
                                     else
                                         missingRoad = dr["ObjectFace"].ToString() + " side abutting means of access of " + name + " is missing in means of access marked details.";
-                                    isMarkAvailable = true;
+                                    isMarkMissing = true;
                                     if (_MarkMissingHeader == "")
                                         _MarkMissingHeader = "* " + missingRoad;
                                     else
@@ -914,7 +914,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     }
                 }
             }
-            return isMarkAvailable;
+            return isMarkMissing;
         }
     }
 }

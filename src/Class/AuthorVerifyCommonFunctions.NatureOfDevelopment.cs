@@ -26,10 +26,10 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             string[] strArray = SourceArray;
             // Holds one numeric sort key per entry, kept at the same index as its name so that
             // Array.Sort can move names and keys together.
-            int[] items = new int[0];
+            int[] sortKeys = new int[0];
             for (int i = 0; i < SourceArray.Length; i++)
             {
-                int num2;
+                int sortKey;
                 // For a typical name the key is the first floor number in its list. For example,
                 // "Typical Floor 3,4,5" splits on spaces into "Typical", "Floor" and "3,4,5".
                 // Removing "Typical Floor" leaves " 3,4,5", whose first comma piece " 3" gives the
@@ -44,23 +44,23 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     {
                         str = ClsMarkCommonFunctions.TypicalNameToValueSplit(SourceArray[i]);
                     }
-                    // The name needs at least two space-separated words, because strArray2[1] is
+                    // The name needs at least two space-separated words, because words[1] is
                     // read. A one-word typical name throws IndexOutOfRangeException.
-                    string[] strArray2 = str.ToString().Split(new char[] { ' ' });
-                    string[] strArray3 = str.ToString().Replace(strArray2[0] + " " + strArray2[1], string.Empty).Split(new char[] { ',' });
-                    num2 = CommonFunction.IntFromMixStringNumber(strArray3[0]);
+                    string[] words = str.ToString().Split(new char[] { ' ' });
+                    string[] numbers = str.ToString().Replace(words[0] + " " + words[1], string.Empty).Split(new char[] { ',' });
+                    sortKey = CommonFunction.IntFromMixStringNumber(numbers[0]);
                 }
                 else
                 {
                     // A normal floor name is keyed directly on the number found in its mixed text.
-                    num2 = CommonFunction.IntFromMixStringNumber(SourceArray[i]);
+                    sortKey = CommonFunction.IntFromMixStringNumber(SourceArray[i]);
                 }
-                Array.Resize<int>(ref items, items.Length + 1);
-                items[items.Length - 1] = num2;
+                Array.Resize<int>(ref sortKeys, sortKeys.Length + 1);
+                sortKeys[sortKeys.Length - 1] = sortKey;
             }
             // Sorts the keys in ascending order and moves each name with its key. Array.Sort is
             // not stable, so names with equal keys may come out in any order.
-            Array.Sort<int, string>(items, strArray);
+            Array.Sort<int, string>(sortKeys, strArray);
             return strArray;
         }
 
@@ -111,54 +111,54 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 if (File.Exists(Global.DataConfigPath + natureofDev.FileName))
                 {
                     DataSet dataSet = natureofDev.GetDataSet(Global.DataConfigPath + natureofDev.FileName);
-                    DataTable dataTable = null;
-                    DataTable table = null;
+                    DataTable natureTable = null;
+                    DataTable subNatureTable = null;
                     if (dataSet != null)
                     {
                         if (dataSet.Tables.Contains(natureofDev.NatureofDevelopmentTableName))
                         {
-                            dataTable = dataSet.Tables[natureofDev.NatureofDevelopmentTableName];
+                            natureTable = dataSet.Tables[natureofDev.NatureofDevelopmentTableName];
                         }
                         if (dataSet.Tables.Contains(natureofDev.SubNatureofDevelopmentTableName))
                         {
-                            table = dataSet.Tables[natureofDev.SubNatureofDevelopmentTableName];
+                            subNatureTable = dataSet.Tables[natureofDev.SubNatureofDevelopmentTableName];
                         }
                     }
                     // Enabled is compared against the string 'True', so the column must hold that
                     // exact text for a row to count. Each filter replaces the previous RowFilter
                     // on the same DefaultView, so the checks do not combine.
-                    if ((dataTable != null) && (dataTable.Rows.Count > 0))
+                    if ((natureTable != null) && (natureTable.Rows.Count > 0))
                     {
-                        dataTable.DefaultView.RowFilter = "NatureofDevelopmentCode ='BUILDING' and Enabled= 'True'";
-                        DataTable table3 = dataTable.DefaultView.ToTable();
-                        if ((table3 != null) && (table3.Rows.Count > 0))
+                        natureTable.DefaultView.RowFilter = "NatureofDevelopmentCode ='BUILDING' and Enabled= 'True'";
+                        DataTable buildingNature = natureTable.DefaultView.ToTable();
+                        if ((buildingNature != null) && (buildingNature.Rows.Count > 0))
                         {
                             isBLDG = true;
                         }
                     }
-                    if ((table != null) && (table.Rows.Count > 0))
+                    if ((subNatureTable != null) && (subNatureTable.Rows.Count > 0))
                     {
-                        table.DefaultView.RowFilter = "SubNatureofDevelopmentCode= 'BUILDING' and Enabled= 'True'";
-                        DataTable table4 = table.DefaultView.ToTable();
-                        if ((table4 != null) && (table4.Rows.Count > 0))
+                        subNatureTable.DefaultView.RowFilter = "SubNatureofDevelopmentCode= 'BUILDING' and Enabled= 'True'";
+                        DataTable buildingSubNature = subNatureTable.DefaultView.ToTable();
+                        if ((buildingSubNature != null) && (buildingSubNature.Rows.Count > 0))
                         {
                             isSubBLDG = true;
                         }
                     }
-                    if ((dataTable != null) && (dataTable.Rows.Count > 0))
+                    if ((natureTable != null) && (natureTable.Rows.Count > 0))
                     {
-                        dataTable.DefaultView.RowFilter = "NatureofDevelopmentCode ='LAND' and Enabled= 'True'";
-                        DataTable table5 = dataTable.DefaultView.ToTable();
-                        if ((table5 != null) && (table5.Rows.Count > 0))
+                        natureTable.DefaultView.RowFilter = "NatureofDevelopmentCode ='LAND' and Enabled= 'True'";
+                        DataTable landNature = natureTable.DefaultView.ToTable();
+                        if ((landNature != null) && (landNature.Rows.Count > 0))
                         {
                             isLand = true;
                         }
                     }
-                    if ((table != null) && (table.Rows.Count > 0))
+                    if ((subNatureTable != null) && (subNatureTable.Rows.Count > 0))
                     {
-                        table.DefaultView.RowFilter = "SubNatureofDevelopmentCode= 'LAYOUT' and Enabled= 'True'";
-                        DataTable table6 = table.DefaultView.ToTable();
-                        if ((table6 != null) && (table6.Rows.Count > 0))
+                        subNatureTable.DefaultView.RowFilter = "SubNatureofDevelopmentCode= 'LAYOUT' and Enabled= 'True'";
+                        DataTable layoutSubNature = subNatureTable.DefaultView.ToTable();
+                        if ((layoutSubNature != null) && (layoutSubNature.Rows.Count > 0))
                         {
                             isSubLand = true;
                         }
@@ -180,32 +180,32 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 VersionRevisionNumber presentPlanningPermit = AutoPlan.Library.Class.CommonFunction.GetAutoPlanVersionNumber(autoPlanConfiguration.AutoPlanVersion);
                 VersionRevisionNumber oldPlanningPermit = AutoPlan.Library.Class.CommonFunction.GetAutoPlanVersionNumber(Global.AutoPlanVersion);
 
-                DataTable table7 = null;
-                bool flag8 = false;
-                bool flag9 = false;
-                // flag8 marks an enabled DCR marking group and flag9 an enabled LAND group. With a
-                // major version of 6 or more, building projects need flag8 and land projects need
-                // flag9.
+                DataTable markingGroups = null;
+                bool isDcrGroupEnabled = false;
+                bool isLandGroupEnabled = false;
+                // isDcrGroupEnabled marks an enabled DCR marking group and isLandGroupEnabled an enabled LAND group. With a
+                // major version of 6 or more, building projects need isDcrGroupEnabled and land projects need
+                // isLandGroupEnabled.
                 MarkingItems items = new MarkingItems();
-                DataSet set3 = items.GetDataSet(Global.DataRuleSetPath + items.FileName);
-                if (set3 != null)
+                DataSet markingDataSet = items.GetDataSet(Global.DataRuleSetPath + items.FileName);
+                if (markingDataSet != null)
                 {
-                    if (set3.Tables.Contains(items.MarkingGroupTableName))
+                    if (markingDataSet.Tables.Contains(items.MarkingGroupTableName))
                     {
-                        table7 = set3.Tables[items.MarkingGroupTableName];
-                        if ((table7 != null) && (table7.Rows.Count > 0))
+                        markingGroups = markingDataSet.Tables[items.MarkingGroupTableName];
+                        if ((markingGroups != null) && (markingGroups.Rows.Count > 0))
                         {
-                            table7.DefaultView.RowFilter = "GroupCode ='DCR' and Enabled= 'True'";
-                            DataTable table9 = table7.DefaultView.ToTable();
-                            if ((table9 != null) && (table9.Rows.Count > 0))
+                            markingGroups.DefaultView.RowFilter = "GroupCode ='DCR' and Enabled= 'True'";
+                            DataTable dcrGroups = markingGroups.DefaultView.ToTable();
+                            if ((dcrGroups != null) && (dcrGroups.Rows.Count > 0))
                             {
-                                flag8 = true;
+                                isDcrGroupEnabled = true;
                             }
-                            table7.DefaultView.RowFilter = "GroupCode ='LAND' and Enabled= 'True'";
-                            DataTable table10 = table7.DefaultView.ToTable();
-                            if ((table10 != null) && (table10.Rows.Count > 0))
+                            markingGroups.DefaultView.RowFilter = "GroupCode ='LAND' and Enabled= 'True'";
+                            DataTable landGroups = markingGroups.DefaultView.ToTable();
+                            if ((landGroups != null) && (landGroups.Rows.Count > 0))
                             {
-                                flag9 = true;
+                                isLandGroupEnabled = true;
                             }
                         }
                     }
@@ -231,7 +231,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 }
                                 else if (CommonFunction.IntVal(presentPlanningPermit.MAJOR) >= 6)
                                 {
-                                    if (flag9)
+                                    if (isLandGroupEnabled)
                                     {
                                         flag = true;
                                     }
@@ -252,7 +252,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 }
                                 else if (CommonFunction.IntVal(presentPlanningPermit.MAJOR) >= 6)
                                 {
-                                    if (flag8)
+                                    if (isDcrGroupEnabled)
                                     {
                                         flag = true;
                                     }
@@ -273,7 +273,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                             }
                             else if (CommonFunction.IntVal(presentPlanningPermit.MAJOR) >= 6)
                             {
-                                if (flag9)
+                                if (isLandGroupEnabled)
                                 {
                                     flag = true;
                                 }
@@ -292,7 +292,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                             }
                             else if (CommonFunction.IntVal(presentPlanningPermit.MAJOR) >= 6)
                             {
-                                if (flag8)
+                                if (isDcrGroupEnabled)
                                 {
                                     flag = true;
                                 }
@@ -312,7 +312,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                         {
                             // A project opened from an older version, with major below 6, is
                             // treated as a building project. It passes under an older present
-                            // version, or under a newer one when flag8 is set.
+                            // version, or under a newer one when isDcrGroupEnabled is set.
                             if (CommonFunction.IntVal(oldPlanningPermit.MAJOR) < 6)
                             {
                                 if (CommonFunction.IntVal(presentPlanningPermit.MAJOR) < 6)
@@ -321,7 +321,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 }
                                 else if (CommonFunction.IntVal(presentPlanningPermit.MAJOR) >= 6)
                                 {
-                                    if (flag8)
+                                    if (isDcrGroupEnabled)
                                     {
                                         flag = true;
                                     }
@@ -343,7 +343,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                     }
                                     else if (CommonFunction.IntVal(presentPlanningPermit.MAJOR) >= 6)
                                     {
-                                        if (flag9)
+                                        if (isLandGroupEnabled)
                                         {
                                             flag = true;
                                         }
@@ -362,7 +362,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                     }
                                     else if (CommonFunction.IntVal(presentPlanningPermit.MAJOR) >= 6)
                                     {
-                                        if (flag8)
+                                        if (isDcrGroupEnabled)
                                         {
                                             flag = true;
                                         }
@@ -397,7 +397,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                     }
                                     else if (CommonFunction.IntVal(presentPlanningPermit.MAJOR) >= 6)
                                     {
-                                        if (flag9)
+                                        if (isLandGroupEnabled)
                                         {
                                             flag = true;
                                         }
@@ -429,7 +429,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 }
                                 else if (CommonFunction.IntVal(presentPlanningPermit.MAJOR) >= 6)
                                 {
-                                    if (flag8)
+                                    if (isDcrGroupEnabled)
                                     {
                                         flag = true;
                                     }
@@ -457,7 +457,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                     }
                                     else if (CommonFunction.IntVal(presentPlanningPermit.MAJOR) >= 6)
                                     {
-                                        if (flag8)
+                                        if (isDcrGroupEnabled)
                                         {
                                             flag = true;
                                         }
@@ -498,7 +498,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 }
                                 else if (CommonFunction.IntVal(presentPlanningPermit.MAJOR) >= 6)
                                 {
-                                    if (flag9)
+                                    if (isLandGroupEnabled)
                                     {
                                         flag = true;
                                     }
@@ -517,7 +517,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 }
                                 else if (CommonFunction.IntVal(presentPlanningPermit.MAJOR) >= 6)
                                 {
-                                    if (flag8)
+                                    if (isDcrGroupEnabled)
                                     {
                                         flag = true;
                                     }
@@ -551,7 +551,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 }
                                 else if (CommonFunction.IntVal(presentPlanningPermit.MAJOR) >= 6)
                                 {
-                                    if (flag9)
+                                    if (isLandGroupEnabled)
                                     {
                                         flag = true;
                                     }
@@ -582,7 +582,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                             }
                             else if (CommonFunction.IntVal(presentPlanningPermit.MAJOR) >= 6)
                             {
-                                if (flag8)
+                                if (isDcrGroupEnabled)
                                 {
                                     flag = true;
                                 }
@@ -610,7 +610,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 }
                                 else if (CommonFunction.IntVal(presentPlanningPermit.MAJOR) >= 6)
                                 {
-                                    if (flag8)
+                                    if (isDcrGroupEnabled)
                                     {
                                         flag = true;
                                     }

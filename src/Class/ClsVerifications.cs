@@ -235,12 +235,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             VerifyInfo _Area = new VerifyInfo();
             BuildingAreaPreserve _bldgpreserve = new BuildingAreaPreserve();
             DataTable _dtAreaType = null; DataTable _dtDeduction = null; 
-            SiteAreaTypeAndSurrenderPurpose _oSalesAreaType = new SiteAreaTypeAndSurrenderPurpose();
-            DataSet _dsAreaType = _oSalesAreaType.GetDataSet(Global.DataStaticFilePath + _oSalesAreaType.FileName);
+            SiteAreaTypeAndSurrenderPurpose _oSiteAreaType = new SiteAreaTypeAndSurrenderPurpose();
+            DataSet _dsAreaType = _oSiteAreaType.GetDataSet(Global.DataStaticFilePath + _oSiteAreaType.FileName);
             if (_dsAreaType != null)
             {
-                _dtAreaType = _dsAreaType.Tables[_oSalesAreaType.SiteAreaTypeTableName];
-                _dtDeduction = _dsAreaType.Tables[_oSalesAreaType.SiteDeductionTableName];
+                _dtAreaType = _dsAreaType.Tables[_oSiteAreaType.SiteAreaTypeTableName];
+                _dtDeduction = _dsAreaType.Tables[_oSiteAreaType.SiteDeductionTableName];
             }
             _Project.ObjType = DrawingObjectType.Site;
             DataTable _dttemp = _Project.GetMarkObjDetails();
@@ -250,10 +250,10 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 {
                     foreach (DataRow dr in _dtAreaType.Rows)
                     {
-                        // Loads this area type into _oSalesAreaType, so that its ID matches the
+                        // Loads this area type into _oSiteAreaType, so that its ID matches the
                         // deduction rows filtered next.
-                        _oSalesAreaType.ReadSiteAreaTypeAndSurrenderPurpose(_oSalesAreaType.SiteAreaTypeTableName, dr["KeyName"].ToString());
-                        _dtDeduction.DefaultView.RowFilter = "TypeID='" + _oSalesAreaType.ID.ToString() + "'";
+                        _oSiteAreaType.ReadSiteAreaTypeAndSurrenderPurpose(_oSiteAreaType.SiteAreaTypeTableName, dr["KeyName"].ToString());
+                        _dtDeduction.DefaultView.RowFilter = "TypeID='" + _oSiteAreaType.ID.ToString() + "'";
                         DataTable _dtDedTemp = _dtDeduction.DefaultView.ToTable();
                         if (_dtDedTemp != null && _dtDedTemp.Rows.Count > 0)
                         {
@@ -279,7 +279,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                         _bldgpreserve.BuildingType = "";
                                         _bldgpreserve.BuildingId = "";
                                         _bldgpreserve.FloorId = "";
-                                        _bldgpreserve.DeductionTypeId = _oSalesAreaType.ID;
+                                        _bldgpreserve.DeductionTypeId = _oSiteAreaType.ID;
                                         _bldgpreserve.Area = result;
                                         _bldgpreserve.Height = 0;
                                         _bldgpreserve.Handle = "";                                        
@@ -581,7 +581,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
         {
             double result = 0;
             _Handle = "";
-            VerifyInfo _MeanStairs = new VerifyInfo();
+            VerifyInfo _LengthInfo = new VerifyInfo();
             _Project.ObjType = _ObjectType;
             DataTable _dttemp = _Project.GetMarkObjDetails();
             if (_dttemp != null && _dttemp.Rows.Count > 0)
@@ -592,8 +592,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 {
                     foreach (DataRow _Dr in _dttemp1.Rows)
                     {
-                        _MeanStairs = _Project.CadObj.VerifyLength(_Dr["ObjHandle"].ToString());
-                        double _val = _MeanStairs.MinDistance;
+                        _LengthInfo = _Project.CadObj.VerifyLength(_Dr["ObjHandle"].ToString());
+                        double _val = _LengthInfo.MinDistance;
                         // A result of 0 means nothing has been measured yet, so a zero-length
                         // first item is replaced by the next one.
                         if (result != 0)
@@ -602,22 +602,22 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                             {
                                 result = _val;
                                 if (_Handle == "")
-                                    _Handle = _MeanStairs.Handle;
+                                    _Handle = _LengthInfo.Handle;
                                 else
                                 {
                                     _Project.CadObj.RemoveDrawnLine(_Handle);
-                                    _Handle = _MeanStairs.Handle;
+                                    _Handle = _LengthInfo.Handle;
                                 }
                             }
                             else
                             {
-                                _Project.CadObj.RemoveDrawnLine(_MeanStairs.Handle);
+                                _Project.CadObj.RemoveDrawnLine(_LengthInfo.Handle);
                             }
                         }
                         else
                         {
                             result = _val;
-                            _Handle = _MeanStairs.Handle;
+                            _Handle = _LengthInfo.Handle;
                         }
                     }
                 }

@@ -229,10 +229,10 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 List<string> _DeductingTypeList = new List<string>();
                 // Checks three structure types with their own limits below: STAIRCOVER over 2.4 m,
                 // LIFTHEAD over 4.2 m and CHIM over 1.5 m.
-                string[] _StairTypes = new string[3] { "STAIRCOVER", "LIFTHEAD", "CHIM" };
-                foreach (string _StairType in _StairTypes)
+                string[] _StructureTypes = new string[3] { "STAIRCOVER", "LIFTHEAD", "CHIM" };
+                foreach (string _StructureType in _StructureTypes)
                 {
-                    _DtMarking.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.STRUCTURES.ToString() + "' and ObjValue4='" + _BuildName + "' and ObjValue5='" + _StairType.ToString() + "'";
+                    _DtMarking.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.STRUCTURES.ToString() + "' and ObjValue4='" + _BuildName + "' and ObjValue5='" + _StructureType.ToString() + "'";
                     DataTable _StructStairCase = _DtMarking.DefaultView.ToTable();
                     _StructStairCase.DefaultView.Sort = "ObjValue2";
                     // This gives the distinct structure names (ObjValue2), sorted, so each
@@ -242,7 +242,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     {
                         for (int j = 0; j < _StruCover.Rows.Count; j++)
                         {
-                            _DtMarking.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.STRUCTURES.ToString() + "' and ObjValue4='" + _BuildName + "' and ObjValue2='" + _StruCover.Rows[j]["ObjValue2"] + "' and ObjValue5='" + _StairType.ToString() + "' and (ObjectFace='Start Level' or ObjectFace='End Level')";
+                            _DtMarking.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.STRUCTURES.ToString() + "' and ObjValue4='" + _BuildName + "' and ObjValue2='" + _StruCover.Rows[j]["ObjValue2"] + "' and ObjValue5='" + _StructureType.ToString() + "' and (ObjectFace='Start Level' or ObjectFace='End Level')";
                             DataTable _DtStair = _DtMarking.DefaultView.ToTable();
                             // At least two level rows are needed. Only the first two are used, and
                             // their order is not fixed, so the distance between them is used
@@ -256,7 +256,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                     (_DtStair.Rows[0]["ObjValue5"].ToString() == "CHIM" && _Height > 1.5))
                                 {
                                     _DeductingHeigt.Add(_Height);
-                                    _DeductingTypeList.Add(_StairType);
+                                    _DeductingTypeList.Add(_StructureType);
                                     _DeductingName.Add(_DtStair.Rows[0]["ObjValue2"].ToString());
                                 }
                             }
@@ -516,37 +516,37 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 {
                     VerifyInfo _Info = _Project.CadObj.VerifyArea(_MarkArea.Rows[i]["ObjHandle"].ToString());
                     _Project.CadObj.RemoveDrawnLine(_Info.Handle);
-                    double _Height = 0;
+                    double _Width = 0;
                     // The width row is found by the same balcony name. The stored ObjLength is
                     // preferred when it is positive, otherwise the length is measured in the
                     // drawing.
                     _DtMarking.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.BALCONY.ToString() + "' and ObjValue4='" + _BuildName + "' and ObjectFace='Width' and ObjValue3='" + _FloorName + "' and ObjValue2='" + _MarkArea.Rows[i]["ObjValue2"].ToString() + "'";
-                    DataTable _MarkHeight = _DtMarking.DefaultView.ToTable();
-                    if (_MarkHeight != null && _MarkHeight.Rows.Count > 0)
+                    DataTable _MarkWidth = _DtMarking.DefaultView.ToTable();
+                    if (_MarkWidth != null && _MarkWidth.Rows.Count > 0)
                     {
-                        VerifyInfo _InfoH = new VerifyInfo();
-                        if (_MarkHeight.Columns.Contains("ObjLength"))
+                        VerifyInfo _InfoW = new VerifyInfo();
+                        if (_MarkWidth.Columns.Contains("ObjLength"))
                         {
-                            if (_MarkHeight.Rows[0]["ObjLength"].ToString() != "" &&
-                                CommonFunction.Val(_MarkHeight.Rows[0]["ObjLength"].ToString()) > 0)
-                                _Height = CommonFunction.GetLengthInMeters(CommonFunction.Val(_MarkHeight.Rows[0]["ObjLength"].ToString()), CommonFunction.DRAWING_UNIT);
+                            if (_MarkWidth.Rows[0]["ObjLength"].ToString() != "" &&
+                                CommonFunction.Val(_MarkWidth.Rows[0]["ObjLength"].ToString()) > 0)
+                                _Width = CommonFunction.GetLengthInMeters(CommonFunction.Val(_MarkWidth.Rows[0]["ObjLength"].ToString()), CommonFunction.DRAWING_UNIT);
                             else
                             {
-                                _InfoH = _Project.CadObj.VerifyLength(_MarkHeight.Rows[0]["ObjHandle"].ToString());
-                                _Project.CadObj.RemoveDrawnLine(_InfoH.Handle);
-                                _Height = CommonFunction.GetLengthInMeters(_InfoH.MinDistance, CommonFunction.DRAWING_UNIT);
+                                _InfoW = _Project.CadObj.VerifyLength(_MarkWidth.Rows[0]["ObjHandle"].ToString());
+                                _Project.CadObj.RemoveDrawnLine(_InfoW.Handle);
+                                _Width = CommonFunction.GetLengthInMeters(_InfoW.MinDistance, CommonFunction.DRAWING_UNIT);
                             }
                         }
                         else
                         {
-                            _InfoH = _Project.CadObj.VerifyLength(_MarkHeight.Rows[0]["ObjHandle"].ToString());
-                            _Project.CadObj.RemoveDrawnLine(_InfoH.Handle);
-                            _Height = CommonFunction.GetLengthInMeters(_InfoH.MinDistance, CommonFunction.DRAWING_UNIT);
+                            _InfoW = _Project.CadObj.VerifyLength(_MarkWidth.Rows[0]["ObjHandle"].ToString());
+                            _Project.CadObj.RemoveDrawnLine(_InfoW.Handle);
+                            _Width = CommonFunction.GetLengthInMeters(_InfoW.MinDistance, CommonFunction.DRAWING_UNIT);
                         }
                     }
-                    // A balcony with no width marking keeps _Height at 0, so it is never matched
+                    // A balcony with no width marking keeps _Width at 0, so it is never matched
                     // and its deductions are kept.
-                    if (CommonFunction.Val(CommonFunction.ToRoundingString(_Height))>1.8)
+                    if (CommonFunction.Val(CommonFunction.ToRoundingString(_Width))>1.8)
                         _MarkingArea.Add(CommonFunction.Val(CommonFunction.ToRoundingString(_Info.Area)));
                 }
                 foreach (double _Deduct in _AllDeductionArea)
@@ -720,8 +720,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 {
                     // The floor count adds ground, stilt, below and above floors, so a
                     // single-floor building is skipped.
-                    int _AllBuildingNo = _BasicData.GroundFloor + _BasicData.StiltNumber + _BasicData.FloorsBelow + _BasicData.FloorsAbove;
-                    if (_AllBuildingNo > 1)
+                    int _FloorCount = _BasicData.GroundFloor + _BasicData.StiltNumber + _BasicData.FloorsBelow + _BasicData.FloorsAbove;
+                    if (_FloorCount > 1)
                     {
                         _DtMarking.DefaultView.RowFilter = "ObjValue4='" + _BasicData.BuildingName + "'";
                         DataTable _DtStair = _DtMarking.DefaultView.ToTable();
@@ -731,17 +731,17 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                             string[] _NewSortArray = AuthorVerifyCommonFunctions.NormalAndTypicalArraySort(_ArrOfObjValue2);
                             for (int j = 0; j < _NewSortArray.Length; j++)
                             {
-                                // _IsMark becomes true when any required face is missing. "Length
+                                // _IsMarkMissing becomes true when any required face is missing. "Length
                                 // of Flight" is not required in CADNEUTRAL mode.
-                                bool _IsMark = false;
+                                bool _IsMarkMissing = false;
 
                                 //Width of Stairs
                                 _DtStair.DefaultView.RowFilter = "ObjValue4='" + _BasicData.BuildingName + "'and ObjValue2='" + _NewSortArray[j] + "'and ObjectFace='Width of Stairs'";
                                 DataTable _DtStairWidth = _DtStair.DefaultView.ToTable();
                                 if (_DtStairWidth == null || _DtStairWidth.Rows.Count == 0)
                                 {
-                                    if (!_IsMark)
-                                        _IsMark = true;
+                                    if (!_IsMarkMissing)
+                                        _IsMarkMissing = true;
                                 }
 
                                 //TreadWidth
@@ -749,8 +749,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 DataTable _DtStairTreadW = _DtStair.DefaultView.ToTable();
                                 if (_DtStairTreadW == null || _DtStairTreadW.Rows.Count == 0)
                                 {
-                                    if (!_IsMark)
-                                        _IsMark = true;
+                                    if (!_IsMarkMissing)
+                                        _IsMarkMissing = true;
                                 }
 
                                 //RiserHeight
@@ -758,8 +758,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 DataTable _DtStairRiserH = _DtStair.DefaultView.ToTable();
                                 if (_DtStairRiserH == null || _DtStairRiserH.Rows.Count == 0)
                                 {
-                                    if (!_IsMark)
-                                        _IsMark = true;
+                                    if (!_IsMarkMissing)
+                                        _IsMarkMissing = true;
                                 }
 
                                 //LengthofFlight
@@ -769,8 +769,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                     DataTable _DtStairLength = _DtStair.DefaultView.ToTable();
                                     if (_DtStairLength == null || _DtStairLength.Rows.Count == 0)
                                     {
-                                        if (!_IsMark)
-                                            _IsMark = true;
+                                        if (!_IsMarkMissing)
+                                            _IsMarkMissing = true;
                                     }
                                 }
 
@@ -779,8 +779,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 DataTable _DtStairStart = _DtStair.DefaultView.ToTable();
                                 if (_DtStairStart == null || _DtStairStart.Rows.Count == 0)
                                 {
-                                    if (!_IsMark)
-                                        _IsMark = true;
+                                    if (!_IsMarkMissing)
+                                        _IsMarkMissing = true;
                                 }
 
                                 //EndLevel
@@ -788,13 +788,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                 DataTable _DtStairEnd = _DtStair.DefaultView.ToTable();
                                 if (_DtStairEnd == null || _DtStairEnd.Rows.Count == 0)
                                 {
-                                    if (!_IsMark)
-                                        _IsMark = true;
+                                    if (!_IsMarkMissing)
+                                        _IsMarkMissing = true;
                                 }
 
                                 // The first fully marked staircase ends the loop as proper.
                                 // Otherwise the result reflects the last staircase checked.
-                                if (!_IsMark)
+                                if (!_IsMarkMissing)
                                 {
                                     _IsStairProper = true;
                                     break;
@@ -972,26 +972,26 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     // Only rows on the base-level floor name are summed. An empty name drops the
                     // floor filter.
                     string _Floorname = _FloorDetail.GetNameInBaseLevelHierarchy(_BuildingName);
-                    string[] _BuildingsToConsiderCoverageDeduction;
+                    string[] _CoverageDeductionTypes;
                     if (Global.ClientName == "HOBPAS")
                     {
                         // The list of deduction types depends on the client. These names must
                         // match MarkingObject in the saved deduction rows.
-                        _BuildingsToConsiderCoverageDeduction = new string[4] { "OpenFireEscapeStaircase", "ServiceShaft", "Atrium", "SwimmingPooluncovered" };
+                        _CoverageDeductionTypes = new string[4] { "OpenFireEscapeStaircase", "ServiceShaft", "Atrium", "SwimmingPooluncovered" };
                     }
                     else
                     {
-                        _BuildingsToConsiderCoverageDeduction = new string[7]{"SwimmingPooluncovered","BalconyUncovered",
+                        _CoverageDeductionTypes = new string[7]{"SwimmingPooluncovered","BalconyUncovered",
                         "Staircaseuncovered","Ductsuncovered","ServiceDuctuncouvered",
                         "OpentoSky","Roofopenterrace"};
                     
 
                     }
-                    foreach (string _Building in _BuildingsToConsiderCoverageDeduction)
+                    foreach (string _DeductionType in _CoverageDeductionTypes)
                     {
                         BuildingAreaDeduction _BuildingAreaDeduction = new BuildingAreaDeduction();
-                        _BuildingAreaDeduction.ReadBuildingAreaDeduction(Global.DataRuleSetPath, _Building.ToString());
-                        string _Query = "MarkingObjectType='" + DrawingObjectType.BUILDINGAREADEDUCTION.ToString() + "' and MarkingObject ='" + _Building.ToString() + "'";
+                        _BuildingAreaDeduction.ReadBuildingAreaDeduction(Global.DataRuleSetPath, _DeductionType.ToString());
+                        string _Query = "MarkingObjectType='" + DrawingObjectType.BUILDINGAREADEDUCTION.ToString() + "' and MarkingObject ='" + _DeductionType.ToString() + "'";
                         if (_BuildingName != "")
                             _Query += " and BuildingId ='" + _BuildingName + "'";
                         if (_Floorname != "")

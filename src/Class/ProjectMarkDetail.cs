@@ -472,7 +472,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             else
                 return 0;
 
-            bool _ChckAlready = false;
+            bool _IsPolyLine = false;
 
             // A site boundary marked as Site Boundary in both direction and face is exploded after
             // conversion. The handle kept in _2DNewHandles is still the converted handle.
@@ -483,7 +483,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             {
                 if (_2DNewHandles.Length == 1)
                 {
-                    double[] _TempLine = CadObj.GetLineCoordinates(_2DNewHandles[0], ref _ChckAlready);
+                    double[] _TempLine = CadObj.GetLineCoordinates(_2DNewHandles[0], ref _IsPolyLine);
                     // This compares the first and last x,y,z triple of a flat coordinate array.
                     // When they are equal the single object is closed, so it is rejected as a site
                     // line and its converted copy is removed.
@@ -1067,7 +1067,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
         {
             int _Count = 0;
             string _DrawingName = string.Empty;
-            string _OriginalHandle = string.Empty;
+            string _LibraryHandle = string.Empty;
             // A premises placed from the library (PMBuildingElement) takes the premises path, which
             // pastes the premises together with its carpet and linked room outlines.
             if (ObjType == DrawingObjectType.PMBuildingElement)
@@ -1097,16 +1097,16 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                 _DrawingName = DrawingZoomInBound("");
             }
 
-            string _ParentName = string.Empty;
-            string _ChildName = string.Empty;
-            DrawingObjectType _Libraytype = DrawingObjectType.FURNITURE;
+            string _LibraryDrawingName = string.Empty;
+            string _LibraryOriginalHandle = string.Empty;
+            DrawingObjectType _LibraryType = DrawingObjectType.FURNITURE;
             // Room-size types look up the library in ROOM, and everything else looks it up in
-            // FURNITURE. The child name found here becomes the original handle of the pasted copy.
+            // FURNITURE. The library row's original handle found here becomes the original handle of the pasted copy.
             if (this.ObjType.ToString().Contains("ROOM_SIZE"))
-                _Libraytype = DrawingObjectType.ROOM;
-            _OriginalHandle = GetMarkLibraryHandle(out _ParentName, out _ChildName, _Libraytype, this.ObjFace, this.ObjValue2);
+                _LibraryType = DrawingObjectType.ROOM;
+            _LibraryHandle = GetMarkLibraryHandle(out _LibraryDrawingName, out _LibraryOriginalHandle, _LibraryType, this.ObjFace, this.ObjValue2);
 
-            _Count = PASTECLIPSAVE(_DrawingName, _ChildName);
+            _Count = PASTECLIPSAVE(_DrawingName, _LibraryOriginalHandle);
 
             return _Count;
         }
@@ -1486,7 +1486,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
             if (_HandleNo.Length != 0)
             {
                 GarmeDor.AutoPlan.DL.XML.ObjectHandle _ObjXML = new GarmeDor.AutoPlan.DL.XML.ObjectHandle();
-                string _DrawingFilePath = Global.DrawingFilePath + _ObjXML.FileName;
+                string _ObjectFilePath = Global.DrawingFilePath + _ObjXML.FileName;
 
                 for (int i = 0; i < _HandleNo.Length; i++)
                 {
@@ -1517,15 +1517,15 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                     _ObjXML.ObjValue10 = this.ObjValue10;
                     _ObjXML.OriginalHandle = _OriginalHandle;
                     _ObjXML.DrawingName = _DrawingName;
-                    _MarkedDt = _ObjXML.Get(_DrawingFilePath, string.Empty);
+                    _MarkedDt = _ObjXML.Get(_ObjectFilePath, string.Empty);
                     // The XML table is created when the file is missing or has no columns.
                     // Otherwise AddRow would have no schema to add to.
                     if (_MarkedDt == null || _MarkedDt.Columns.Count == 0)
-                        _ObjXML.Create(_DrawingFilePath, string.Empty);
+                        _ObjXML.Create(_ObjectFilePath, string.Empty);
                     _ObjXML.AddRow();
                     // If the XML save fails, the drawing is still saved so the pasted geometry is
                     // not lost.
-                    if (!_ObjXML.Save(_ObjXML.Data, _DrawingFilePath))
+                    if (!_ObjXML.Save(_ObjXML.Data, _ObjectFilePath))
                         CadObj.Save(); // avoid changes r not saved to cad drawing
                 }
 
@@ -2839,18 +2839,18 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
 
                         bool _IsPolyLine = false;
 
-                        double[] _InsertionPoint = CadObj.GetLineCoordinates(_2DHandle[i], ref _IsPolyLine);
-                        // _CalcPoint starts as the same array as _InsertionPoint. Array.Resize
-                        // allocates a new array, so _InsertionPoint keeps the unclosed points.
-                        double[] _CalcPoint = _InsertionPoint;
+                        double[] _MarkedPoints = CadObj.GetLineCoordinates(_2DHandle[i], ref _IsPolyLine);
+                        // _CalcPoint starts as the same array as _MarkedPoints. Array.Resize
+                        // allocates a new array, so _MarkedPoints keeps the unclosed points.
+                        double[] _CalcPoint = _MarkedPoints;
                         if (this.ClosePLineboundary)
                         {
                             // Coordinates are flat x,y,z triples. For example, 4 vertices give 12
                             // values and _Counter is 4. If the first and last x,y differ, the
                             // first point is appended again, giving 15 values that describe a
                             // closed ring for segment lengths.
-                            int _Counter = _InsertionPoint.Length / 3;
-                            if (!(_InsertionPoint[0] == _InsertionPoint[(_Counter - 1) * 3] && _InsertionPoint[1] == _InsertionPoint[((_Counter - 1) * 3) + 1]))
+                            int _Counter = _MarkedPoints.Length / 3;
+                            if (!(_MarkedPoints[0] == _MarkedPoints[(_Counter - 1) * 3] && _MarkedPoints[1] == _MarkedPoints[((_Counter - 1) * 3) + 1]))
                             {
                                 Array.Resize(ref _CalcPoint, _CalcPoint.Length + 1);
                                 _CalcPoint[_Counter * 3] = _CalcPoint[0];
@@ -2861,7 +2861,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                             }
                         }
 
-                        obj.SaveObjectCoordinates(_InsertionPoint, CadObj.GetLineCoordinates(_SelectedHandle[i], ref _IsPolyLine), _CalcPoint, CadObj.GetLengthInSegmentWise(_CalcPoint));
+                        obj.SaveObjectCoordinates(_MarkedPoints, CadObj.GetLineCoordinates(_SelectedHandle[i], ref _IsPolyLine), _CalcPoint, CadObj.GetLengthInSegmentWise(_CalcPoint));
                     }
                 }
 

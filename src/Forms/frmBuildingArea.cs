@@ -273,7 +273,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 {
                     for (int i = 0; i < dgvBuildingArea.Rows.Count; i++)
                     {
-                        DataTable dtShedDet;
+                        DataTable dtRowMarks;
                         BuildingAreaDeduction objBAProperty = new BuildingAreaDeduction();
                         // Outlines under "Ancillary" must match ObjValue5 exactly, while "Main"
                         // also accepts outlines saved without a land use.
@@ -286,16 +286,16 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                       "Objvalue3='" + cboFloor.SelectedValue.ToString() + "'" + " and " +
                                       "Objvalue2='" + str_NewExisting + "'";
 
-                            dtShedDet = dtMarkObj.DefaultView.ToTable();
+                            dtRowMarks = dtMarkObj.DefaultView.ToTable();
 
-                            if (dtShedDet != null && dtShedDet.Rows.Count > 0)
+                            if (dtRowMarks != null && dtRowMarks.Rows.Count > 0)
                             {
                                 // ObjValue5 is filtered by land use only when the first matching
                                 // row carries a value, so outlines saved with an empty land use
                                 // still show as marked under "Main".
-                                if (dtShedDet.Rows[0]["ObjValue5"].ToString() != "")
+                                if (dtRowMarks.Rows[0]["ObjValue5"].ToString() != "")
                                 {
-                                    dtShedDet.DefaultView.RowFilter = "Objvalue5='" + cboLandUseBuildingType.Text.ToString() + "'";
+                                    dtRowMarks.DefaultView.RowFilter = "Objvalue5='" + cboLandUseBuildingType.Text.ToString() + "'";
                                 }
                             }
                         }
@@ -309,13 +309,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                     "Objvalue2='" + str_NewExisting + "' and " +
                                     "Objvalue5='" + cboLandUseBuildingType.Text.ToString() + "'";
 
-                            dtShedDet = dtMarkObj.DefaultView.ToTable();
+                            dtRowMarks = dtMarkObj.DefaultView.ToTable();
                         }
 
                         // When the "Main" branch only matched on the first row's empty ObjValue5,
                         // no land-use filter is applied and every row matching floor, type,
                         // building, floor value and new/existing counts as marked.
-                        if (dtShedDet.DefaultView.Count > 0)
+                        if (dtRowMarks.DefaultView.Count > 0)
                         {
                             // The Unmark, Unmark All and Highlight columns are text columns;
                             // swapping in button cells only for rows that have outlines is what

@@ -554,11 +554,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             {
                 // A count that does not come out above zero clears the name list, warns the user,
                 // and empties the box. An empty box is left alone with no message.
-                int NoOfTanks = CommonFunction.IntVal(txtNumber.Text);
-                if (NoOfTanks > 0)
+                int NoOfAccessoryBuildings = CommonFunction.IntVal(txtNumber.Text);
+                if (NoOfAccessoryBuildings > 0)
                 {
                     cboName.Items.Clear();
-                    for (int i = 1; i <= NoOfTanks; i++)
+                    for (int i = 1; i <= NoOfAccessoryBuildings; i++)
                     {
                         // Names are "<type display text> <n>" for n from 1 to the count. Marks are
                         // stored and filtered under this exact string in ObjValue2.
@@ -582,11 +582,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         {
             if (txtNumber.Text != "")
             {
-                int NoOfTanks = CommonFunction.IntVal(txtNumber.Text);
-                if (NoOfTanks > 0)
+                int NoOfAccessoryBuildings = CommonFunction.IntVal(txtNumber.Text);
+                if (NoOfAccessoryBuildings > 0)
                 {
                     cboName.Items.Clear();
-                    for (int i = 1; i <= NoOfTanks; i++)
+                    for (int i = 1; i <= NoOfAccessoryBuildings; i++)
                     {
                         cboName.Items.Add(CboType.Text + " " + i);
                     }

@@ -76,8 +76,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private void FillCombos()
         {
-            string[] VertKey;
-            string[] BuildingName = Class.ConnectedBuildingFunctions.GetBuildingList(true, true,out VertKey);
+            string[] BuildingKeys;
+            string[] BuildingName = Class.ConnectedBuildingFunctions.GetBuildingList(true, true,out BuildingKeys);
             DataTable dtBuilding = new DataTable();
             dtBuilding.Columns.Add("Cbobuildings", typeof(string));
             dtBuilding.Columns.Add("CbobuildingsKey", typeof(string));
@@ -86,7 +86,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             // The name and key arrays are read by the same index, so both must be the same length.
             for (int i = 0; i < BuildingName.Length; i++)
             {
-                dtBuilding.Rows.Add(BuildingName[i].ToString(), VertKey[i].ToString());
+                dtBuilding.Rows.Add(BuildingName[i].ToString(), BuildingKeys[i].ToString());
             }
 
             // Members are set before DataSource so the first SelectedValueChanged already carries

@@ -201,22 +201,22 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         /// </summary>
         private string GetRoomType()
         {
-            string strRecepticleType = "";
-            if (cboRoomName.SelectedValue == null) return strRecepticleType;
+            string strRoomType = "";
+            if (cboRoomName.SelectedValue == null) return strRoomType;
             _Project.ObjType = DrawingObjectType.IsRoomLink;
-            DataTable dtRecepticle = _Project.GetMarkObjDetails();
-            if (dtRecepticle != null && dtRecepticle.Rows.Count > 0)
+            DataTable dtRoomLinks = _Project.GetMarkObjDetails();
+            if (dtRoomLinks != null && dtRoomLinks.Rows.Count > 0)
             {
                 // The room type is read from the marked room's Area record (objvalue5). It is
                 // empty when no room name is selected or no record matches.
-                dtRecepticle.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.IsRoomLink + "'and objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + cboFloor.Text + "' and objvalue2='" + cboRoomName.SelectedValue.ToString() + "' and objectFace ='Area'";
-                DataTable dtTempRecepticle = dtRecepticle.DefaultView.ToTable();
-                if (dtTempRecepticle != null && dtTempRecepticle.Rows.Count > 0)
+                dtRoomLinks.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.IsRoomLink + "'and objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + cboFloor.Text + "' and objvalue2='" + cboRoomName.SelectedValue.ToString() + "' and objectFace ='Area'";
+                DataTable dtRoomArea = dtRoomLinks.DefaultView.ToTable();
+                if (dtRoomArea != null && dtRoomArea.Rows.Count > 0)
                 {
-                    strRecepticleType = dtTempRecepticle.Rows[0]["objvalue5"].ToString();
+                    strRoomType = dtRoomArea.Rows[0]["objvalue5"].ToString();
                 }
             }
-            return strRecepticleType;
+            return strRoomType;
         }
         /// <summary>
         /// Building Selection Change Committed
@@ -228,14 +228,14 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             ClsMarkCommonFunctions.FillFloorDetailsToCombo(cboFloor, cboBuilding.SelectedValue.ToString(), 4, true);
             cboFloor_SelectionChangeCommitted(sender, e);
             _Project.ObjType = DrawingObjectType.Loft;
-            DataTable dtRecep = _Project.GetMarkObjDetails();
-            if (dtRecep != null && dtRecep.Rows.Count > 0)
+            DataTable dtLoftMarks = _Project.GetMarkObjDetails();
+            if (dtLoftMarks != null && dtLoftMarks.Rows.Count > 0)
             {
                 // Restores the first saved loft of this building. Each combo is filled before its
                 // SelectedValue is set, because the value can only select an item already in the
                 // list.
-                dtRecep.DefaultView.RowFilter = "Objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "'";
-                DataTable dtTemp = dtRecep.DefaultView.ToTable();
+                dtLoftMarks.DefaultView.RowFilter = "Objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "'";
+                DataTable dtTemp = dtLoftMarks.DefaultView.ToTable();
                 if (dtTemp.DefaultView.Count > 0)
                 {
                     cboFloor.Text = dtTemp.Rows[0]["ObjValue3"].ToString();
@@ -320,12 +320,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             cboRoomName.DataSource = null;
             cboRooms.DataSource = null;
             _Project.ObjType = DrawingObjectType.Loft;
-            DataTable dtRecep = _Project.GetMarkObjDetails();
-            if (dtRecep != null && dtRecep.Rows.Count > 0)
+            DataTable dtLoftMarks = _Project.GetMarkObjDetails();
+            if (dtLoftMarks != null && dtLoftMarks.Rows.Count > 0)
             {
                 // Restores the first saved loft on this building and floor.
-                dtRecep.DefaultView.RowFilter = "Objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + cboFloor.Text.Trim() + "'";
-                DataTable dtTemp = dtRecep.DefaultView.ToTable();
+                dtLoftMarks.DefaultView.RowFilter = "Objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + cboFloor.Text.Trim() + "'";
+                DataTable dtTemp = dtLoftMarks.DefaultView.ToTable();
                 if (dtTemp.DefaultView.Count > 0)
                 {
                     ClsMarkCommonFunctions.FillcboRoomType(_Project, cboRoomType, cboBuilding.SelectedValue.ToString(), cboFloor.Text);
@@ -410,13 +410,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             }
             ClsMarkCommonFunctions.FillcboRooms(_Project, cboRooms, cboBuilding.SelectedValue.ToString(), cboFloor.Text, cboRoomType.SelectedValue.ToString(), cboRoomName.SelectedValue.ToString(), cboRoomName.Text);
             _Project.ObjType = DrawingObjectType.Loft;
-            DataTable dtRecep = _Project.GetMarkObjDetails();
-            if (dtRecep != null && dtRecep.Rows.Count > 0)
+            DataTable dtLoftMarks = _Project.GetMarkObjDetails();
+            if (dtLoftMarks != null && dtLoftMarks.Rows.Count > 0)
             {
                 // Limited to the chosen room type. The room name is picked from the saved entry
                 // when one exists.
-                dtRecep.DefaultView.RowFilter = "Objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + cboFloor.Text.Trim() + "' and Objvalue5='" + cboRoomType.SelectedValue.ToString() + "'";
-                DataTable dtTemp = dtRecep.DefaultView.ToTable();
+                dtLoftMarks.DefaultView.RowFilter = "Objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + cboFloor.Text.Trim() + "' and Objvalue5='" + cboRoomType.SelectedValue.ToString() + "'";
+                DataTable dtTemp = dtLoftMarks.DefaultView.ToTable();
                 if (dtTemp.DefaultView.Count > 0)
                 {
                     ClsMarkCommonFunctions.FillcboRoomName(_Project, cboRoomName, cboBuilding.SelectedValue.ToString(), cboFloor.Text, cboRoomType.SelectedValue.ToString());
@@ -462,12 +462,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 cboRooms.SelectedIndex = 0;
             }
             _Project.ObjType = DrawingObjectType.Loft;
-            DataTable dtRecep = _Project.GetMarkObjDetails();
-            if (dtRecep != null && dtRecep.Rows.Count > 0)
+            DataTable dtLoftMarks = _Project.GetMarkObjDetails();
+            if (dtLoftMarks != null && dtLoftMarks.Rows.Count > 0)
             {
                 // The match on the room name is a substring match on the "name~N" key.
-                dtRecep.DefaultView.RowFilter = "Objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + cboFloor.Text.Trim() + "' and Objvalue5='" + cboRoomType.SelectedValue.ToString() + "' and Objvalue6 like '%" + cboRoomName.Text + "%'";
-                DataTable dtTemp = dtRecep.DefaultView.ToTable();
+                dtLoftMarks.DefaultView.RowFilter = "Objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + cboFloor.Text.Trim() + "' and Objvalue5='" + cboRoomType.SelectedValue.ToString() + "' and Objvalue6 like '%" + cboRoomName.Text + "%'";
+                DataTable dtTemp = dtLoftMarks.DefaultView.ToTable();
                 if (dtTemp.DefaultView.Count > 0)
                 {
                     ClsMarkCommonFunctions.FillcboRooms(_Project, cboRooms, cboBuilding.SelectedValue.ToString(), cboFloor.Text, cboRoomType.SelectedValue.ToString(), cboRoomName.SelectedValue.ToString(), cboRoomName.Text);

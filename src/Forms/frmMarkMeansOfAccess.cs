@@ -209,15 +209,15 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private void btnHighlight_Click(object sender, EventArgs e)
         {
-            bool marktreat = false;
+            bool blnAnyMarked = false;
             foreach (DataGridViewRow rows in dgvMeansOfAccessMarking.Rows)
             {
                 if (rows.Cells[clMark.Name].Value.ToString().Contains("Unmark")) //Indicates marked object
                 {
-                    marktreat = true;
+                    blnAnyMarked = true;
                 }
             }
-            if (marktreat == false)
+            if (blnAnyMarked == false)
             {
                 return;
             }

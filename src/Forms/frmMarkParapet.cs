@@ -376,10 +376,10 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             txtParapetNumber.SelectionStart = txtParapetNumber.Text.Length;
             if (txtParapetNumber.Text != "")
             {
-                int _ConectorNumber = CommonFunction.IntVal(txtParapetNumber.Text);
+                int _NoOfParapet = CommonFunction.IntVal(txtParapetNumber.Text);
                 // A count of zero is refused and cleared. MaxLength of 4 caps the count, so the
                 // name list holds at most 9999 entries.
-                if (_ConectorNumber > 0)
+                if (_NoOfParapet > 0)
                 {
                     if (string.IsNullOrEmpty(cboParapetLocation.Text))
                     {
@@ -392,7 +392,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     // Names are built as "<location> Parapet <n>" for n from 1 to the count. These
                     // strings are stored as ObjValue2, so the format must stay the same as in the
                     // row filters.
-                    for (int _Row = 1; _Row <= _ConectorNumber; _Row++)
+                    for (int _Row = 1; _Row <= _NoOfParapet; _Row++)
                     {
                         CboParapetName.Items.Add(cboParapetLocation.Text.Trim() + " Parapet " + _Row.ToString());
                     }
@@ -417,8 +417,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         {
             if (txtParapetNumber.Text != "")
             {
-                int _ConectorNumber = CommonFunction.IntVal(txtParapetNumber.Text);
-                if (_ConectorNumber > 0)
+                int _NoOfParapet = CommonFunction.IntVal(txtParapetNumber.Text);
+                if (_NoOfParapet > 0)
                 {
                     if (string.IsNullOrEmpty(cboParapetLocation.Text))
                     {
@@ -427,7 +427,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         return;
                     }
                     CboParapetName.Items.Clear();
-                    for (int _Row = 1; _Row <= _ConectorNumber; _Row++)
+                    for (int _Row = 1; _Row <= _NoOfParapet; _Row++)
                     {
                         CboParapetName.Items.Add(cboParapetLocation.Text.Trim() + " Parapet " + _Row.ToString());
                     }

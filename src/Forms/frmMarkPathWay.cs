@@ -407,13 +407,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             txtPathWayNumber.SelectionStart = txtPathWayNumber.Text.Length;
             if (txtPathWayNumber.Text != "")
             {
-                int _NoOfLoft = Library.Class.CommonFunction.IntVal(txtPathWayNumber.Text);
+                int _NoOfPathWay = Library.Class.CommonFunction.IntVal(txtPathWayNumber.Text);
                 // A count of zero empties the combo, warns and clears the box; an empty box leaves
                 // the current items as they are.
-                if (_NoOfLoft > 0)
+                if (_NoOfPathWay > 0)
                 {
                     cboPathWay.Items.Clear();
-                    for (int _Count = 1; _Count <= _NoOfLoft; _Count++)
+                    for (int _Count = 1; _Count <= _NoOfPathWay; _Count++)
                     {
                         cboPathWay.Items.Add("Pathway " + _Count.ToString());
                     }
@@ -439,11 +439,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         {
             if (txtPathWayNumber.Text != "")
             {
-                int _NoOfLoft = Library.Class.CommonFunction.IntVal(txtPathWayNumber.Text);
-                if (_NoOfLoft > 0)
+                int _NoOfPathWay = Library.Class.CommonFunction.IntVal(txtPathWayNumber.Text);
+                if (_NoOfPathWay > 0)
                 {
                     cboPathWay.Items.Clear();
-                    for (int _Count = 1; _Count <= _NoOfLoft; _Count++)
+                    for (int _Count = 1; _Count <= _NoOfPathWay; _Count++)
                     {
                         cboPathWay.Items.Add("Pathway " + _Count.ToString());
                     }

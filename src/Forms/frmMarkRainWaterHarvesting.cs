@@ -528,11 +528,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         {
             if (txtNoRainWater.Text != "")
             {
-                int nosOfTower = CommonFunction.IntVal(txtNoRainWater.Text);
-                if (nosOfTower > 0)
+                int NoOfRainWater = CommonFunction.IntVal(txtNoRainWater.Text);
+                if (NoOfRainWater > 0)
                 {
                     cboRainName.Items.Clear();
-                    for (int i = 1; i <= nosOfTower; i++)
+                    for (int i = 1; i <= NoOfRainWater; i++)
                     {
                         // Names are the type's display text plus a 1-based number. A count of 3
                         // for type text "Tank" gives "Tank 1", "Tank 2" and "Tank 3", with the
@@ -616,11 +616,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
             if (txtNoRainWater.Text != "")
             {
-                int nosOfTower = CommonFunction.IntVal(txtNoRainWater.Text);
-                if (nosOfTower > 0)
+                int NoOfRainWater = CommonFunction.IntVal(txtNoRainWater.Text);
+                if (NoOfRainWater > 0)
                 {
                     cboRainName.Items.Clear();
-                    for (int i = 1; i <= nosOfTower; i++)
+                    for (int i = 1; i <= NoOfRainWater; i++)
                     {
                         cboRainName.Items.Add(cboRainType.Text + " " + (i).ToString());
                     }

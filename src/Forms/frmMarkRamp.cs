@@ -602,7 +602,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         /// </summary>
         private string GetObjValue4()
         {
-            string _InnerboundValue99 = string.Empty;
+            string _BuildingName = string.Empty;
             _Project.ObjType = DrawingObjectType.Ramp;
             DataTable _dtRampObjects = _Project.GetMarkObjDetails();
             if (_dtRampObjects != null && _dtRampObjects.Rows.Count > 0)
@@ -611,10 +611,10 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 DataTable _dtRamp = _dtRampObjects.DefaultView.ToTable();
                 if (_dtRamp != null && _dtRamp.DefaultView.Count > 0)
                 {
-                    _InnerboundValue99 = _dtRamp.Rows[0]["ObjValue4"].ToString();
+                    _BuildingName = _dtRamp.Rows[0]["ObjValue4"].ToString();
                 }
             }
-            return _InnerboundValue99;
+            return _BuildingName;
         }
 
 

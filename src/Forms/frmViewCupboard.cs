@@ -178,10 +178,10 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     // Objvalue4 holds the building key that the combo's SelectedValue is compared
                     // with.
                     xdt.DefaultView.RowFilter = "Objvalue4 ='" + EscapeFilterValue(cboBuilding.SelectedValue.ToString()) + "'";
-                    DataTable xdteqp = xdt.DefaultView.ToTable();
-                    if (xdteqp != null)
+                    DataTable xdtBuilding = xdt.DefaultView.ToTable();
+                    if (xdtBuilding != null)
                     {
-                        if (xdteqp.Rows.Count > 0)
+                        if (xdtBuilding.Rows.Count > 0)
                         {
                             int RowIndex = 0;
                             BasicProjectDetails BasicInfo = new BasicProjectDetails();
@@ -192,8 +192,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             // building's marks.
                             if (cboFloorName.Text != "" && cboFloorName.Text != "All")
                             {
-                                xdteqp.DefaultView.RowFilter = "Objvalue3 ='" + EscapeFilterValue(cboFloorName.Text) + "'";
-                                xdtfloor = xdteqp.DefaultView.ToTable();
+                                xdtBuilding.DefaultView.RowFilter = "Objvalue3 ='" + EscapeFilterValue(cboFloorName.Text) + "'";
+                                xdtfloor = xdtBuilding.DefaultView.ToTable();
                                 xdtfloor.DefaultView.Sort = "Objvalue3";
                                 // ToTable(true, column) keeps distinct values of that one column,
                                 // so this gives each floor name once. It is sorted by the view's
@@ -204,25 +204,25 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             {
                                 // The floor filter is not applied here, so this view still holds
                                 // all of the building's marks.
-                                xdteqp.DefaultView.Sort = "Objvalue3";
-                                xdtfloor = xdteqp.DefaultView.ToTable(true, "Objvalue3");
+                                xdtBuilding.DefaultView.Sort = "Objvalue3";
+                                xdtfloor = xdtBuilding.DefaultView.ToTable(true, "Objvalue3");
                             }
                             for (int i = 0; i < xdtfloor.Rows.Count; i++)
                             {
                                 DataTable xdtrtype = new DataTable();
                                 // An empty or "All" room type means every distinct Objvalue5 in
-                                // the rows of xdteqp.
+                                // the rows of xdtBuilding.
                                 if (cboTypeofRoom.Text != "" && cboTypeofRoom.Text != "All")
                                 {
-                                    xdteqp.DefaultView.RowFilter = "Objvalue3 ='" + EscapeFilterValue(xdtfloor.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue5 ='" + EscapeFilterValue(cboTypeofRoom.SelectedValue.ToString()) + "'";
-                                    xdtrtype = xdteqp.DefaultView.ToTable();
+                                    xdtBuilding.DefaultView.RowFilter = "Objvalue3 ='" + EscapeFilterValue(xdtfloor.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue5 ='" + EscapeFilterValue(cboTypeofRoom.SelectedValue.ToString()) + "'";
+                                    xdtrtype = xdtBuilding.DefaultView.ToTable();
                                     xdtrtype.DefaultView.Sort = "Objvalue5";
                                     xdtrtype = xdtrtype.DefaultView.ToTable(true, "Objvalue5");
                                 }
                                 else
                                 {
-                                    xdteqp.DefaultView.Sort = "Objvalue5";
-                                    xdtrtype = xdteqp.DefaultView.ToTable(true, "Objvalue5");
+                                    xdtBuilding.DefaultView.Sort = "Objvalue5";
+                                    xdtrtype = xdtBuilding.DefaultView.ToTable(true, "Objvalue5");
                                 }
                                 for (int j = 0; j < xdtrtype.Rows.Count; j++)
                                 {

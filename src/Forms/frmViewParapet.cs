@@ -221,38 +221,38 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 dt.DefaultView.RowFilter = rowfilter;
                 dt = dt.DefaultView.ToTable();
 
-                DataTable dtTrade = new DataTable();
+                DataTable dtParapets = new DataTable();
                 // This sort order decides the grouping that the blanking loops below depend on.
                 dt.DefaultView.Sort = "objvalue4,objvalue5, objvalue2";
                 // The distinct (building, location, name) triples give one grid row per parapet,
                 // whatever the number of mark objects that parapet has.
-                dtTrade = dt.DefaultView.ToTable(true, new string[] { "objvalue4", "objvalue5", "objvalue2" });
+                dtParapets = dt.DefaultView.ToTable(true, new string[] { "objvalue4", "objvalue5", "objvalue2" });
 
                 VerifyInfo verifyInfo = new VerifyInfo();
-                if (dtTrade != null && dtTrade.Rows.Count > 0)
+                if (dtParapets != null && dtParapets.Rows.Count > 0)
                 {
-                    for (int iRow = 0; iRow < dtTrade.Rows.Count; iRow++)
+                    for (int iRow = 0; iRow < dtParapets.Rows.Count; iRow++)
                     {
                         BasicProjectDetails objProDet = new BasicProjectDetails();
-                        objProDet.ReadBuildingDetails(Global.DrawingFilePath, dtTrade.Rows[iRow]["objvalue4"].ToString(), "", null);
+                        objProDet.ReadBuildingDetails(Global.DrawingFilePath, dtParapets.Rows[iRow]["objvalue4"].ToString(), "", null);
                         string strBuildingDisplayName = objProDet.BuildingDisplayName;
 
                         ParapetLocation objParapet = new ParapetLocation();
-                        objParapet.ReadParapetLocation(Global.DataStaticFilePath, dtTrade.Rows[iRow]["Objvalue5"].ToString(), "", "");
+                        objParapet.ReadParapetLocation(Global.DataStaticFilePath, dtParapets.Rows[iRow]["Objvalue5"].ToString(), "", "");
 
                         string strParaDisplayName = objParapet.DisplayName;
                         dgvParapet.Rows.Add();
-                        // Grid rows are added in step with dtTrade rows, so iRow indexes both only
+                        // Grid rows are added in step with dtParapets rows, so iRow indexes both only
                         // because the grid was cleared at the start.
                         dgvParapet.Rows[iRow].Cells[0].Value = strBuildingDisplayName;
                         dgvParapet.Rows[iRow].Cells[1].Value = strParaDisplayName;
-                        dgvParapet.Rows[iRow].Cells[2].Value = dtTrade.Rows[iRow]["objvalue2"].ToString();
+                        dgvParapet.Rows[iRow].Cells[2].Value = dtParapets.Rows[iRow]["objvalue2"].ToString();
 
                         DataTable dt1 = new DataTable();
                         // This filter is applied to dt itself, the already-filtered copy, so it
                         // also keeps any building and location conditions set above.
                         dt.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.PARAPET
-                                                   + "' and objvalue2='" + dtTrade.Rows[iRow]["objvalue2"].ToString() + "'" + "and  objvalue4 ='" + dtTrade.Rows[iRow]["objvalue4"].ToString() + "'" + " and objvalue5='" + dtTrade.Rows[iRow]["objvalue5"].ToString() + "'" + " and (ObjectFace='Start Level' or ObjectFace='End Level')";
+                                                   + "' and objvalue2='" + dtParapets.Rows[iRow]["objvalue2"].ToString() + "'" + "and  objvalue4 ='" + dtParapets.Rows[iRow]["objvalue4"].ToString() + "'" + " and objvalue5='" + dtParapets.Rows[iRow]["objvalue5"].ToString() + "'" + " and (ObjectFace='Start Level' or ObjectFace='End Level')";
 
 
                         dt1 = dt.DefaultView.ToTable();

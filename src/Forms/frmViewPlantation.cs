@@ -81,14 +81,14 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                 if (dtPlantsortedlist != null && dtPlantsortedlist.Rows.Count > 0)
                                 {
                                     double percentage = 0;
-                                    double TotalCount = 0;
+                                    double totalArea = 0;
 
                                     for (int i = 0; i <= dtPlantsortedlist.Rows.Count - 1; i++)
                                     {
                                         verifyCount = _Project.CadObj.VerifyArea(dtPlantsortedlist.Rows[i]["Objhandle"].ToString());
                                         // Each area is converted to square meters before it is
                                         // added, so the total does not depend on the drawing unit.
-                                        TotalCount = TotalCount + CommonFunction.GetAreaInSqMeter(verifyCount.Area, CommonFunction.DRAWING_UNIT);
+                                        totalArea = totalArea + CommonFunction.GetAreaInSqMeter(verifyCount.Area, CommonFunction.DRAWING_UNIT);
                                         // Removes the line drawn for this area check, found by the
                                         // handle that VerifyArea returned, so no temporary
                                         // markings stay on the drawing.
@@ -113,12 +113,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                     // sq m site gives 5.
                                     if (Areasite != 0)
                                     {
-                                        percentage = (TotalCount / Areasite) * 100;
+                                        percentage = (totalArea / Areasite) * 100;
                                     }
 
                                     // Open-space rows belong to no building or floor, so those
                                     // columns show a dash.
-                                    dgvPlantationDetails.Rows.Add(cboLocation.Text.ToString(), ("-"), ("-"), dtPlantsortedlist.Rows[0]["ObjValue5"].ToString(), CommonFunction.ToRoundingString(TotalCount), CommonFunction.ToRoundingString(percentage));
+                                    dgvPlantationDetails.Rows.Add(cboLocation.Text.ToString(), ("-"), ("-"), dtPlantsortedlist.Rows[0]["ObjValue5"].ToString(), CommonFunction.ToRoundingString(totalArea), CommonFunction.ToRoundingString(percentage));
 
                                 }
                             }
@@ -171,12 +171,12 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                             if (dtPlantsortedlist != null && dtPlantsortedlist.Rows.Count > 0)
                                             {
                                                 double percentage = 0;
-                                                double TotalCount = 0;
+                                                double totalArea = 0;
 
                                                 for (int x = 0; x <= dtPlantsortedlist.Rows.Count - 1; x++)
                                                 {
                                                     verifyCount = _Project.CadObj.VerifyArea(dtPlantsortedlist.Rows[x]["Objhandle"].ToString());
-                                                    TotalCount = TotalCount + CommonFunction.GetAreaInSqMeter(verifyCount.Area, CommonFunction.DRAWING_UNIT);
+                                                    totalArea = totalArea + CommonFunction.GetAreaInSqMeter(verifyCount.Area, CommonFunction.DRAWING_UNIT);
                                                     _Project.CadObj.RemoveDrawnLine(verifyCount.Handle);
 
                                                 }
@@ -191,13 +191,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                                 _Project.CadObj.RemoveDrawnLine(sitehandle);
                                                 if (Areasite != 0)
                                                 {
-                                                    percentage = (TotalCount / Areasite) * 100;
+                                                    percentage = (totalArea / Areasite) * 100;
                                                 }
 
                                                 // Building and floor names go into the row so floors
                                                 // with the same Indoor/Outdoor value can be told
                                                 // apart.
-                                                dgvPlantationDetails.Rows.Add(cboLocation.Text.ToString(), strFilterCriteria, floor, dtPlantsortedlist.Rows[0]["ObjValue5"].ToString(), CommonFunction.ToRoundingString(TotalCount), CommonFunction.ToRoundingString(percentage));
+                                                dgvPlantationDetails.Rows.Add(cboLocation.Text.ToString(), strFilterCriteria, floor, dtPlantsortedlist.Rows[0]["ObjValue5"].ToString(), CommonFunction.ToRoundingString(totalArea), CommonFunction.ToRoundingString(percentage));
 
                                             }
                                         }

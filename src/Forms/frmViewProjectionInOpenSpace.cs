@@ -68,19 +68,19 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             if (cboFloorName.Text != "All")
             {
                 DL.XML.ProjectionType ProjectionType = new DL.XML.ProjectionType();
-                DataTable dtPremiseType = ProjectionType.Get(Global.DataStaticFilePath + ProjectionType.FileName, "");
+                DataTable dtProjectionTypes = ProjectionType.Get(Global.DataStaticFilePath + ProjectionType.FileName, "");
 
-                DataTable dtBarTools = new DataTable();
+                DataTable dtTypeList = new DataTable();
 
                 // The "All" row is inserted into a copy, so the table returned by Get is not
                 // changed.
-                dtBarTools = dtPremiseType.Copy();
+                dtTypeList = dtProjectionTypes.Copy();
 
-                DataRow drNew = dtBarTools.NewRow();
+                DataRow drNew = dtTypeList.NewRow();
                 drNew["DisplayName"] = "All";
                 drNew["TypeName"] = "All";
 
-                dtBarTools.Rows.InsertAt(drNew, 0);
+                dtTypeList.Rows.InsertAt(drNew, 0);
                 // The DataSource is detached before Items.Clear because Items cannot be modified
                 // while the combo is data-bound.
                 cboTypeofProjection.DataSource = null;
@@ -88,7 +88,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 cboTypeofProjection.Enabled = true;
                 cboTypeofProjection.DisplayMember = "DisplayName";
                 cboTypeofProjection.ValueMember = "TypeName";
-                cboTypeofProjection.DataSource = dtBarTools;
+                cboTypeofProjection.DataSource = dtTypeList;
                 if (cboTypeofProjection.Items.Count > 0)
                 {
                     // Selecting "All" fires the type handler, which loads the grid.
@@ -185,8 +185,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             {
                 dgvProjection.Rows.Clear();
                 _Project.ObjType = DrawingObjectType.ProjectionInOpenSpace;
-                DataTable dtProjBarDetails = _Project.GetMarkObjDetails();
-                if (dtProjBarDetails != null && dtProjBarDetails.Rows.Count > 0)
+                DataTable dtProjectionMarks = _Project.GetMarkObjDetails();
+                if (dtProjectionMarks != null && dtProjectionMarks.Rows.Count > 0)
                 {
 
                     // The filter always keeps only projection-area objects. Each selected combo
@@ -207,17 +207,17 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     {
                         filterExpression = filterExpression + " and Objvalue5 ='" + FilterValue(cboTypeofProjection.SelectedValue.ToString()) + "'";
                     }
-                    dtProjBarDetails.DefaultView.RowFilter = filterExpression;
+                    dtProjectionMarks.DefaultView.RowFilter = filterExpression;
                     // This replaces the table with a snapshot of the filtered rows. The per-row
                     // filters below then work only within the current building, floor and type
                     // selection.
-                    dtProjBarDetails = dtProjBarDetails.DefaultView.ToTable();
-                    DataTable dtdisplaybar = new DataTable();
+                    dtProjectionMarks = dtProjectionMarks.DefaultView.ToTable();
+                    DataTable dtProjections = new DataTable();
 
-                    dtProjBarDetails.DefaultView.Sort = "Objvalue4,Objvalue3,Objvalue2,Objvalue5,ObjectDir";
+                    dtProjectionMarks.DefaultView.Sort = "Objvalue4,Objvalue3,Objvalue2,Objvalue5,ObjectDir";
                     // This takes the distinct combinations, so the Area, Length and Width rows of
                     // one projection collapse into a single grid row.
-                    dtdisplaybar = dtProjBarDetails.DefaultView.ToTable(true, new string[] { "Objvalue4", "Objvalue3", "Objvalue2", "Objvalue5", "ObjectDir" });
+                    dtProjections = dtProjectionMarks.DefaultView.ToTable(true, new string[] { "Objvalue4", "Objvalue3", "Objvalue2", "Objvalue5", "ObjectDir" });
 
                     DataTable dtdisplay = new DataTable();
                     dtdisplay.Columns.Add("Objvalue4", typeof(string));
@@ -234,7 +234,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         {
                             // This is an inner join on floor name. A projection whose floor name
                             // is missing from the floor table gets no grid row.
-                            var data = from t1 in dtdisplaybar.AsEnumerable()
+                            var data = from t1 in dtProjections.AsEnumerable()
                                        join t2 in dtFloor.AsEnumerable() on t1.Field<String>("Objvalue3") equals t2.Field<String>("FloorName")
                                        select new { t1, t2 };
 
@@ -262,38 +262,38 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     // alphabetically by name. "Floorlevel" still matches the FloorLevel column
                     // because DataTable column lookup ignores case when the name is unique.
                     dtdisplay.DefaultView.Sort = "Objvalue4, Floorlevel,Objvalue3,Objvalue2,Objvalue5,ObjectDir";
-                    dtdisplaybar = dtdisplay.DefaultView.ToTable(true, new string[] { "Objvalue4", "Floorlevel", "Objvalue3", "Objvalue2", "Objvalue5", "ObjectDir" });
-                    if (dtdisplaybar != null && dtdisplaybar.Rows.Count > 0)
+                    dtProjections = dtdisplay.DefaultView.ToTable(true, new string[] { "Objvalue4", "Floorlevel", "Objvalue3", "Objvalue2", "Objvalue5", "ObjectDir" });
+                    if (dtProjections != null && dtProjections.Rows.Count > 0)
                     {
 
 
 
-                        for (int i = 0; i < dtdisplaybar.Rows.Count; i++)
+                        for (int i = 0; i < dtProjections.Rows.Count; i++)
                         {
 
                             BasicProjectDetails _project = new BasicProjectDetails();
-                            _project.ReadBuildingDetails(Global.DrawingFilePath, dtdisplaybar.Rows[i]["Objvalue4"].ToString(), "");
+                            _project.ReadBuildingDetails(Global.DrawingFilePath, dtProjections.Rows[i]["Objvalue4"].ToString(), "");
                             string buildingname = _project.BuildingDisplayName;
                             ProjectionType projectiontype = new ProjectionType();
-                            projectiontype.ReadProjectionType(Global.DataStaticFilePath, dtdisplaybar.Rows[i]["Objvalue5"].ToString(), "");
+                            projectiontype.ReadProjectionType(Global.DataStaticFilePath, dtProjections.Rows[i]["Objvalue5"].ToString(), "");
                             string projectiontypename = projectiontype.DisplayName;
 
 
                             dgvProjection.Rows.Add();
                             // Writing to Rows[i] assumes the grid was empty when the loop started,
-                            // so the grid index matches the dtdisplaybar index.
+                            // so the grid index matches the dtProjections index.
                             dgvProjection.Rows[i].Cells[0].Value = buildingname;
-                            dgvProjection.Rows[i].Cells[1].Value = dtdisplaybar.Rows[i]["Objvalue3"].ToString();
+                            dgvProjection.Rows[i].Cells[1].Value = dtProjections.Rows[i]["Objvalue3"].ToString();
                             dgvProjection.Rows[i].Cells[2].Value = projectiontypename;
-                            dgvProjection.Rows[i].Cells[3].Value = dtdisplaybar.Rows[i]["Objvalue2"].ToString();
-                            dgvProjection.Rows[i].Cells[4].Value = dtdisplaybar.Rows[i]["ObjectDir"].ToString();
+                            dgvProjection.Rows[i].Cells[3].Value = dtProjections.Rows[i]["Objvalue2"].ToString();
+                            dgvProjection.Rows[i].Cells[4].Value = dtProjections.Rows[i]["ObjectDir"].ToString();
 
                             DataTable dtProjAreaDrawDesc = new DataTable();
                             // This looks up the Area row for this projection. Only the first match
                             // is measured, and the area is converted from drawing units and
                             // rounded for display.
-                            dtProjBarDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.ProjectionInOpenSpace.ToString() + "' and Objvalue2='" + FilterValue(dtdisplaybar.Rows[i]["Objvalue2"].ToString()) + "' and  ObjectFace ='Area' and  Objvalue4 ='" + FilterValue(dtdisplaybar.Rows[i]["Objvalue4"].ToString()) + "' and Objvalue3 = '" + FilterValue(dtdisplaybar.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue5 = '" + FilterValue(dtdisplaybar.Rows[i]["Objvalue5"].ToString()) + "'";
-                            dtProjAreaDrawDesc = dtProjBarDetails.DefaultView.ToTable();
+                            dtProjectionMarks.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.ProjectionInOpenSpace.ToString() + "' and Objvalue2='" + FilterValue(dtProjections.Rows[i]["Objvalue2"].ToString()) + "' and  ObjectFace ='Area' and  Objvalue4 ='" + FilterValue(dtProjections.Rows[i]["Objvalue4"].ToString()) + "' and Objvalue3 = '" + FilterValue(dtProjections.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue5 = '" + FilterValue(dtProjections.Rows[i]["Objvalue5"].ToString()) + "'";
+                            dtProjAreaDrawDesc = dtProjectionMarks.DefaultView.ToTable();
                             if (dtProjAreaDrawDesc != null && dtProjAreaDrawDesc.Rows.Count > 0)
                             {
                                 Objproj = _Project.CadObj.VerifyArea(dtProjAreaDrawDesc.Rows[0]["Objhandle"].ToString());
@@ -304,8 +304,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             }
 
                             DataTable dtcountProjLengthDrawDesc = new DataTable();
-                            dtProjBarDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.ProjectionInOpenSpace.ToString() + "' and Objvalue2='" + FilterValue(dtdisplaybar.Rows[i]["Objvalue2"].ToString()) + "' and  ObjectFace ='Length' and  Objvalue4 ='" + FilterValue(dtdisplaybar.Rows[i]["Objvalue4"].ToString()) + "' and Objvalue3 = '" + FilterValue(dtdisplaybar.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue5 = '" + FilterValue(dtdisplaybar.Rows[i]["Objvalue5"].ToString()) + "'";
-                            dtcountProjLengthDrawDesc = dtProjBarDetails.DefaultView.ToTable();
+                            dtProjectionMarks.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.ProjectionInOpenSpace.ToString() + "' and Objvalue2='" + FilterValue(dtProjections.Rows[i]["Objvalue2"].ToString()) + "' and  ObjectFace ='Length' and  Objvalue4 ='" + FilterValue(dtProjections.Rows[i]["Objvalue4"].ToString()) + "' and Objvalue3 = '" + FilterValue(dtProjections.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue5 = '" + FilterValue(dtProjections.Rows[i]["Objvalue5"].ToString()) + "'";
+                            dtcountProjLengthDrawDesc = dtProjectionMarks.DefaultView.ToTable();
 
                             if (dtcountProjLengthDrawDesc != null && dtcountProjLengthDrawDesc.Rows.Count > 0)
                             {
@@ -338,8 +338,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
 
                             DataTable dtcountProjWidthDrawDesc = new DataTable();
-                            dtProjBarDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.ProjectionInOpenSpace.ToString() + "' and Objvalue2='" + FilterValue(dtdisplaybar.Rows[i]["Objvalue2"].ToString()) + "' and ObjectFace ='Width' and Objvalue4 ='" + FilterValue(dtdisplaybar.Rows[i]["Objvalue4"].ToString()) + "' and Objvalue3 = '" + FilterValue(dtdisplaybar.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue5 = '" + FilterValue(dtdisplaybar.Rows[i]["Objvalue5"].ToString()) + "'";
-                            dtcountProjWidthDrawDesc = dtProjBarDetails.DefaultView.ToTable();
+                            dtProjectionMarks.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.ProjectionInOpenSpace.ToString() + "' and Objvalue2='" + FilterValue(dtProjections.Rows[i]["Objvalue2"].ToString()) + "' and ObjectFace ='Width' and Objvalue4 ='" + FilterValue(dtProjections.Rows[i]["Objvalue4"].ToString()) + "' and Objvalue3 = '" + FilterValue(dtProjections.Rows[i]["Objvalue3"].ToString()) + "' and Objvalue5 = '" + FilterValue(dtProjections.Rows[i]["Objvalue5"].ToString()) + "'";
+                            dtcountProjWidthDrawDesc = dtProjectionMarks.DefaultView.ToTable();
                             if (dtcountProjWidthDrawDesc != null && dtcountProjWidthDrawDesc.Rows.Count > 0)
                             {
                                 

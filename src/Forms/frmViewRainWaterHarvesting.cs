@@ -89,44 +89,44 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             DataTable dtMarkDetails = _Project.GetMarkObjDetails();
             if (dtMarkDetails != null && dtMarkDetails.Rows.Count > 0)
             {
-                DataTable dtWaterTank = new DataTable();
+                DataTable dtStructures = new DataTable();
                 // Sorting by type, name, direction and building keeps repeated values next to each
                 // other. The blanking loops below rely on this order.
                 dtMarkDetails.DefaultView.Sort = "ObjValue5,Objvalue2,ObjectDir,Objvalue4";
-                // The distinct rows give one entry per tank, even though each tank has several
+                // The distinct rows give one entry per structure, even though each structure has several
                 // level and area marks.
-                dtWaterTank = dtMarkDetails.DefaultView.ToTable(true, "ObjValue5", "ObjValue2", "ObjectDir", "Objvalue4");
+                dtStructures = dtMarkDetails.DefaultView.ToTable(true, "ObjValue5", "ObjValue2", "ObjectDir", "Objvalue4");
                 VerifyInfo verify = new VerifyInfo();
-                if (dtWaterTank != null && dtWaterTank.Rows.Count > 0)
+                if (dtStructures != null && dtStructures.Rows.Count > 0)
                 {
-                    for (int i = 0; i < dtWaterTank.Rows.Count; i++)
+                    for (int i = 0; i < dtStructures.Rows.Count; i++)
                     {
                         // The type's display name comes from the list the marking form offers.
                         RainWaterHarvesting rainType = new RainWaterHarvesting();
-                        DataRow[] typeRows = rainType.Get(Global.DataStaticFilePath + rainType.FileName, "").Select("TypeName='" + EscapeFilterValue(dtWaterTank.Rows[i]["ObjValue5"].ToString()) + "'");
+                        DataRow[] typeRows = rainType.Get(Global.DataStaticFilePath + rainType.FileName, "").Select("TypeName='" + EscapeFilterValue(dtStructures.Rows[i]["ObjValue5"].ToString()) + "'");
                         string strType = typeRows.Length > 0 ? typeRows[0]["DisplayName"].ToString() : "";
-                        // Tanks whose type has no display name are left out of the table entirely.
+                        // Structures whose type has no display name are left out of the table entirely.
                         if (!String.IsNullOrEmpty(strType))
                         {
                             BasicProjectDetails BasicBldDet = new BasicProjectDetails();
-                            BasicBldDet.ReadBuildingDetails(Global.DrawingFilePath, dtWaterTank.Rows[i]["objvalue4"].ToString(), "", null);
+                            BasicBldDet.ReadBuildingDetails(Global.DrawingFilePath, dtStructures.Rows[i]["objvalue4"].ToString(), "", null);
                             string strBuildingName = BasicBldDet.BuildingDisplayName;
                             // A dash is shown when the building has no display name.
                             strBuildingName = (!String.IsNullOrEmpty(strBuildingName)) ? strBuildingName : "-";
                             int rowIndex = dgvRainWaterHarvesting.Rows.Add();
                             dgvRainWaterHarvesting.Rows[rowIndex].Cells[0].Value = strBuildingName;
                             dgvRainWaterHarvesting.Rows[rowIndex].Cells[1].Value = strType;
-                            dgvRainWaterHarvesting.Rows[rowIndex].Cells[2].Value = dtWaterTank.Rows[i]["objValue2"].ToString();
-                            dgvRainWaterHarvesting.Rows[rowIndex].Cells[3].Value = dtWaterTank.Rows[i]["ObjectDir"].ToString();
+                            dgvRainWaterHarvesting.Rows[rowIndex].Cells[2].Value = dtStructures.Rows[i]["objValue2"].ToString();
+                            dgvRainWaterHarvesting.Rows[rowIndex].Cells[3].Value = dtStructures.Rows[i]["ObjectDir"].ToString();
                             double dHeight = 0;
                             DataTable dtDepthMarkDetails = new DataTable();
-                            // The filter picks out the marks that belong to the current tank. Any
+                            // The filter picks out the marks that belong to the current structure. Any
                             // quote in a value is doubled first so the filter expression stays
                             // valid.
                             dtMarkDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.RainWaterHarvestingStructure.ToString() +
-                                "' and objvalue2='" + EscapeFilterValue(dtWaterTank.Rows[i]["objvalue2"].ToString()) +
-                                "' and objvalue5='" + EscapeFilterValue(dtWaterTank.Rows[i]["objvalue5"].ToString()) +
-                                "' and ObjectDir='" + EscapeFilterValue(dtWaterTank.Rows[i]["ObjectDir"].ToString()) +
+                                "' and objvalue2='" + EscapeFilterValue(dtStructures.Rows[i]["objvalue2"].ToString()) +
+                                "' and objvalue5='" + EscapeFilterValue(dtStructures.Rows[i]["objvalue5"].ToString()) +
+                                "' and ObjectDir='" + EscapeFilterValue(dtStructures.Rows[i]["ObjectDir"].ToString()) +
                                 "' and (ObjectFace='Start Level' or ObjectFace='End Level')";
                             dtDepthMarkDetails = dtMarkDetails.DefaultView.ToTable();
                             if (dtDepthMarkDetails != null && dtDepthMarkDetails.Rows.Count > 1)
@@ -143,9 +143,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             double dFreeBoardHeight = 0;
                             DataTable dtFreeBoardMarkDetails = new DataTable();
                             dtMarkDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.RainWaterHarvestingStructure.ToString() +
-                                "' and objvalue2='" + EscapeFilterValue(dtWaterTank.Rows[i]["objvalue2"].ToString()) +
-                                "' and objvalue5='" + EscapeFilterValue(dtWaterTank.Rows[i]["objvalue5"].ToString()) +
-                                "' and ObjectDir='" + EscapeFilterValue(dtWaterTank.Rows[i]["ObjectDir"].ToString()) +
+                                "' and objvalue2='" + EscapeFilterValue(dtStructures.Rows[i]["objvalue2"].ToString()) +
+                                "' and objvalue5='" + EscapeFilterValue(dtStructures.Rows[i]["objvalue5"].ToString()) +
+                                "' and ObjectDir='" + EscapeFilterValue(dtStructures.Rows[i]["ObjectDir"].ToString()) +
                                 "' and (ObjectFace='Bottom Level' or ObjectFace='Free Board Level / Water Level')";
                             dtFreeBoardMarkDetails = dtMarkDetails.DefaultView.ToTable();
                             if (dtFreeBoardMarkDetails != null && dtFreeBoardMarkDetails.Rows.Count > 1)
@@ -164,9 +164,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             double dVolume = 0;
                             DataTable dtAreaMarkDetails = new DataTable();
                             dtMarkDetails.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.RainWaterHarvestingStructure.ToString() +
-                                "' and ObjValue2='" + EscapeFilterValue(dtWaterTank.Rows[i]["ObjValue2"]?.ToString()) +
-                                "' and ObjValue5='" + EscapeFilterValue(dtWaterTank.Rows[i]["objvalue5"].ToString()) +
-                                "' and ObjectDir='" + EscapeFilterValue(dtWaterTank.Rows[i]["ObjectDir"].ToString()) +
+                                "' and ObjValue2='" + EscapeFilterValue(dtStructures.Rows[i]["ObjValue2"]?.ToString()) +
+                                "' and ObjValue5='" + EscapeFilterValue(dtStructures.Rows[i]["objvalue5"].ToString()) +
+                                "' and ObjectDir='" + EscapeFilterValue(dtStructures.Rows[i]["ObjectDir"].ToString()) +
                                 "' and ObjectFace='Internal Area'";
                             dtAreaMarkDetails = dtMarkDetails.DefaultView.ToTable();
                             if (dtAreaMarkDetails != null && dtAreaMarkDetails.Rows.Count > 0)

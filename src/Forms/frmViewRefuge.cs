@@ -248,13 +248,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 // act on this subset.
                 _DtObj = _DtObj.DefaultView.ToTable();
 
-                DataTable dtTest = new DataTable();
+                DataTable dtRefuges = new DataTable();
 
                 // The first distinct pass gives one row per building, floor and refuge
                 // combination. Each of these becomes one grid row, whose area, length and width
                 // are then looked up separately.
                 _DtObj.DefaultView.Sort = "Objvalue4,Objvalue3,Objvalue2";
-                dtTest = _DtObj.DefaultView.ToTable(true, "Objvalue4", "Objvalue3", "Objvalue2");
+                dtRefuges = _DtObj.DefaultView.ToTable(true, "Objvalue4", "Objvalue3", "Objvalue2");
 
                 DataTable dtJoin = new DataTable();
 
@@ -274,7 +274,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         // list for the selected building are dropped. The floor list comes from
                         // cboBuilding's selected value even when "All" is chosen, so the set of
                         // floors that can match depends on that value.
-                        var Result = (from t1 in dtTest.AsEnumerable()
+                        var Result = (from t1 in dtRefuges.AsEnumerable()
                                       join t2 in _DTFloor.AsEnumerable()
                                       on t1.Field<string>("Objvalue3") equals t2.Field<string>("FloorName")
                                       select new
@@ -303,14 +303,14 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 // rather than alphabetically. The distinct call then collapses duplicate rows from
                 // the join.
                 dtJoin.DefaultView.Sort = "Objvalue4, Floorlevel,Objvalue3,Objvalue2";
-                dtTest = dtJoin.DefaultView.ToTable(true, "Objvalue4", "Floorlevel","Objvalue3", "Objvalue2");
+                dtRefuges = dtJoin.DefaultView.ToTable(true, "Objvalue4", "Floorlevel","Objvalue3", "Objvalue2");
 
-                if (dtTest != null && dtTest.Rows.Count > 0)
+                if (dtRefuges != null && dtRefuges.Rows.Count > 0)
                 {
-                    for (int i = 0; i < dtTest.Rows.Count; i++)
+                    for (int i = 0; i < dtRefuges.Rows.Count; i++)
                     {
                         BasicProjectDetails _ObjBasicProDet = new BasicProjectDetails();
-                        _ObjBasicProDet.ReadBuildingDetails(Global.DrawingFilePath, dtTest.Rows[i]["Objvalue4"].ToString(),"",null);
+                        _ObjBasicProDet.ReadBuildingDetails(Global.DrawingFilePath, dtRefuges.Rows[i]["Objvalue4"].ToString(),"",null);
 
                         string StrBuildingName = _ObjBasicProDet.BuildingDisplayName;
 
@@ -318,11 +318,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         // holds only because the grid was cleared at the top of the method.
                         dgvRefuge.Rows.Add();
                         dgvRefuge.Rows[i].Cells[0].Value = StrBuildingName;
-                        dgvRefuge.Rows[i].Cells[1].Value = dtTest.Rows[i]["Objvalue3"].ToString();
-                        dgvRefuge.Rows[i].Cells[2].Value = dtTest.Rows[i]["Objvalue2"].ToString();
+                        dgvRefuge.Rows[i].Cells[1].Value = dtRefuges.Rows[i]["Objvalue3"].ToString();
+                        dgvRefuge.Rows[i].Cells[2].Value = dtRefuges.Rows[i]["Objvalue2"].ToString();
 
                         DataTable _DtObjArea = new DataTable();
-                        _DtObj.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Refuge.ToString() + "' and Objvalue2='" + dtTest.Rows[i]["Objvalue2"].ToString() + "' and  ObjectFace ='Area' and  Objvalue4 ='" + dtTest.Rows[i]["Objvalue4"].ToString() + "' and Objvalue3 = '" + dtTest.Rows[i]["Objvalue3"].ToString() + "'";
+                        _DtObj.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Refuge.ToString() + "' and Objvalue2='" + dtRefuges.Rows[i]["Objvalue2"].ToString() + "' and  ObjectFace ='Area' and  Objvalue4 ='" + dtRefuges.Rows[i]["Objvalue4"].ToString() + "' and Objvalue3 = '" + dtRefuges.Rows[i]["Objvalue3"].ToString() + "'";
                         _DtObjArea = _DtObj.DefaultView.ToTable();
                         if (_DtObjArea != null && _DtObjArea.Rows.Count > 0)
                         {
@@ -334,7 +334,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         }
 
                         DataTable _DtObjLenPoint1 = new DataTable();
-                        _DtObj.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Refuge.ToString() + "' and Objvalue2='" + dtTest.Rows[i]["Objvalue2"].ToString() + "' and  ObjectFace ='Length' and  Objvalue4 ='" + dtTest.Rows[i]["Objvalue4"].ToString() + "' and Objvalue3 = '" + dtTest.Rows[i]["Objvalue3"].ToString() + "'";
+                        _DtObj.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Refuge.ToString() + "' and Objvalue2='" + dtRefuges.Rows[i]["Objvalue2"].ToString() + "' and  ObjectFace ='Length' and  Objvalue4 ='" + dtRefuges.Rows[i]["Objvalue4"].ToString() + "' and Objvalue3 = '" + dtRefuges.Rows[i]["Objvalue3"].ToString() + "'";
                         _DtObjLenPoint1 = _DtObj.DefaultView.ToTable();
 
                         if (_DtObjLenPoint1 != null && _DtObjLenPoint1.Rows.Count > 0)
@@ -368,7 +368,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         }
 
                         DataTable _DtObjWidPoint1 = new DataTable();
-                        _DtObj.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Refuge.ToString() + "' and Objvalue2='" + dtTest.Rows[i]["Objvalue2"].ToString() + "' and  ObjectFace ='Width' and  Objvalue4 ='" + dtTest.Rows[i]["Objvalue4"].ToString() + "' and Objvalue3 = '" + dtTest.Rows[i]["Objvalue3"].ToString() + "'";
+                        _DtObj.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Refuge.ToString() + "' and Objvalue2='" + dtRefuges.Rows[i]["Objvalue2"].ToString() + "' and  ObjectFace ='Width' and  Objvalue4 ='" + dtRefuges.Rows[i]["Objvalue4"].ToString() + "' and Objvalue3 = '" + dtRefuges.Rows[i]["Objvalue3"].ToString() + "'";
                         _DtObjWidPoint1 = _DtObj.DefaultView.ToTable();
 
                         if (_DtObjWidPoint1 != null && _DtObjWidPoint1.Rows.Count > 0)

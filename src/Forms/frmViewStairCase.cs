@@ -339,20 +339,20 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             txtNoofFlight.Text = string.Empty;
             VerifyInfo verify = new VerifyInfo();
             _Project.ObjType = DrawingObjectType.acdet_Staircase;
-            DataTable AutoMark = _Project.GetMarkObjDetails();
+            DataTable dtStaircaseMarks = _Project.GetMarkObjDetails();
 
-            if (AutoMark != null && AutoMark.Rows.Count > 0)
+            if (dtStaircaseMarks != null && dtStaircaseMarks.Rows.Count > 0)
             {
-                double floorHeight = 0;
-                double areaofFlightLength = 0;
-                double areaofDistance = 0;
+                double riserHeight = 0;
+                double treadWidth = 0;
+                double levelDistance = 0;
 
                 // Only the first Area of Staircase mark found for this building, floor and
                 // staircase is measured.
-                AutoMark.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.acdet_Staircase + "' and Objvalue4='" + cboBuilding.SelectedValue.ToString() + "'and "
+                dtStaircaseMarks.DefaultView.RowFilter = "ObjectType='" + DrawingObjectType.acdet_Staircase + "' and Objvalue4='" + cboBuilding.SelectedValue.ToString() + "'and "
                     + "ObjValue3='" + cboFloorName.Text.ToString() + "'and Objvalue2='" + cboStaircaseName.Text.ToString() + "'" +
                     "and ObjectFace='Area of Staircase'";
-                DataTable dtArea = AutoMark.DefaultView.ToTable();
+                DataTable dtArea = dtStaircaseMarks.DefaultView.ToTable();
                 if (dtArea != null && dtArea.Rows.Count > 0)
                 {
                     verify = _Project.CadObj.VerifyArea(dtArea.Rows[0]["Objhandle"].ToString());
@@ -385,39 +385,39 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 {
                     RowFliter += " and Objvalue3 ='" + cboFloorName.Text.ToString() + "'";
                 }
-                AutoMark.DefaultView.RowFilter = RowFliter;
-                AutoMark = AutoMark.DefaultView.ToTable();
+                dtStaircaseMarks.DefaultView.RowFilter = RowFliter;
+                dtStaircaseMarks = dtStaircaseMarks.DefaultView.ToTable();
 
                 //Here Flight name and area fill in grid
-                DataTable Datref = new DataTable();
-                AutoMark.DefaultView.Sort = "Objvalue6";
+                DataTable dtFlightNames = new DataTable();
+                dtStaircaseMarks.DefaultView.Sort = "Objvalue6";
                 // This gives the distinct flight names, sorted. Each name becomes one grid row,
                 // and its measurements are looked up by that name.
-                Datref = AutoMark.DefaultView.ToTable(true, new string[] { "ObjValue6" });
-                if (Datref != null && Datref.Rows.Count > 0)
+                dtFlightNames = dtStaircaseMarks.DefaultView.ToTable(true, new string[] { "ObjValue6" });
+                if (dtFlightNames != null && dtFlightNames.Rows.Count > 0)
                 {
                     string[] strFlight = { };
-                    for (int i = 0; i < Datref.Rows.Count; i++)
+                    for (int i = 0; i < dtFlightNames.Rows.Count; i++)
                     {
                         Array.Resize(ref strFlight, strFlight.Length + 1);
-                        strFlight[strFlight.Length - 1] = Datref.Rows[i]["Objvalue6"].ToString();
+                        strFlight[strFlight.Length - 1] = dtFlightNames.Rows[i]["Objvalue6"].ToString();
                     }
                     // Sorting puts normal and typical flight names in the order used for the grid
                     // rows and the flight count.
-                    string[] single = Class.AuthorVerifyCommonFunctions.NormalAndTypicalArraySort(strFlight);
-                    if (single.Length != 0)
+                    string[] flightNames = Class.AuthorVerifyCommonFunctions.NormalAndTypicalArraySort(strFlight);
+                    if (flightNames.Length != 0)
                     {                        
                         // The flight count is the number of normal names after expanding typical
                         // names, which can differ from the number of grid rows.
-                        txtNoofFlight.Text = Class.AuthorVerifyCommonFunctions.GetNormalNameFromCombine(single).Length.ToString();
-                        for (int i = 0; i < single.Length; i++)
+                        txtNoofFlight.Text = Class.AuthorVerifyCommonFunctions.GetNormalNameFromCombine(flightNames).Length.ToString();
+                        for (int i = 0; i < flightNames.Length; i++)
                         {
                             dgvFlight.Rows.Add();
-                            dgvFlight.Rows[i].Cells[0].Value = single[i];
+                            dgvFlight.Rows[i].Cells[0].Value = flightNames[i];
                             Base oBase = new Base();
                             DataTable dtWidthofStair = new DataTable();
-                            AutoMark.DefaultView.RowFilter = "ObjectFace ='Width of Stairs' and Objvalue6 ='" + single[i] + "'";
-                            dtWidthofStair = AutoMark.DefaultView.ToTable();
+                            dtStaircaseMarks.DefaultView.RowFilter = "ObjectFace ='Width of Stairs' and Objvalue6 ='" + flightNames[i] + "'";
+                            dtWidthofStair = dtStaircaseMarks.DefaultView.ToTable();
                             if (dtWidthofStair != null && dtWidthofStair.Rows.Count > 0)
                             {
                                 double d = 0;
@@ -444,8 +444,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                 _Project.CadObj.RemoveDrawnLine(verify.Handle);
                             }
                             DataTable dtTread = new DataTable();
-                            AutoMark.DefaultView.RowFilter = " ObjectFace ='Tread Width' and Objvalue6 ='" + single[i] + "'";
-                            dtTread = AutoMark.DefaultView.ToTable();
+                            dtStaircaseMarks.DefaultView.RowFilter = " ObjectFace ='Tread Width' and Objvalue6 ='" + flightNames[i] + "'";
+                            dtTread = dtStaircaseMarks.DefaultView.ToTable();
                             if (dtTread != null && dtTread.Rows.Count > 0)
                             {
                                 verify = _Project.CadObj.VerifyLength(dtTread.Rows[0]["Objhandle"].ToString());
@@ -453,11 +453,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                 _Project.CadObj.RemoveDrawnLine(verify.Handle);
                                 // The tread is kept as the rounded display string parsed back, so
                                 // any later use works with the same figure the grid shows.
-                                areaofFlightLength = CommonFunction.Val(verify.MinDistance.GetLengthInMeters(CommonFunction.DRAWING_UNIT).ToRoundingString());
+                                treadWidth = CommonFunction.Val(verify.MinDistance.GetLengthInMeters(CommonFunction.DRAWING_UNIT).ToRoundingString());
                             }
                             DataTable dtRisser = new DataTable();
-                            AutoMark.DefaultView.RowFilter = " ObjectFace ='Riser Height' and Objvalue6 ='" + single[i] + "'";
-                            dtRisser = AutoMark.DefaultView.ToTable();
+                            dtStaircaseMarks.DefaultView.RowFilter = " ObjectFace ='Riser Height' and Objvalue6 ='" + flightNames[i] + "'";
+                            dtRisser = dtStaircaseMarks.DefaultView.ToTable();
                             if (dtRisser != null && dtRisser.Rows.Count > 0)
                             {
                                 verify = _Project.CadObj.VerifyLength(dtRisser.Rows[0]["Objhandle"].ToString());
@@ -465,11 +465,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                 _Project.CadObj.RemoveDrawnLine(verify.Handle);
                                 // The riser height is kept, rounded like the grid value, as the
                                 // divisor for the step count below.
-                                floorHeight = CommonFunction.Val(verify.MinDistance.GetLengthInMeters(CommonFunction.DRAWING_UNIT).ToRoundingString());
+                                riserHeight = CommonFunction.Val(verify.MinDistance.GetLengthInMeters(CommonFunction.DRAWING_UNIT).ToRoundingString());
                             }
                             DataTable dthandrail = new DataTable();
-                            AutoMark.DefaultView.RowFilter = " ObjectFace='Hand Rail Height' and Objvalue6 ='" + single[i] + "'";
-                            dthandrail = AutoMark.DefaultView.ToTable();
+                            dtStaircaseMarks.DefaultView.RowFilter = " ObjectFace='Hand Rail Height' and Objvalue6 ='" + flightNames[i] + "'";
+                            dthandrail = dtStaircaseMarks.DefaultView.ToTable();
                             if (dthandrail != null && dthandrail.Rows.Count > 0)
                             {
                                 double d = 0;
@@ -485,19 +485,19 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                 dgvFlight.Rows[i].Cells[4].Value = d.ToRoundingString();
                                 _Project.CadObj.RemoveDrawnLine(verify.Handle);
                             }
-                            DataTable DTstpframe = new DataTable();
-                            AutoMark.DefaultView.RowFilter = "Objvalue6 ='" + single[i] + "' and  (ObjectFace='Start Level' or ObjectFace='End Level' or ObjectFace Like 'Intermediate Landing%')";
-                            DTstpframe = AutoMark.DefaultView.ToTable();
+                            DataTable dtFlightLevels = new DataTable();
+                            dtStaircaseMarks.DefaultView.RowFilter = "Objvalue6 ='" + flightNames[i] + "' and  (ObjectFace='Start Level' or ObjectFace='End Level' or ObjectFace Like 'Intermediate Landing%')";
+                            dtFlightLevels = dtStaircaseMarks.DefaultView.ToTable();
                             // At least two level marks are needed to measure a distance, so a
                             // flight with one mark keeps the earlier distance.
-                            if (DTstpframe != null && DTstpframe.Rows.Count > 1)
+                            if (dtFlightLevels != null && dtFlightLevels.Rows.Count > 1)
                             {
                                 // Only the first two Start Level, End Level or Intermediate
                                 // Landing marks of this flight are measured against each other.
                                 // Fewer than two marks leaves the distance from the previous
                                 // flight, or 0.
-                                verify = _Project.CadObj.VerifyDistance(DTstpframe.Rows[0]["ObjHandle"].ToString(), DTstpframe.Rows[1]["ObjHandle"].ToString(), true);
-                                areaofDistance = CommonFunction.Val(verify.MinDistance.GetLengthInMeters(CommonFunction.DRAWING_UNIT).ToRoundingString());
+                                verify = _Project.CadObj.VerifyDistance(dtFlightLevels.Rows[0]["ObjHandle"].ToString(), dtFlightLevels.Rows[1]["ObjHandle"].ToString(), true);
+                                levelDistance = CommonFunction.Val(verify.MinDistance.GetLengthInMeters(CommonFunction.DRAWING_UNIT).ToRoundingString());
                                 _Project.CadObj.RemoveDrawnLine(verify.Handle);
                             }
 
@@ -506,8 +506,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             // steps, and 3.00 / 0.16 = 18.75 gives 19. Both values are declared
                             // outside the loop, so a flight with no riser or level marks uses the
                             // last values read for an earlier flight.
-                            if (areaofDistance > 0 && floorHeight > 0)
-                                dgvFlight.Rows[i].Cells[5].Value = CommonFunction.IntVal(Math.Ceiling(CommonFunction.Val((areaofDistance / floorHeight).ToRoundingString()))).ToString();
+                            if (levelDistance > 0 && riserHeight > 0)
+                                dgvFlight.Rows[i].Cells[5].Value = CommonFunction.IntVal(Math.Ceiling(CommonFunction.Val((levelDistance / riserHeight).ToRoundingString()))).ToString();
                         }
                     }
                 }
@@ -539,17 +539,17 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             txtNoofMidLanding.Text = string.Empty;
             VerifyInfo verify=new VerifyInfo();
             _Project.ObjType = DrawingObjectType.acdet_Staircase;
-            DataTable AutoMark = _Project.GetMarkObjDetails();
-            if (AutoMark != null && AutoMark.Rows.Count > 0)
+            DataTable dtStaircaseMarks = _Project.GetMarkObjDetails();
+            if (dtStaircaseMarks != null && dtStaircaseMarks.Rows.Count > 0)
             {
                 // The clear headroom uses only the Start and End Level marks that belong to no
                 // flight or landing, so ObjValue6 is empty. It is measured only when at least two
                 // exist.
-                AutoMark.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.acdet_Staircase + "' and Objvalue4='" + cboBuilding.SelectedValue.ToString() + "'and "
+                dtStaircaseMarks.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.acdet_Staircase + "' and Objvalue4='" + cboBuilding.SelectedValue.ToString() + "'and "
                     + "ObjValue3='" + cboFloorName.Text + "'and Objvalue2='" + cboStaircaseName.Text + "'" +
                     "and Objvalue6='' " +
                     "and (ObjectFace='Start Level' or ObjectFace='End Level')";
-                DataTable dtArea = AutoMark.DefaultView.ToTable();
+                DataTable dtArea = dtStaircaseMarks.DefaultView.ToTable();
                 if (dtArea != null && dtArea.Rows.Count > 1)
                 {
                     verify = _Project.CadObj.VerifyDistance(dtArea.Rows[0]["ObjHandle"].ToString(), dtArea.Rows[1]["ObjHandle"].ToString(), true);
@@ -569,16 +569,16 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 {
                     RowFliter += " and Objvalue3 ='" + cboFloorName.Text.ToString() + "'";
                 }
-                AutoMark.DefaultView.RowFilter = RowFliter;
-                AutoMark = AutoMark.DefaultView.ToTable();
+                dtStaircaseMarks.DefaultView.RowFilter = RowFliter;
+                dtStaircaseMarks = dtStaircaseMarks.DefaultView.ToTable();
 
                 //Here Intermediate Landing name, area and width fill in grid
-                DataTable Datref = new DataTable();
-                AutoMark.DefaultView.Sort = "Objvalue6";
+                DataTable dtLandingNames = new DataTable();
+                dtStaircaseMarks.DefaultView.Sort = "Objvalue6";
                 // This gives the distinct landing names, sorted. Each one becomes a landing grid
                 // row.
-                Datref = AutoMark.DefaultView.ToTable(true, new string[] { "ObjValue6" });
-                if (Datref != null && Datref.Rows.Count > 0)
+                dtLandingNames = dtStaircaseMarks.DefaultView.ToTable(true, new string[] { "ObjValue6" });
+                if (dtLandingNames != null && dtLandingNames.Rows.Count > 0)
                 {
                     BasicProjectDetails oBasicDetail = new BasicProjectDetails();
                     oBasicDetail.ReadBuildingDetails(Global.DrawingFilePath, cboBuilding.SelectedValue.ToString(), string.Empty);
@@ -596,22 +596,22 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     // marks, so it can differ from the number of landing rows listed.
                     oStaircase.ReadStaircaseFloorDetails(cboBuilding.SelectedValue.ToString(), cboStaircaseName.SelectedValue.ToString(), strFloor);
                     txtNoofMidLanding.Text = oStaircase.NoofIntermediateLandings.ToString();
-                    for (int i = 0; i < Datref.Rows.Count; i++)
+                    for (int i = 0; i < dtLandingNames.Rows.Count; i++)
                     {
                         dgvLandingArea.Rows.Add();
-                        dgvLandingArea.Rows[i].Cells[0].Value = Datref.Rows[i]["Objvalue6"].ToString();
-                        DataTable DTmid = new DataTable();
-                        AutoMark.DefaultView.RowFilter = " ObjectFace='Area of Intermediate Landing' and Objvalue6 ='" + Datref.Rows[i]["Objvalue6"].ToString() + "'";
-                        DTmid = AutoMark.DefaultView.ToTable();
-                        if (DTmid != null && DTmid.Rows.Count > 0)
+                        dgvLandingArea.Rows[i].Cells[0].Value = dtLandingNames.Rows[i]["Objvalue6"].ToString();
+                        DataTable dtLandingArea = new DataTable();
+                        dtStaircaseMarks.DefaultView.RowFilter = " ObjectFace='Area of Intermediate Landing' and Objvalue6 ='" + dtLandingNames.Rows[i]["Objvalue6"].ToString() + "'";
+                        dtLandingArea = dtStaircaseMarks.DefaultView.ToTable();
+                        if (dtLandingArea != null && dtLandingArea.Rows.Count > 0)
                         {
-                            verify = _Project.CadObj.VerifyArea(DTmid.Rows[0]["Objhandle"].ToString());
+                            verify = _Project.CadObj.VerifyArea(dtLandingArea.Rows[0]["Objhandle"].ToString());
                             dgvLandingArea.Rows[i].Cells[1].Value = verify.Area.GetAreaInSqMeter(CommonFunction.DRAWING_UNIT).ToRoundingString();
                             _Project.CadObj.RemoveDrawnLine(verify.Handle);
                         }
                         DataTable dtWidthofLanding = new DataTable();
-                        AutoMark.DefaultView.RowFilter = "ObjectFace ='Width of Intermediate Landing' and Objvalue6 ='" + Datref.Rows[i]["Objvalue6"].ToString() + "'";
-                        dtWidthofLanding = AutoMark.DefaultView.ToTable();
+                        dtStaircaseMarks.DefaultView.RowFilter = "ObjectFace ='Width of Intermediate Landing' and Objvalue6 ='" + dtLandingNames.Rows[i]["Objvalue6"].ToString() + "'";
+                        dtWidthofLanding = dtStaircaseMarks.DefaultView.ToTable();
                         if (dtWidthofLanding != null && dtWidthofLanding.Rows.Count > 0)
                         {
                             double d = 0;

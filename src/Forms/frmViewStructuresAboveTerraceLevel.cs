@@ -51,20 +51,20 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         /// </summary>
         private void FillStructuresType()
         {
-            StructuresType Beh = new StructuresType();
-            DataTable dtBeh = Beh.Get(Global.DataStaticFilePath + Beh.FileName, "");
-            DataTable cboBeh = new DataTable();
-            cboBeh = dtBeh.Copy();
-            DataRow dr = cboBeh.NewRow();
+            StructuresType structuresType = new StructuresType();
+            DataTable dtStructureTypes = structuresType.Get(Global.DataStaticFilePath + structuresType.FileName, "");
+            DataTable dtTypeList = new DataTable();
+            dtTypeList = dtStructureTypes.Copy();
+            DataRow dr = dtTypeList.NewRow();
             dr["DisplayName"] = "All";
             dr["TypeName"] = "All";
-            cboBeh.Rows.InsertAt(dr, 0);
+            dtTypeList.Rows.InsertAt(dr, 0);
 
             cboStructureType.DataSource = null;
             cboStructureType.Items.Clear();
             cboStructureType.DisplayMember = "DisplayName";
             cboStructureType.ValueMember = "TypeName";
-            cboStructureType.DataSource = cboBeh;
+            cboStructureType.DataSource = dtTypeList;
             if (cboStructureType.Items.Count > 0)
             {
                 cboStructureType.SelectedIndex = 0;
@@ -188,14 +188,14 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                         StructuresType objStructuresType = new StructuresType();
                         objStructuresType.ReadStructuresType(Global.DataStaticFilePath, dtLines.Rows[j]["Objvalue5"].ToString(), "", "");
-                        string sty=objStructuresType.DisplayName;
+                        string structureTypeName=objStructuresType.DisplayName;
                         
 
                         dgvStructures.Rows.Add();
                         // Rows are added in the same order as dtLines, so row j of the grid
                         // matches row j of dtLines.
                         dgvStructures.Rows[j].Cells[0].Value = BuildingName;
-                        dgvStructures.Rows[j].Cells[1].Value = sty;
+                        dgvStructures.Rows[j].Cells[1].Value = structureTypeName;
                         dgvStructures.Rows[j].Cells[2].Value = dtLines.Rows[j]["objvalue2"].ToString();
 
                         DataTable dtFinds = new DataTable();

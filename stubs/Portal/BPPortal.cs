@@ -35,13 +35,13 @@ namespace GarmeDor.AutoPlan.Utilities.GarmeDorBPService
         public const string FolderVariable = "AUTOPLAN_PORTAL_FOLDER";
         public const string FolderSetting = "PortalFolder";
 
-        private readonly string _Setting;
+        private readonly string _PortalFolderSetting;
 
         public BPPortal()
         {
-            _Setting = Environment.GetEnvironmentVariable(FolderVariable);
-            if (string.IsNullOrEmpty(_Setting))
-                _Setting = ConfigurationManager.AppSettings[FolderSetting];
+            _PortalFolderSetting = Environment.GetEnvironmentVariable(FolderVariable);
+            if (string.IsNullOrEmpty(_PortalFolderSetting))
+                _PortalFolderSetting = ConfigurationManager.AppSettings[FolderSetting];
         }
 
         /// <summary>
@@ -136,9 +136,9 @@ namespace GarmeDor.AutoPlan.Utilities.GarmeDorBPService
 
         private string Folder()
         {
-            if (string.IsNullOrEmpty(_Setting))
+            if (string.IsNullOrEmpty(_PortalFolderSetting))
                 throw new InvalidOperationException("No portal folder is set (" + FolderVariable + " or appSettings " + FolderSetting + ").");
-            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, _Setting);
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, _PortalFolderSetting);
             if (!Directory.Exists(folder))
                 throw new DirectoryNotFoundException("The portal folder " + folder + " can't be reached.");
             return folder;

@@ -461,10 +461,10 @@ namespace GarmeDor.AutoPlan.Author
                                     // Drops the trailing backslash and appends ".apc", so
                                     // "C:\Rules\abc\" gives "C:\Rules\abc.apc"; this only matches
                                     // when RuleSetPath ends in exactly one separator character.
-                                    string url = dr[0]["RuleSetPath"].ToString().Substring(0, dr[0]["RuleSetPath"].ToString().Length-1)+".apc";
-                                    if (File.Exists(url))
+                                    string apcPath = dr[0]["RuleSetPath"].ToString().Substring(0, dr[0]["RuleSetPath"].ToString().Length-1)+".apc";
+                                    if (File.Exists(apcPath))
                                     {
-                                        File.Delete(url);
+                                        File.Delete(apcPath);
                                     }
                                     dt.Rows.Remove(dr[0]);
                                 }

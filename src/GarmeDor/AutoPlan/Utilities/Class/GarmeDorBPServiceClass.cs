@@ -126,8 +126,8 @@ namespace GarmeDor.AutoPlan.Utilities.Class
         /// </summary>
         private static int SavedVersion(int ruleCode, int authorityCode)
         {
-            RuleSetMaster _RuleSetMaster = new RuleSetMaster();
-            DataTable dt = _RuleSetMaster.Get(Global.DataRulePath + _RuleSetMaster.FileName);
+            RuleSetMaster ruleSetMaster = new RuleSetMaster();
+            DataTable dt = ruleSetMaster.Get(Global.DataRulePath + ruleSetMaster.FileName);
             if (dt == null || !dt.Columns.Contains("RuleSetVersionFromPortal"))
                 return 0;
             DataRow[] rows = dt.Select("AuthorityCode='" + authorityCode.ToString() + "' and RuleSetCode='" + ruleCode.ToString() + "'");
