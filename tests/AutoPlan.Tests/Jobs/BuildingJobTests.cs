@@ -12,17 +12,8 @@ using Xunit;
 
 namespace AutoPlan.Tests.Jobs
 {
-    public class BuildingJobTests : JobTest
+    public class BuildingJobTests : SiteTest
     {
-        private void MarkGrossSite()
-        {
-            frmMarkSiteBoundary form = Open<frmMarkSiteBoundary>(DrawingObjectType._Site_Boundary, "clMark");
-            Pick("SELECT 11");
-            ClickCell(form, "dgvSiteBoundaryMarking", 0, "clSiteMark");
-            form.Close();
-        }
-
-
         private static string Cell(Form form, string grid, int row, int column)
         {
             return Find<DataGridView>(form, grid).Rows[row].Cells[column].Value.ToString();
@@ -70,7 +61,7 @@ namespace AutoPlan.Tests.Jobs
                 EnterCell(buildings, 0, "clLandUseClassification", "2");
                 EnterCell(buildings, 0, "clLandUseAncillaryCategory", "COMMERCIAL");
             });
-            MarkGrossSite();
+            MarkGrossSite().Close();
             frmBuildingArea form = Open<frmBuildingArea>(DrawingObjectType._Building_Area, "clMark");
             Find<ComboBox>(form, "cboLandUseBuildingType").SelectedIndex = 1;
             Pick("SELECT 18");
@@ -114,7 +105,7 @@ namespace AutoPlan.Tests.Jobs
         [Fact]
         public void BuildingBoundaryIsMarkedPerFloorAndViewedWithItsArea()
         {
-            MarkGrossSite();
+            MarkGrossSite().Close();
             frmMarkBuildingBoundary form = Open<frmMarkBuildingBoundary>(DrawingObjectType._Building_Boundary, "clMark");
             for (int row = 0; row < 3; row++)
             {
@@ -133,7 +124,7 @@ namespace AutoPlan.Tests.Jobs
         [Fact]
         public void BuildingAreaIsViewedOnlyOnceEveryFloorHasItsOuterLine()
         {
-            MarkGrossSite();
+            MarkGrossSite().Close();
             frmBuildingArea form = Open<frmBuildingArea>(DrawingObjectType._Building_Area, "clMark");
             Pick("SELECT 18");
             ClickCell(form, "dgvBuildingArea", 0, "clMark");
@@ -156,7 +147,7 @@ namespace AutoPlan.Tests.Jobs
         [Fact]
         public void CheckMarkingsNamesTheFloorWhoseOuterLinesDoNotMakeUpItsBoundary()
         {
-            MarkGrossSite();
+            MarkGrossSite().Close();
             frmMarkBuildingBoundary boundary = Open<frmMarkBuildingBoundary>(DrawingObjectType._Building_Boundary, "clMark");
             Pick("SELECT 18");
             ClickCell(boundary, "dgvBuildingBoundary", 0, "clMark");

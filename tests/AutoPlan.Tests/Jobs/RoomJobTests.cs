@@ -77,18 +77,11 @@ namespace AutoPlan.Tests.Jobs
         [Fact]
         public void RoomIsPlacedFromTheLibraryAndListedOnItsFloor()
         {
-            Menu("mnuRoomLibrary");
-            frmLibraryRoomSize library = Application.OpenForms.OfType<frmLibraryRoomSize>().Last();
-            Find<TextBox>(library, "txtRoomName").Text = "BEDROOM";
-            Handle(library, "txtname_KeyUp", new KeyEventArgs(Keys.A));
-            Pick("SELECT 1A");
-            ClickCell(library, "dgvRoomSizeMarking", 0, "clMark");
-            Handle(library, "btnAddLibrary_Click", EventArgs.Empty);
-            library.Close();
+            AddBedroomToLibrary();
 
             frmMarkRoomSize form = Open<frmMarkRoomSize>(DrawingObjectType._RoomSize, "clMark");
             Handle(form, "btnSelectFromLibrary_Click", EventArgs.Empty);
-            library = Application.OpenForms.OfType<frmLibraryRoomSize>().Last();
+            frmLibraryRoomSize library = Application.OpenForms.OfType<frmLibraryRoomSize>().Last();
             Pick("POINT 5,16");
             Handle(library, "btnSelect_Click", EventArgs.Empty);
             Handle(form, "frmMarkRoomSize_Activated", EventArgs.Empty);
@@ -397,19 +390,7 @@ namespace AutoPlan.Tests.Jobs
         public void RoomPlacedInAMultiLevelPremisesIsShownInTheView()
         {
             AddBedroomToLibrary();
-            frmMarkPremises form = Open<frmMarkPremises>(DrawingObjectType._Premises, "clMark");
-            Handle(form, "chkMultiLevelUnit_Click", EventArgs.Empty);
-            Find<TextBox>(form, "txtUnitName").Text = "Flat A";
-            Handle(form, "txtUnitName_KeyUp", new KeyEventArgs(Keys.A));
-            Find<ComboBox>(form, "cboFloorStart").Text = "GROUND FLOOR";
-            Find<ComboBox>(form, "cboFloorEnd").Text = "FLOOR 1";
-            Find<ComboBox>(form, "cboLevel").Text = "GROUND FLOOR";
-            Pick("SELECT 18");
-            ClickCell(form, "dgvPremises", 0, "clMark");
-            Pick("POINT 5,16");
-            Handle(form, "btnAddRoom_Click", EventArgs.Empty);
-            Handle(form, "btnAdd_Click", EventArgs.Empty);
-            form.Close();
+            MarkFlatBuiltupArea(room: true).Close();
 
             DataGridViewRow row = ViewedRoom();
             Assert.Equal(new object[] { "GROUND FLOOR", "RL_BEDROOM", "100.00" }, new[] { row.Cells[0].Value, row.Cells[2].Value, row.Cells[4].Value });
