@@ -169,9 +169,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
         /// <summary>
         /// Rebuilds the object handle file from the drawing's XRecord handle list. The old file is
         /// deleted first so that rows are not appended to stale records. If the delete fails, the
-        /// error is ignored and new rows are appended to whatever remains. When the first handle
-        /// has no object data, the method returns and keeps the rows already saved. Any exception
-        /// is swallowed, so a partial file can be left behind.
+        /// error is ignored and new rows are appended to whatever remains. A handle with no object
+        /// data is skipped. Any exception is swallowed, so a partial file can be left behind.
         /// </summary>
         public static void CreateXMLFromXData(ProjectMarkDetail _Project)
         {
@@ -203,7 +202,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                         objectHandle.ObjHandle = handle;
                         if (arrDetail == null)
                         {
-                            return;
+                            continue;
                         }
 
                         // Elements 1 to 6 of the object data are stored, and element 0 is not

@@ -305,8 +305,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
         }
 
         /// <summary>
-        /// Walks every building in the project details and checks it has floor rows. The result
-        /// reflects only the last building checked; a warning is shown for each building with none.
+        /// Walks every building in the project details and checks it has floor rows. The walk stops
+        /// with false and a warning at the first building with none.
         /// A missing floor file leaves the result false with no message.
         /// </summary>
         protected internal static bool FloorDetailsEntered(bool _CheckBuilding, bool _CheckFloor = false)
@@ -349,6 +349,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Class
                                     {
                                         CommonFunction.ShowMessageBox(ApplicationMessages.ProjectBase_Validate_FloorDetailEntry, "Floor Details", enumMessageIcon.Warning, enumMessageButton.OK);
                                         boolResult = false;
+                                        break;
                                     }
 
                                 }

@@ -102,6 +102,23 @@ namespace AutoPlan.Tests.Jobs
             Assert.Empty(Application.OpenForms.OfType<frmMarkBuildingBoundary>());
         }
 
+        /// <summary>An earlier building without floors stops the marking, though a later one has its floors.</summary>
+        [Fact]
+        public void BuildingAreaWaitsForTheFloorsOfEveryBuilding()
+        {
+            BasicProjectDetails details = new BasicProjectDetails();
+            string file = Global.DrawingFilePath + details.FileName;
+            DataSet ds = details.GetDataSet(file);
+            DataRow building = ds.Tables[details.ProDetTabName].NewRow();
+            building["BuildingName"] = "Building 0";
+            ds.Tables[details.ProDetTabName].Rows.InsertAt(building, 0);
+            details.SaveDataSet(ds, file);
+
+            Open<frmMain>(DrawingObjectType._Building_Area, "clMark");
+            Assert.Single(Messages);
+            Assert.Empty(Application.OpenForms.OfType<frmBuildingArea>());
+        }
+
         [Fact]
         public void BuildingBoundaryIsMarkedPerFloorAndViewedWithItsArea()
         {

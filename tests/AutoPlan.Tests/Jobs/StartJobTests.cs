@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using GarmeDor.AutoPlan.Author;
 using GarmeDor.AutoPlan.AuthorDll.Class;
+using GarmeDor.AutoPlan.CADLibrary;
 using GarmeDor.AutoPlan.DL.XML;
 using GarmeDor.AutoPlan.Library.Class;
 using GarmeDor.AutoPlan.Library.Forms;
@@ -73,6 +74,19 @@ namespace AutoPlan.Tests.Jobs
             Assert.Equal(1, CommonFunction.DRAFTING_SCALE);
             details.ReadProjectInformationDetails(Folder + Path.DirectorySeparatorChar);
             Assert.Equal(typeof(Program).Assembly.GetName().Version.ToString(3), details.AutoPlanVersion);
+        }
+
+        /// <summary>Rebuilding the marking file from the drawing's XData skips a handle without data and writes the rest.</summary>
+        [Fact]
+        public void MarkingFileIsRebuiltFromTheXDataOfEveryHandleThatHasIt()
+        {
+            File.AppendAllLines(Path.Combine(Folder, "Plan.dwg"), new[]
+            {
+                "XRECORD|40 41 42", "40|LINE|SITE|1|0|0,0 30,0||X;Site;Front;Site;;;", "41|LINE|SITE|1|0|0,0 0,40||",
+                "42|LINE|SITE|1|0|30,0 30,40||X;Site;Rear;Site;;;"
+            });
+            AuthorVerifyCommonFunctions.CreateXMLFromXData(Program.OpenProject(Folder, 0));
+            Assert.Equal(new[] { "40", "42" }, Marks(DrawingObjectType.Site).Select(r => r["ObjHandle"]));
         }
 
         [Fact]
