@@ -667,12 +667,12 @@ namespace GarmeDor.AutoPlan.AuthorDll
                         }
                     }
 
+                    if (e.RowIndex == 0 && !EntryIsValidGroundLineEntry())
+                        return;
                     int _MarkStatus = 0;
                     _Project.CadObj.ShowDrawingFile(this.Handle);
                     _Project.ObjType = DrawingObjectType.SECTION;
                     _Project.ObjFace = dgvFloorLevelbuilding.Rows[e.RowIndex].Cells[clBuildingKey.Name].Value.ToString();
-                    // The reduced level is not checked here. EntryIsValidGroundLineEntry is never
-                    // called, so an empty text is stored as it is.
                     if (e.RowIndex == 0)
                         _Project.ObjDir = txtReducedLevel.Text;
                     else

@@ -188,9 +188,20 @@ namespace AutoPlan.Tests.Jobs
         }
 
         [Fact]
+        public void GroundLineWaitsForTheReducedLevel()
+        {
+            frmMarkBuildingLevel form = Open<frmMarkBuildingLevel>(DrawingObjectType._Building_Level, "clMark");
+            Pick("SELECT 140");
+            ClickCell(form, "dgvFloorLevelbuilding", 0, "clbBuildingMark");
+            Assert.Equal(new[] { "Please Enter Reduced Level(R.L) of Ground Line" }, Messages);
+            Assert.Empty(Marks(DrawingObjectType.SECTION));
+        }
+
+        [Fact]
         public void BuildingLevelsAreMarkedInSectionAndViewedAsHeights()
         {
             frmMarkBuildingLevel form = Open<frmMarkBuildingLevel>(DrawingObjectType._Building_Level, "clMark");
+            Find<Control>(form, "txtReducedLevel").Text = "100";
             Pick("SELECT 140");
             ClickCell(form, "dgvFloorLevelbuilding", 0, "clbBuildingMark");
             Pick("SELECT 141");
