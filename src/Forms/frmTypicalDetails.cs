@@ -27,7 +27,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
         public string[] _ObjectDetails;
         /// <summary>
         /// Once set, later CheckAndRemove calls in this form remove markings without asking again.
-        /// It is set as soon as the question is shown, whatever the answer, and is never reset.
+        /// It is set as soon as the question is shown, and cleared again when the answer is No.
         /// </summary>
         private bool _MessageAseked = false;
 
@@ -185,7 +185,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                     for (int _CI = 1; _CI < _TypicalFloorNames.Count(); _CI++)
                     {
-                        foreach (DataGridViewRow _Row in dgvTypicalDetails.Rows)
+                        foreach (DataGridViewRow _Row in dgvTypicalDetails.Rows.Cast<DataGridViewRow>().ToList())
                         {
                             if (_Row.Cells[clName.Name].Value.ToString().Equals(_FloorName + " " + _TypicalFloorNames[_CI].FloorLevel.ToString()))
                                 dgvTypicalDetails.Rows.RemoveAt(_Row.Index);
@@ -275,6 +275,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     }
                     else
                     {
+                        _MessageAseked = false;
                         return true;
                     }
                 }

@@ -104,6 +104,31 @@ namespace AutoPlan.Tests.Jobs
         }
 
         [Fact]
+        public void DeclinedRemovalIsAskedAgainAtTheNextMerge()
+        {
+            AddStaircase();
+            frmMarkStairCase mark = Open<frmMarkStairCase>(DrawingObjectType._StairCase, "clMark");
+            Pick("SELECT 21");
+            ClickCell(mark, "dgvStaircase", 0, "clStaircaseMark");
+            Global.DrawingPreparationMode = "AUTOPLAN";
+            frmTypicalDetails typical = ShowTypicalDetails();
+
+            Answer = "No";
+            Group(typical, 0, 1);
+            Group(typical, 0, 1);
+            Assert.Equal(2, Messages.Count(m => m.StartsWith("Marking will be remove")));
+            Assert.Single(Marks(DrawingObjectType.acdet_Staircase));
+        }
+
+        [Fact]
+        public void TwoStaircasesAreMergedInTheTypicalDetails()
+        {
+            frmTypicalDetails typical = ShowTypicalDetails();
+            Group(typical, 0, 1);
+            Assert.Equal(new[] { "Typical Staircase 1 to 2" }, typical._ReturnDetails);
+        }
+
+        [Fact]
         public void StaircaseMarkWaitsForCompleteDetails()
         {
             Answer = "Yes";
@@ -176,6 +201,15 @@ namespace AutoPlan.Tests.Jobs
                 FillStaircase(form, "Staircase 1");
             });
             Assert.Empty(Messages);
+        }
+
+        /// <summary>Shows the typical details window over Staircase 1 and 2 (no screen opens it).</summary>
+        private frmTypicalDetails ShowTypicalDetails()
+        {
+            frmTypicalDetails typical = new frmTypicalDetails { _ColumnName = "Staircase", _Project = Project, _DrawingObjectType = DrawingObjectType.acdet_Staircase,
+                _Details = new[] { "Staircase 1", "Staircase 2" }, _ObjectDetails = new string[16] };
+            typical.Show();
+            return typical;
         }
 
         /// <summary>Works in the Staircase Details window opened from the menu, then closes it.</summary>
