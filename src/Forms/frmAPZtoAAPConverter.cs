@@ -452,10 +452,10 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 chklbFiles.SelectedIndex = -1;
             else
             {
-                // With CheckOnClick the item's state is already toggled here, so a Checked state
-                // with at most one checked item means this click checked the first item and an
-                // Unchecked state means the last one was cleared; the buttons are set on that
-                // basis.
+                // With CheckOnClick the item's state is toggled only after this handler, so a
+                // Checked state with at most one checked item means this click clears the last
+                // checked item and an Unchecked state means it checks one; the buttons are set on
+                // that basis.
                 if (chklbFiles.CheckedItems.Count <= 1)
                 {
                     if (chklbFiles.GetItemCheckState(chklbFiles.SelectedIndex) == CheckState.Checked)
