@@ -134,6 +134,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                             double dDifProposedLength = 0;
                             double dDifProposedWidth = 0;
+                            MeansofAccessDetail curMeans = new MeansofAccessDetail();
+                            curMeans.ReadMeansofAccessDetail(Global.DrawingFilePath, dr["ObjValue2"].ToString(), "");
+                            strMeansOfAccess = curMeans.MeansofAccessName;
                             foreach (DataRow drc in dtcurrent.Rows)
                             {
                                 // Only faces Side1 and Side2 take part, and only the first two
@@ -150,15 +153,11 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                     // removed straight away so the verification leaves the drawing
                                     // unchanged.
                                     _Project.CadObj.RemoveDrawnLine(VerifyObject.Handle);
-                                    MeansofAccessDetail curMeans = new MeansofAccessDetail();
-                                    curMeans.ReadMeansofAccessDetail(Global.DrawingFilePath, dr["ObjValue2"].ToString(), "");
-                                    string sMeansName = curMeans.MeansofAccessName;
                                     double dWidth = VerifyObject.MinDistance;
                                     // The length depends only on the route, not on its status, so
                                     // existing and proposed rows show the same length.
                                     double dLength = ClsVerifications.GetMeansofAccessPathwayLength(DrawingObjectType.MeansOfAccess, dr["ObjValue2"].ToString(), out strHandle);
                                     _Project.CadObj.RemoveDrawnLine(strHandle);
-                                    strMeansOfAccess = sMeansName;
                                     // Drawing units are converted to meters, scaled by the
                                     // drafting scale and divided by the site plan factor; for
                                     // example 2.5 m at drafting scale 100 and factor 1 gives 250.
@@ -181,9 +180,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                             }
 
-                            // One grid row is added per route, holding the last name read; a route
-                            // with no measurable side pair still adds a row, reusing the previous
-                            // route's name.
+                            // One grid row is added per route, under its own name; a route with no
+                            // measurable side pair still adds a row, with zero lengths and widths.
                             dgvMeansOfAccess.Rows.Add(strMeansOfAccess, CommonFunction.ToRoundingString(dDifExistingLength), CommonFunction.ToRoundingString(dDifProposedLength), CommonFunction.ToRoundingString(dDifExistingWidth), CommonFunction.ToRoundingString(dDifProposedWidth));
                         }
                     }
@@ -229,8 +227,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private void dgvMeansOfAccess_CellFormatting(object sender, System.Windows.Forms.DataGridViewCellFormattingEventArgs e)
         {
-            // Row 0 has no previous row to compare with.
-            if (e.RowIndex == 0) return;
+            // Row 0 has no previous row to compare with, and a header cell (row -1) is no row.
+            if (e.RowIndex < 1) return;
             if (IsTheSameCellValue(e.ColumnIndex, e.RowIndex))
             {
                 // Only the name column is blanked for repeated values, so several rows for one

@@ -138,7 +138,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         DataTable dtArea = new DataTable();
                         // Only the first Area row for a name and type is measured; any others are
                         // ignored.
-                        dtDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.MPOpenSpace.ToString() + "' and objvalue2='" + dt.Rows[i]["objvalue2"].ToString() + "' and  ObjectFace ='Area' and objvalue5='" + dt.Rows[i]["objvalue5"].ToString() + "'";
+                        dtDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.MPOpenSpace.ToString() + "' and objvalue2='" + dt.Rows[i]["objvalue2"].ToString().Replace("'", "''") + "' and  ObjectFace ='Area' and objvalue5='" + dt.Rows[i]["objvalue5"].ToString() + "'";
                         dtArea = dtDetails.DefaultView.ToTable();
                         if (dtArea != null && dtArea.Rows.Count > 0)
                         {
@@ -150,7 +150,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         }
 
                         DataTable dtWidth = new DataTable();
-                        dtDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.MPOpenSpace.ToString() + "' and objvalue2='" + dt.Rows[i]["objvalue2"].ToString() + "' and  ObjectFace ='Width' and  objvalue5='" + dt.Rows[i]["objvalue5"].ToString() + "'";
+                        dtDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.MPOpenSpace.ToString() + "' and objvalue2='" + dt.Rows[i]["objvalue2"].ToString().Replace("'", "''") + "' and  ObjectFace ='Width' and  objvalue5='" + dt.Rows[i]["objvalue5"].ToString() + "'";
                         dtWidth = dtDetails.DefaultView.ToTable();
                         if (dtWidth != null && dtWidth.Rows.Count > 0)
                         {
@@ -164,7 +164,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         }
 
                         DataTable dtDepth = new DataTable();
-                        dtDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.MPOpenSpace.ToString() + "' and objvalue2='" + dt.Rows[i]["objvalue2"].ToString() + "' and  ObjectFace ='Depth' and  objvalue5='" + dt.Rows[i]["objvalue5"].ToString() + "'";
+                        dtDetails.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.MPOpenSpace.ToString() + "' and objvalue2='" + dt.Rows[i]["objvalue2"].ToString().Replace("'", "''") + "' and  ObjectFace ='Depth' and  objvalue5='" + dt.Rows[i]["objvalue5"].ToString() + "'";
                         dtDepth = dtDetails.DefaultView.ToTable();
                         if (dtDepth != null && dtDepth.Rows.Count > 0)
                         {
@@ -198,7 +198,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         /// <summary>
         /// Requires row &gt;= 1, because it compares the cell with the one above. Both callers
-        /// return early for row 0. A null value on either side counts as different.
+        /// return early for rows below 1. A null value on either side counts as different.
         /// </summary>
         private bool IsTheSameCellValue(int column, int row)
         {
@@ -220,8 +220,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
         private void dgvOpenSpace_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            // Row 0 has no row above it to compare with.
-            if (e.RowIndex == 0) return;
+            // Row 0 has no row above it to compare with, and a header cell (row -1) is no row.
+            if (e.RowIndex < 1) return;
 
             if (IsTheSameCellValue(e.ColumnIndex, e.RowIndex))
             {

@@ -186,6 +186,39 @@ namespace AutoPlan.Tests.Jobs
         }
 
         [Fact]
+        public void OpenSpaceNamedWithAnApostropheIsViewed()
+        {
+            frmMarkOpenSpace form = Open<frmMarkOpenSpace>(DrawingObjectType._OpenSpace, "clMark");
+            Choose(form, "CboType", "EXTERIOR");
+            Type(form, "txtNumber", "1");
+            Pick("SELECT 14B");
+            ClickCell(form, "dgvOpenSpace", 0, "clMark");
+            form.Close();
+            // The stored mark is renamed as a type list with an apostrophe in its display name would name it.
+            DataRow[] marks = Marks(DrawingObjectType.MPOpenSpace);
+            marks.ToList().ForEach(r => r["ObjValue2"] = "Owner's Open Space 1");
+            GarmeDor.AutoPlan.DL.XML.ObjectHandle handles = new GarmeDor.AutoPlan.DL.XML.ObjectHandle();
+            handles.Save(marks[0].Table, GarmeDor.AutoPlan.Library.Class.Global.DrawingFilePath + handles.FileName);
+
+            frmViewOpenSpace view = Open<frmViewOpenSpace>(DrawingObjectType._OpenSpace, "clView");
+            Assert.Equal("Owner's Open Space 1", Cell(view, "dgvOpenSpace", 0, 0));
+            Assert.Equal("6.00", Cell(view, "dgvOpenSpace", 0, 1));
+        }
+
+        [Fact]
+        public void OpenSpaceHeaderIsFormatted()
+        {
+            frmMarkOpenSpace form = Open<frmMarkOpenSpace>(DrawingObjectType._OpenSpace, "clMark");
+            Choose(form, "CboType", "EXTERIOR");
+            Type(form, "txtNumber", "1");
+            Pick("SELECT 14B");
+            ClickCell(form, "dgvOpenSpace", 0, "clMark");
+            frmViewOpenSpace view = Open<frmViewOpenSpace>(DrawingObjectType._OpenSpace, "clView");
+            // .NET raises CellFormatting for a column header cell with row -1 as it paints it; Mono does not.
+            Handle(view, "dgvOpenSpace_CellFormatting", new DataGridViewCellFormattingEventArgs(0, -1, "Name", typeof(string), new DataGridViewCellStyle()));
+        }
+
+        [Fact]
         public void OpenSpaceIsUnmarked()
         {
             frmMarkOpenSpace form = Open<frmMarkOpenSpace>(DrawingObjectType._OpenSpace, "clMark");

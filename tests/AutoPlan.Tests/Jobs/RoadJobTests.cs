@@ -110,6 +110,20 @@ namespace AutoPlan.Tests.Jobs
         }
 
         [Fact]
+        public void MeansOfAccessWithOneSideIsViewedUnderItsOwnName()
+        {
+            AddRoad("Main Road");
+            AddMeansOfAccess("Lane");
+            frmMarkMeansOfAccess form = Open<frmMarkMeansOfAccess>(DrawingObjectType._Means_Of_Access, "clMark");
+            Pick("SELECT 100");
+            ClickCell(form, "dgvMeansOfAccessMarking", 0, "clMark");
+            form.Close();
+
+            frmViewMeansOfAccess view = Open<frmViewMeansOfAccess>(DrawingObjectType._Means_Of_Access, "clView");
+            Assert.Equal("Lane", Find<DataGridView>(view, "dgvMeansOfAccess").Rows[0].Cells[0].Value);
+        }
+
+        [Fact]
         public void MeansOfAccessMarkingNeedsItsDetails()
         {
             Open<Form>(DrawingObjectType._Means_Of_Access, "clMark");
