@@ -314,8 +314,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             {
                 dgvFloorMarking.Rows.Add();
                 dgvFloorMarking.Rows[i].Cells[1].Value = floordetails.Rows[i]["FloorName"].ToString();
-                // Connection rows get a name but no floor level. The TOTAL row is added only when
-                // the last floor row is not one of these.
+                // Connection rows get a name but no floor level. The TOTAL row is added after the
+                // last floor row, whether or not it is one of these.
                 if (dgvFloorMarking.Rows[i].Cells[1].Value.ToString() == "Connection Passage" || dgvFloorMarking.Rows[i].Cells[1].Value.ToString() == "Connected Floors")
                 {
                     // skip
@@ -323,13 +323,13 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 else
                 {
                     dgvFloorMarking.Rows[i].Cells[0].Value = floordetails.Rows[i]["FloorLevel"].ToString();
-                    if (i == floordetails.Rows.Count - 1)
-                    {
-                        dgvFloorMarking.Rows.Add();
-                        // The TOTAL row must stay last. The total and sort routines treat the last
-                        // row as the total.
-                        dgvFloorMarking.Rows[i + 1].Cells[1].Value = "TOTAL";                        
-                    }
+                }
+                if (i == floordetails.Rows.Count - 1)
+                {
+                    dgvFloorMarking.Rows.Add();
+                    // The TOTAL row must stay last. The total and sort routines treat the last
+                    // row as the total.
+                    dgvFloorMarking.Rows[i + 1].Cells[1].Value = "TOTAL";                        
                 }
 
             }

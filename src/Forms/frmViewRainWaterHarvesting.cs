@@ -127,6 +127,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                 "' and objvalue2='" + EscapeFilterValue(dtStructures.Rows[i]["objvalue2"].ToString()) +
                                 "' and objvalue5='" + EscapeFilterValue(dtStructures.Rows[i]["objvalue5"].ToString()) +
                                 "' and ObjectDir='" + EscapeFilterValue(dtStructures.Rows[i]["ObjectDir"].ToString()) +
+                                "' and Objvalue4='" + EscapeFilterValue(dtStructures.Rows[i]["Objvalue4"].ToString()) +
                                 "' and (ObjectFace='Start Level' or ObjectFace='End Level')";
                             dtDepthMarkDetails = dtMarkDetails.DefaultView.ToTable();
                             if (dtDepthMarkDetails != null && dtDepthMarkDetails.Rows.Count > 1)
@@ -146,6 +147,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                 "' and objvalue2='" + EscapeFilterValue(dtStructures.Rows[i]["objvalue2"].ToString()) +
                                 "' and objvalue5='" + EscapeFilterValue(dtStructures.Rows[i]["objvalue5"].ToString()) +
                                 "' and ObjectDir='" + EscapeFilterValue(dtStructures.Rows[i]["ObjectDir"].ToString()) +
+                                "' and Objvalue4='" + EscapeFilterValue(dtStructures.Rows[i]["Objvalue4"].ToString()) +
                                 "' and (ObjectFace='Bottom Level' or ObjectFace='Free Board Level / Water Level')";
                             dtFreeBoardMarkDetails = dtMarkDetails.DefaultView.ToTable();
                             if (dtFreeBoardMarkDetails != null && dtFreeBoardMarkDetails.Rows.Count > 1)
@@ -167,6 +169,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                 "' and ObjValue2='" + EscapeFilterValue(dtStructures.Rows[i]["ObjValue2"]?.ToString()) +
                                 "' and ObjValue5='" + EscapeFilterValue(dtStructures.Rows[i]["objvalue5"].ToString()) +
                                 "' and ObjectDir='" + EscapeFilterValue(dtStructures.Rows[i]["ObjectDir"].ToString()) +
+                                "' and Objvalue4='" + EscapeFilterValue(dtStructures.Rows[i]["Objvalue4"].ToString()) +
                                 "' and ObjectFace='Internal Area'";
                             dtAreaMarkDetails = dtMarkDetails.DefaultView.ToTable();
                             if (dtAreaMarkDetails != null && dtAreaMarkDetails.Rows.Count > 0)

@@ -161,6 +161,31 @@ namespace AutoPlan.Tests.Jobs
             Assert.Equal("506.88", Cell(view, "dgvFloorMarking", 1, 2));
         }
 
+        /// <summary>A floor list that ends with a connection row still gets its TOTAL row, and the row keeps its area.</summary>
+        [Fact]
+        public void BuildingAreaViewAddsTheTotalAfterALastConnectionRow()
+        {
+            FloorDetails floors = new FloorDetails();
+            DataSet ds = floors.GetDataSet(Global.DrawingFilePath + floors.FileName);
+            DataRow connected = ds.Tables[floors.FloorDetailsTableName].Rows.Add(ds.Tables[floors.FloorDetailsTableName].Rows[1].ItemArray);
+            connected["FloorName"] = connected["FloorDisplayName"] = "Connected Floors";
+            connected["FloorLevel"] = 1000;
+            floors.SaveDataSet(ds, Global.DrawingFilePath + floors.FileName);
+            MarkGrossSite().Close();
+            frmBuildingArea form = Open<frmBuildingArea>(DrawingObjectType._Building_Area, "clMark");
+            foreach (int floor in new[] { 0, 1, 3 })
+            {
+                SelectFloor(form, floor);
+                Pick("SELECT 18");
+                ClickCell(form, "dgvBuildingArea", 0, "clMark");
+            }
+
+            frmViewBuildingArea view = Open<frmViewBuildingArea>(DrawingObjectType._Building_Area, "clView");
+            Assert.Equal("Connected Floors", Cell(view, "dgvFloorMarking", 3, 1));
+            Assert.Equal("506.88", Cell(view, "dgvFloorMarking", 3, 2));
+            Assert.Equal("TOTAL", Cell(view, "dgvFloorMarking", 4, 1));
+        }
+
         [Fact]
         public void CheckMarkingsNamesTheFloorWhoseOuterLinesDoNotMakeUpItsBoundary()
         {

@@ -213,6 +213,37 @@ namespace AutoPlan.Tests.Jobs
             Assert.Equal("3.00", Cell(view, "dgvRainWaterHarvesting", 0, 4));
         }
 
+        /// <summary>Pits of the same type and name in two buildings are each measured between their own levels.</summary>
+        [Fact]
+        public void RainWaterHarvestingPitsOfTwoBuildingsAreMeasuredApart()
+        {
+            OnDialog<frmBuildingFloorDetails>(details =>
+            {
+                Find<DataGridView>(details, "dgvBuildingDetails").Rows.Add("Building 2", "Block B", "1", "1", "3", "2", "1", "RESIDENTIAL", "", "NEWCONSTRUCTION");
+                Handle(details, "btnSave_Click", EventArgs.Empty);
+                Handle(details, "btnClose_Click", EventArgs.Empty);
+            });
+            Menu("mnuBuildingFloorDetails");
+            EndDialogs();
+            frmMarkRainWaterHarvesting form = Open<frmMarkRainWaterHarvesting>(DrawingObjectType._Rain_Water_Harvesting, "clMark");
+            Find<ComboBox>(form, "cboLocation").SelectedItem = "Building";
+            foreach (string[] building in new[] { new[] { "Building 1", "SELECT 344", "SELECT 345" }, new[] { "Building 2", "SELECT 342", "SELECT 343" } })
+            {
+                Find<ComboBox>(form, "cboBuilding").SelectedValue = building[0];
+                Find<ComboBox>(form, "cboRainType").SelectedIndex = 0;
+                EnterNumber(form, "txtNoRainWater", "1");
+                Pick(building[1], building[2]);
+                ClickCell(form, "dgvRainWaterHarvesting", 1, "clMark");
+                ClickCell(form, "dgvRainWaterHarvesting", 2, "clMark");
+            }
+
+            Menu("mnuViewRainWaterHarvesting");
+            frmViewRainWaterHarvesting view = Application.OpenForms.OfType<frmViewRainWaterHarvesting>().Single();
+            Assert.Equal("3.00", Cell(view, "dgvRainWaterHarvesting", 0, 4));
+            Assert.Equal("Block B", Cell(view, "dgvRainWaterHarvesting", 1, 0));
+            Assert.Equal("2.50", Cell(view, "dgvRainWaterHarvesting", 1, 4));
+        }
+
         /// <summary>Marks the area of "Covered Swimming Pool 1" (1CA, 3 x 8).</summary>
         private void MarkAccessoryBuilding()
         {
