@@ -62,6 +62,9 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 {
                     cboFloorName.Items.Clear();
                     cboFloorName.Enabled = true;
+                    if (cboCategory.Items.Count == 0)
+                        cboCategory.Items.AddRange(new object[] { "All", "Premises", "Common Area/Services" });
+                    cboCategory.Enabled = true;
                     cboFloorName.Items.Add("All");
                     foreach (DataRow _dr in _dt.Rows)
                     {
@@ -235,7 +238,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 _dtNew.Columns.Add("floorLevel", typeof(long));
 
                 FloorDetails floorDet = new FloorDetails();
-                DataTable dtFloor = floorDet.GetFloorDetails(Global.DrawingFilePath, cboBuilding.SelectedValue.ToString(), 4, null, null, true);
+                DataTable dtFloor = floorDet.GetFloorDetails(Global.DrawingFilePath, cboBuilding.Text != "All" ? cboBuilding.SelectedValue.ToString() : null, 4, null, null, true);
 
                 if (dtFloor != null)
                 {
@@ -333,10 +336,10 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                 _vrfyInfo = _Project.CadObj.VerifyArea(_dr["Objhandle"].ToString());
 
                                 _caerpetArea = _caerpetArea + (CommonFunction.GetAreaInSqMeter(_vrfyInfo.Area, CommonFunction.DRAWING_UNIT));
+
+                                _Project.CadObj.RemoveDrawnLine(_vrfyInfo.Handle);
                             }
                             dgvPremises.Rows[i].Cells[5].Value = CommonFunction.ToRoundingString(_caerpetArea);
-
-                            _Project.CadObj.RemoveDrawnLine(_vrfyInfo.Handle);
                         }
                     }
                 }
@@ -545,7 +548,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     {
 
                         DataTable _dtId = _dt;
-                        _dtId = _dt.DefaultView.ToTable(true, "objvalue2");
+                        _dtId = _dt.AsEnumerable().Where(r => r["objvalue2"].ToString() == _dt.Rows[i]["objvalue2"].ToString()).CopyToDataTable();
                         _cnt = _dtId.Rows.Count;
                         dgvRoomDetails.Rows.Add();
                         dgvRoomDetails.Rows[_count].Cells[0].Value = _FloorName;

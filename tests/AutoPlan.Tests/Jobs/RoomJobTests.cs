@@ -1,9 +1,12 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using GarmeDor.AutoPlan.AuthorDll.Forms;
 using GarmeDor.AutoPlan.CADLibrary;
+using GarmeDor.AutoPlan.DL.XML;
+using GarmeDor.AutoPlan.Stubs.CAD;
 using Xunit;
 
 namespace AutoPlan.Tests.Jobs
@@ -450,6 +453,88 @@ namespace AutoPlan.Tests.Jobs
             form.Close();
             DataGridViewRow row = ViewedRoom();
             Assert.Equal(new object[] { "GROUND FLOOR", "RL_BEDROOM", "100.00", "30.00" }, new[] { row.Cells[0].Value, row.Cells[2].Value, row.Cells[4].Value, row.Cells[5].Value });
+        }
+
+        /// <summary>A unit's carpet area of two outlines: the view takes away the measurement it drew on each.</summary>
+        [Fact]
+        public void PremisesViewLeavesNoMeasurementOfItsCarpetAreas()
+        {
+            frmMarkPremises form = MarkShopOnTheGroundFloor();
+            Pick("SELECT 19 1A");
+            ClickCell(form, "dgvPremises", 1, "clMark");
+            Handle(form, "btnAdd_Click", EventArgs.Empty);
+            form.Close();
+            frmViewPremises view = Open<frmViewPremises>(DrawingObjectType._Premises, "clView");
+            Assert.Equal("200.00", Find<DataGridView>(view, "dgvPremises").Rows[0].Cells[5].Value);
+            Cad.Save();
+            Assert.DoesNotContain("|" + CADStandIn.VerifyLayer + "|", File.ReadAllText(Path.Combine(Folder, "Plan.dwg")));
+        }
+
+        /// <summary>Two rooms of different names in a unit: each row counts that room only.</summary>
+        [Fact]
+        public void PremisesViewCountsEachOfItsRooms()
+        {
+            AddBedroomToLibrary();
+            Menu("mnuRoomLibrary");
+            frmLibraryRoomSize library = Application.OpenForms.OfType<frmLibraryRoomSize>().Last();
+            Find<TextBox>(library, "txtRoomName").Text = "STORE";
+            Handle(library, "txtname_KeyUp", new KeyEventArgs(Keys.A));
+            Pick("SELECT 1C");
+            ClickCell(library, "dgvRoomSizeMarking", 0, "clMark");
+            Handle(library, "btnAddLibrary_Click", EventArgs.Empty);
+            library.Close();
+            frmMarkPremises form = MarkShopOnTheGroundFloor();
+            foreach (string[] room in new[] { new[] { "RL_BEDROOM", "POINT 5,16" }, new[] { "RL_STORE", "POINT 16,20" } })
+            {
+                Find<ComboBox>(form, "cboRoomName").SelectedValue = room[0];
+                Pick(room[1]);
+                Handle(form, "btnAddRoom_Click", EventArgs.Empty);
+            }
+            Handle(form, "btnAdd_Click", EventArgs.Empty);
+            form.Close();
+
+            frmViewPremises view = Open<frmViewPremises>(DrawingObjectType._Premises, "clView");
+            Handle(view, "dgvPremises_CellDoubleClick", new DataGridViewCellEventArgs(1, 0));
+            Assert.Equal(new object[] { 1, 1 }, Find<DataGridView>(view, "dgvRoomDetails").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].Value));
+        }
+
+        /// <summary>Adds a second building, on stilts (no ground floor), whose display name is "All".</summary>
+        private void AddStiltBuildingNamedAll()
+        {
+            BasicProjectDetails details = new BasicProjectDetails();
+            DataSet ds = details.GetDataSet(Path.Combine(Folder, details.FileName));
+            ds.Tables[details.ProDetTabName].Rows.Add("Building 2", "All");
+            details.SaveDataSet(ds, Path.Combine(Folder, details.FileName));
+            FloorDetails floors = new FloorDetails();
+            ds = floors.GetDataSet(Path.Combine(Folder, floors.FileName));
+            ds.Tables[floors.FloorDetailsTableName].Rows.Add("Building 2", "STILT", "STILT", 0, 0, 0, 0, 0);
+            ds.Tables[floors.FloorDetailsTableName].Rows.Add("Building 2", "FLOOR 1", "FLOOR 1", 0, 1, 0, 0, 0);
+            floors.SaveDataSet(ds, Path.Combine(Folder, floors.FileName));
+        }
+
+        [Fact]
+        public void PremisesViewOfTheAllBuildingListsUnitsOnFloorsItLacks()
+        {
+            AddStiltBuildingNamedAll();
+            Handle(MarkShopOnTheGroundFloor(), "btnAdd_Click", EventArgs.Empty);
+            frmViewPremises view = Open<frmViewPremises>(DrawingObjectType._Premises, "clView");
+            Find<ComboBox>(view, "cboBuilding").SelectedIndex = 1;
+            Application.DoEvents();
+            Assert.Equal("GROUND FLOOR", Find<DataGridView>(view, "dgvPremises").Rows.Cast<DataGridViewRow>().Single().Cells[0].Value);
+        }
+
+        [Fact]
+        public void PremisesViewOffersTheCategoriesAgainAfterTheAllBuilding()
+        {
+            AddStiltBuildingNamedAll();
+            frmViewPremises view = Open<frmViewPremises>(DrawingObjectType._Premises, "clView");
+            ComboBox building = Find<ComboBox>(view, "cboBuilding"), category = Find<ComboBox>(view, "cboCategory");
+            building.SelectedIndex = 1;
+            Application.DoEvents();
+            building.SelectedIndex = 0;
+            Application.DoEvents();
+            Assert.True(category.Enabled);
+            Assert.Equal(new object[] { "All", "Premises", "Common Area/Services" }, category.Items.Cast<object>());
         }
 
         [Fact]
