@@ -163,6 +163,133 @@ namespace AutoPlan.Tests.Jobs
         }
 
         [Fact]
+        public void CodesWithLettersKeepTheirDigitsInsteadOfBecomingZero()
+        {
+            OnDialog<frmAuthority>(form =>
+            {
+                Find<Control>(form, "txtAuthorityCode").Text = "A7";
+                Find<Control>(form, "txtAuthorityName").Text = "TestCity";
+                Handle(form, "btnSave_Click", EventArgs.Empty);
+            });
+            Menu("mnuAuthority");
+            EndDialogs();
+            OnDialog<frmRuleSet>(form =>
+            {
+                AddRuleSet(form);
+                Handle(form, "dgvRulsetDetails_CellDoubleClick", new DataGridViewCellEventArgs(1, 0));
+                Find<Control>(form, "txtRuleSetCode").Text = "R13";
+                Handle(form, "btnSave_Click", EventArgs.Empty);
+            });
+            Menu("mnuRuleSet");
+            EndDialogs();
+
+            Assert.Equal("7", Authorities().Single()["AuthorityCode"].ToString());
+            Assert.Equal("13", RuleSets().Single()["RuleSetCode"].ToString());
+        }
+
+        [Fact]
+        public void EnterOnATypedAuthorityNameThatSelectsNoneEmptiesTheRuleSetGrid()
+        {
+            SaveAuthority(7, "TestCity");
+            int listed = -1;
+
+            OnDialog<frmRuleSet>(form =>
+            {
+                AddRuleSet(form);
+                Handle(form, "cboAuthority_KeyPress", new KeyPressEventArgs('T'));
+                Handle(form, "cboAuthority_KeyPress", new KeyPressEventArgs('\r'));
+                listed = Find<DataGridView>(form, "dgvRulsetDetails").Rows.Count;
+            });
+            Menu("mnuRuleSet");
+            EndDialogs();
+
+            Assert.Equal(0, listed);
+        }
+
+        [Fact]
+        public void RuleSetIsNotRemovedWhileTheTypedAuthorityNameSelectsNone()
+        {
+            SaveAuthority(7, "TestCity");
+
+            OnDialog<frmRuleSet>(form =>
+            {
+                AddRuleSet(form);
+                Handle(form, "cboAuthority_KeyPress", new KeyPressEventArgs('T'));
+                Find<DataGridView>(form, "dgvRulsetDetails").Rows[0].Selected = true;
+                Answer = "Yes";
+                ClickCell(form, "dgvRulsetDetails", 0, "clsRemove");
+                Answer = "OK";
+            });
+            Menu("mnuRuleSet");
+            EndDialogs();
+
+            Assert.Equal("Deletion Failed!..", Messages.Last());
+            Assert.Single(RuleSets());
+        }
+
+        [Fact]
+        public void RuleSetIsNotSavedWhileTheTypedAuthorityNameSelectsNone()
+        {
+            SaveAuthority(7, "TestCity");
+
+            OnDialog<frmRuleSet>(form =>
+            {
+                AddRuleSet(form);
+                Handle(form, "dgvRulsetDetails_CellDoubleClick", new DataGridViewCellEventArgs(1, 0));
+                Handle(form, "cboAuthority_KeyPress", new KeyPressEventArgs('Z'));
+                Handle(form, "btnSave_Click", EventArgs.Empty);
+            });
+            Menu("mnuRuleSet");
+            EndDialogs();
+
+            Assert.Equal("Data Missing...Please enter data in all fields...", Messages.Last());
+            Assert.Equal("7", RuleSets().Single()["AuthorityCode"].ToString());
+        }
+
+        [Fact]
+        public void RuleSetWithAnEmptyPathIsRemovedFromTheRegister()
+        {
+            SaveAuthority(7, "TestCity");
+
+            OnDialog<frmRuleSet>(form =>
+            {
+                AddRuleSet(form);
+                EmptyRuleSetPaths();
+                Find<DataGridView>(form, "dgvRulsetDetails").Rows[0].Selected = true;
+                Answer = "Yes";
+                ClickCell(form, "dgvRulsetDetails", 0, "clsRemove");
+                Answer = "OK";
+            });
+            Menu("mnuRuleSet");
+            EndDialogs();
+
+            Assert.Empty(RuleSets());
+        }
+
+        [Fact]
+        public void RemovedAuthorityTakesItsRuleSetWithAnEmptyPath()
+        {
+            SaveAuthority(7, "TestCity");
+            OnDialog<frmRuleSet>(form => AddRuleSet(form));
+            Menu("mnuRuleSet");
+            EndDialogs();
+            EmptyRuleSetPaths();
+
+            OnDialog<frmAuthority>(form =>
+            {
+                Find<DataGridView>(form, "dgvAuthorityDetails").Rows[0].Selected = true;
+                Answer = "Yes";
+                ClickCell(form, "dgvAuthorityDetails", 0, "clsRemove");
+                Answer = "OK";
+            });
+            Menu("mnuAuthority");
+            EndDialogs();
+
+            Assert.Equal("Data Deleted..", Messages.Last());
+            Assert.Empty(RuleSets());
+        }
+
+        [Fact]
         public void PlainApzArchiveBecomesAnAuthorProject()
         {
             string target = ConvertApz(WriteApz("Plan1", null));
@@ -267,6 +394,18 @@ namespace AutoPlan.Tests.Jobs
             typeof(frmRuleSet).GetMethod("ExtractRuleSetData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
             Find<Control>(form, "txtRuleSetCode").Text = "12";
             Handle(form, "btnSave_Click", EventArgs.Empty);
+        }
+
+        /// <summary>Blanks each rule set's path in the register, as an update that wrote an empty extract path does.</summary>
+        private void EmptyRuleSetPaths()
+        {
+            RuleSetMaster register = new RuleSetMaster();
+            DataTable table = register.Get(_Rules + register.FileName, "");
+            foreach (DataRow row in table.Rows)
+            {
+                row["RuleSetPath"] = "";
+            }
+            register.Save(table, _Rules + register.FileName);
         }
 
         private DataRow[] RuleSets()

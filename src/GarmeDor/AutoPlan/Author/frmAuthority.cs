@@ -15,7 +15,7 @@ namespace GarmeDor.AutoPlan.Author
         public frmAuthority()
         {
             InitializeComponent();
-            txtAuthorityCode.AllowedCharset = GarmeDor.AutoPlan.Library.Class.AllowedCharacterSet.AlphaNumeric;
+            txtAuthorityCode.AllowedCharset = GarmeDor.AutoPlan.Library.Class.AllowedCharacterSet.Numeric;
             txtAuthorityName.AllowedCharset = GarmeDor.AutoPlan.Library.Class.AllowedCharacterSet.AlphaNumeric;
         }
 
@@ -305,8 +305,9 @@ namespace GarmeDor.AutoPlan.Author
                                     // RuleSetPath ends in one trailing character, taken to be the
                                     // folder separator, which is dropped before ".apc" is added.
                                     // For example, "C:\Rules\R1\" gives "C:\Rules\R1.apc", the
-                                    // archive kept next to the folder deleted above.
-                                    string apcPath = _RuleSet["RuleSetPath"].ToString().Substring(0, _RuleSet["RuleSetPath"].ToString().Length - 1) + ".apc";
+                                    // archive kept next to the folder deleted above. An empty
+                                    // RuleSetPath has no archive, so none is looked for.
+                                    string apcPath = _RuleSet["RuleSetPath"].ToString() == "" ? "" : _RuleSet["RuleSetPath"].ToString().Substring(0, _RuleSet["RuleSetPath"].ToString().Length - 1) + ".apc";
                                     if (System.IO.File.Exists(apcPath))
                                     {
                                         System.IO.File.Delete(apcPath);

@@ -29,7 +29,7 @@ namespace GarmeDor.AutoPlan.Author
         public frmRuleSet()
         {
             InitializeComponent();
-            txtRuleSetCode.AllowedCharset = AllowedCharacterSet.AlphaNumeric;
+            txtRuleSetCode.AllowedCharset = AllowedCharacterSet.Numeric;
             txtRuleSetName.AllowedCharset = AllowedCharacterSet.AlphaNumeric;
             txtRuleSetVersion.AllowedCharset = AllowedCharacterSet.AlphaNumeric;
             ClearBoxes();
@@ -116,8 +116,8 @@ namespace GarmeDor.AutoPlan.Author
         {
             bool blnResult = true;
 
-            // Description and dates are not required.
-            if (txtRuleSetCode.Text == "" || txtRuleSetName.Text == "" || txtRuleSetFilePath.Text == "" || txtRuleSetVersion.Text == "")
+            // Description and dates are not required; an authority must be chosen.
+            if (cboAuthority.SelectedValue == null || txtRuleSetCode.Text == "" || txtRuleSetName.Text == "" || txtRuleSetFilePath.Text == "" || txtRuleSetVersion.Text == "")
             {
                 blnResult = false;
             }
@@ -211,8 +211,7 @@ namespace GarmeDor.AutoPlan.Author
                 {
                     _RulesetDetails.AuthorityCode = CommonFunction.IntVal(cboAuthority.SelectedValue);
                     _RulesetDetails.RuleSetId = CommonFunction.IntVal(txtRuleSetId.Text.ToString().Trim());
-                    // The code is stored as an integer through IntVal although the box accepts any
-                    // alphanumeric text.
+                    // The code is stored as an integer through IntVal; the box takes digits only.
                     _RulesetDetails.RuleSetCode = CommonFunction.IntVal(txtRuleSetCode.Text.ToString().Trim());
                     _RulesetDetails.RuleSetName = txtRuleSetName.Text.ToString().Trim();
                     _RulesetDetails.RuleSetDescription = rtbRuleSetDescription.Text.ToString().Trim();
@@ -317,13 +316,12 @@ namespace GarmeDor.AutoPlan.Author
         // Method to view the grid data
         void ViewGridData()
         {
-            if (File.Exists(Global.DataRulePath + _RulesetDetails.FileName))
+            // With no authority chosen (typed text that selects none) the grid is left empty.
+            if (File.Exists(Global.DataRulePath + _RulesetDetails.FileName) && cboAuthority.SelectedValue != null)
             {
                 DataTable dt = new DataTable();
                 dt = _RulesetDetails.Get(Global.DataRulePath + _RulesetDetails.FileName, "");
                 DataView dv = new DataView(dt);
-                // SelectedValue is used without a null check, so this must only run once an
-                // authority is chosen.
                 dv.RowFilter = "AuthorityCode='" + cboAuthority.SelectedValue.ToString() + "'";
                 if (dv.Count > 0)
                 {
@@ -435,7 +433,8 @@ namespace GarmeDor.AutoPlan.Author
                     {
                         return;
                     }
-                    if (dgvRulsetDetails.SelectedRows.Count > 0)
+                    // Typed text that selects no authority leaves nothing to match the row with.
+                    if (dgvRulsetDetails.SelectedRows.Count > 0 && cboAuthority.SelectedValue != null)
                     {
                         // The register is reloaded, filtered and saved once per grid row, but it
                         // is always the row at the first selected index that is matched, so the
@@ -461,7 +460,8 @@ namespace GarmeDor.AutoPlan.Author
                                     // Drops the trailing backslash and appends ".apc", so
                                     // "C:\Rules\abc\" gives "C:\Rules\abc.apc"; this only matches
                                     // when RuleSetPath ends in exactly one separator character.
-                                    string apcPath = dr[0]["RuleSetPath"].ToString().Substring(0, dr[0]["RuleSetPath"].ToString().Length-1)+".apc";
+                                    // An empty RuleSetPath has no archive, so none is looked for.
+                                    string apcPath = dr[0]["RuleSetPath"].ToString() == "" ? "" : dr[0]["RuleSetPath"].ToString().Substring(0, dr[0]["RuleSetPath"].ToString().Length-1)+".apc";
                                     if (File.Exists(apcPath))
                                     {
                                         File.Delete(apcPath);
