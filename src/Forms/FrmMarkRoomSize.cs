@@ -1457,7 +1457,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
             }
         }
         /// <summary>
-        /// The link is matched on the room key, the opening name text and the location code.
+        /// The link is matched on the room key, the opening code and the location code.
         /// </summary>
         private void RemoveOpeningDetails(int _RowIndex)
         {

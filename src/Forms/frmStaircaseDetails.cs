@@ -348,8 +348,8 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                 _TempStairDetails.ReadStaircaseFloorDetails(row["BuildingName"].ToString(), row["StaircaseName"].ToString(), row["FloorName"].ToString());
                             }
                             dgvFlight.Rows.Add(row["BuildingName"].ToString(), row["StaircaseName"].ToString(), row["FloorName"].ToString(),_TempStairDetails.FloorDisplayName,
-                                row["FlightDisplayName"].ToString(),
                                 row["FlightName"].ToString(),
+                                row["FlightDisplayName"].ToString(),
                                 _StaircaseDetails.FlightType, _StaircaseDetails.FlightStart,
                                 _StaircaseDetails.FlightEnd, "Edit");
                         }
@@ -1398,17 +1398,17 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 {
                     if(_Building == dgvStaircase.Rows[_StairLoop].Cells[clBuildingKeyName.Name].Value.ToString())
                     {
-                        int _CheckNumber = CommonFunction.IntVal(_StaircaseName);
+                        int _CheckNumber = CommonFunction.IntFromMixStringNumber(_StaircaseName);
                         if (_StaircaseName.ToUpper().Contains("TYPICAL"))
                         {
                             string[] _StairTypicalFullName = AuthorVerifyCommonFunctions.GetNormalNameFromCombine(new string[] { _StaircaseName });
-                            _CheckNumber = CommonFunction.IntVal(_StairTypicalFullName[0]);
+                            _CheckNumber = CommonFunction.IntFromMixStringNumber(_StairTypicalFullName[0]);
                         }
-                        int _CheckName = CommonFunction.IntVal(dgvStaircase.Rows[_StairLoop].Cells[clStaircaseName.Name].Value.ToString());
+                        int _CheckName = CommonFunction.IntFromMixStringNumber(dgvStaircase.Rows[_StairLoop].Cells[clStaircaseName.Name].Value.ToString());
                         if (dgvStaircase.Rows[_StairLoop].Cells[clStaircaseName.Name].Value.ToString().ToUpper().Contains("TYPICAL"))
                         {
                             string[] _RowStairTypicalFullName = AuthorVerifyCommonFunctions.GetNormalNameFromCombine(new string[] { dgvStaircase.Rows[_StairLoop].Cells[clStaircaseName.Name].Value.ToString() });
-                            _CheckName = CommonFunction.IntVal(_RowStairTypicalFullName[0]);
+                            _CheckName = CommonFunction.IntFromMixStringNumber(_RowStairTypicalFullName[0]);
                         }
                         if (_CheckNumber < _CheckName)
                         {
@@ -1427,18 +1427,19 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     return;
                 }
                 // A typical row stands for several staircases, so the count drops by the number of
-                // members. The validated handler then shrinks the stored data to match the new
-                // count.
+                // members from the selected row's last number. The validated handler then shrinks
+                // the stored data to match the new count.
                 int _TypicalNumber = 1;
                 if (_StaircaseName.ToUpper().Contains("TYPICAL"))
                 {
                     string[] _NumberTypicalFullName = AuthorVerifyCommonFunctions.GetNormalNameFromCombine(new string[] { _StaircaseName });
                     _TypicalNumber = CommonFunction.IntVal(_NumberTypicalFullName.Length);
                 }
-                int _StaircaseTextNumber = CommonFunction.IntVal(txtNoofStaircase.Text);
+                int _StaircaseTextNumber = CommonFunction.IntFromMixStringNumber(_StaircaseName) + _TypicalNumber - 1;
                 // Reducing the text box and re-running validation is what removes the entries.
                 // LoadCombineNormalAndTypicalData deletes from the highest number down, which is
-                // why removal order is enforced above.
+                // why removal order is enforced above; blank staircases stored above the selected
+                // one (the grid does not show them) go with it.
                 txtNoofStaircase.Text = (_StaircaseTextNumber - _TypicalNumber).ToString();
                 txtNoofStaircase_Validated(sender, new EventArgs());
             }
@@ -1551,7 +1552,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                     _EditRowIndex = _RowIndex;
                     _EBuildName = _Building;
                     _EStairName = _StaircaseName;
-                    cboFloor.Text = _FloorName;
+                    cboFloor.SelectedValue = _FloorName;
                     cboConstructionType.Text = dgvLandFlight.Rows[_RowIndex].Cells[clConstructionType.Name].Value.ToString();
                     txtNoofFlight.Text = dgvLandFlight.Rows[_RowIndex].Cells[clNoofFlights.Name].Value.ToString();
                     txtNoofFlight.Enabled = false;

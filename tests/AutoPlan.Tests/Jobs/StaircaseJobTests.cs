@@ -192,6 +192,22 @@ namespace AutoPlan.Tests.Jobs
             Assert.Equal("Plan.dwg", Marks(DrawingObjectType.acdet_Staircase).Single()["DrawingName"]);
         }
 
+        [Fact]
+        public void RemovedStaircaseGoesThoughABlankOneIsStoredAboveIt()
+        {
+            Answer = "Yes";
+            EnterDetails(form =>
+            {
+                SetNumber(form, "txtNoofStaircase", "3", "txtNoofStaircase_Validated");
+                AddStair(form, "Staircase 1", "FLOOR 1");
+                AddStair(form, "Staircase 2", "FLOOR 1");
+                RemoveStair(form, "Staircase 1");
+                Assert.Equal(new[] { "Remove Staircase in Order Wise" }, Messages);
+                RemoveStair(form, "Staircase 2");
+            });
+            Assert.Equal(new[] { "Staircase 1" }, Details().Tables["StairDetails"].Rows.Cast<DataRow>().Select(r => r["StaircaseName"]));
+        }
+
         /// <summary>Enters Staircase 1 through the Staircase Details menu.</summary>
         private void AddStaircase()
         {
@@ -253,6 +269,21 @@ namespace AutoPlan.Tests.Jobs
             Choose(form, "cboStartFloor", "GROUND FLOOR");
             Choose(form, "cboEndFloor", endFloor);
             Handle(form, "btnAddStair_Click", EventArgs.Empty);
+        }
+
+        /// <summary>Presses Remove on the staircase's row and answers Yes to the question that follows.</summary>
+        private static void RemoveStair(Form form, string name)
+        {
+            DataGridView stairs = Find<DataGridView>(form, "dgvStaircase");
+            DataGridViewRow row = stairs.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["clStaircaseName"].Value == name);
+            stairs.CurrentCell = row.Cells[0];
+            using (Timer yes = new Timer { Interval = 50 })
+            {
+                yes.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm")
+                    .ToList().ForEach(box => box.DialogResult = DialogResult.Yes);
+                yes.Start();
+                Handle(form, "dgvStaircase_CellClick", new DataGridViewCellEventArgs(stairs.Columns["clRemove"].Index, row.Index));
+            }
         }
 
         /// <summary>Works in the typical staircases window that the details window opens, then closes it.</summary>
