@@ -82,10 +82,7 @@ namespace AutoPlan.Tests.Jobs
             OnDialog<frmAuthority>(form =>
             {
                 DataGridView grid = Find<DataGridView>(form, "dgvAuthorityDetails");
-                grid.Rows[1].Selected = true;
-                Answer = "Yes";
-                ClickCell(form, "dgvAuthorityDetails", 1, "clsRemove");
-                Answer = "OK";
+                RemoveRow(form, "dgvAuthorityDetails", 1);
                 listed = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["AuthorityName"].Value.ToString()).ToArray();
             });
             Menu("mnuAuthority");
@@ -149,10 +146,7 @@ namespace AutoPlan.Tests.Jobs
             {
                 AddRuleSet(form);
                 AddRuleSet(form, "R13");
-                Find<DataGridView>(form, "dgvRulsetDetails").Rows[0].Selected = true;
-                Answer = "Yes";
-                ClickCell(form, "dgvRulsetDetails", 0, "clsRemove");
-                Answer = "OK";
+                RemoveRow(form, "dgvRulsetDetails", 0);
             });
             Menu("mnuRuleSet");
             EndDialogs();
@@ -215,10 +209,7 @@ namespace AutoPlan.Tests.Jobs
             {
                 AddRuleSet(form);
                 Handle(form, "cboAuthority_KeyPress", new KeyPressEventArgs('T'));
-                Find<DataGridView>(form, "dgvRulsetDetails").Rows[0].Selected = true;
-                Answer = "Yes";
-                ClickCell(form, "dgvRulsetDetails", 0, "clsRemove");
-                Answer = "OK";
+                RemoveRow(form, "dgvRulsetDetails", 0);
             });
             Menu("mnuRuleSet");
             EndDialogs();
@@ -255,10 +246,7 @@ namespace AutoPlan.Tests.Jobs
             {
                 AddRuleSet(form);
                 EmptyRuleSetPaths();
-                Find<DataGridView>(form, "dgvRulsetDetails").Rows[0].Selected = true;
-                Answer = "Yes";
-                ClickCell(form, "dgvRulsetDetails", 0, "clsRemove");
-                Answer = "OK";
+                RemoveRow(form, "dgvRulsetDetails", 0);
             });
             Menu("mnuRuleSet");
             EndDialogs();
@@ -277,10 +265,7 @@ namespace AutoPlan.Tests.Jobs
 
             OnDialog<frmAuthority>(form =>
             {
-                Find<DataGridView>(form, "dgvAuthorityDetails").Rows[0].Selected = true;
-                Answer = "Yes";
-                ClickCell(form, "dgvAuthorityDetails", 0, "clsRemove");
-                Answer = "OK";
+                RemoveRow(form, "dgvAuthorityDetails", 0);
             });
             Menu("mnuAuthority");
             EndDialogs();
@@ -406,6 +391,15 @@ namespace AutoPlan.Tests.Jobs
                 row["RuleSetPath"] = "";
             }
             register.Save(table, _Rules + register.FileName);
+        }
+
+        /// <summary>Selects a grid's row and presses its Remove cell, answering Yes to the question.</summary>
+        private void RemoveRow(Form form, string grid, int row)
+        {
+            Find<DataGridView>(form, grid).Rows[row].Selected = true;
+            Answer = "Yes";
+            ClickCell(form, grid, row, "clsRemove");
+            Answer = "OK";
         }
 
         private DataRow[] RuleSets()
