@@ -193,7 +193,7 @@ namespace AutoPlan.Tests.Jobs
         }
 
         [Fact]
-        public void RemovedStaircaseGoesThoughABlankOneIsStoredAboveIt()
+        public void RemovedStaircaseGoesEvenWithABlankOneStoredAboveIt()
         {
             Answer = "Yes";
             EnterDetails(form =>
