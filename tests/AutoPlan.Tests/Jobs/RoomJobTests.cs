@@ -80,7 +80,7 @@ namespace AutoPlan.Tests.Jobs
         [Fact]
         public void RoomIsPlacedFromTheLibraryAndListedOnItsFloor()
         {
-            AddBedroomToLibrary();
+            AddRoomToLibrary();
 
             frmMarkRoomSize form = Open<frmMarkRoomSize>(DrawingObjectType._RoomSize, "clMark");
             Handle(form, "btnSelectFromLibrary_Click", EventArgs.Empty);
@@ -275,7 +275,7 @@ namespace AutoPlan.Tests.Jobs
 
         /// <summary>
         /// Marks the built-up area (the building outline 18, 506.88 m2) of a two-level unit "Flat A" on its ground floor and adds the unit;
-        /// with room, the library BEDROOM (see AddBedroomToLibrary) is placed in it at 5,16 first.
+        /// with room, the library BEDROOM (see AddRoomToLibrary) is placed in it at 5,16 first.
         /// </summary>
         private frmMarkPremises MarkFlatBuiltupArea(bool room = false)
         {
@@ -330,14 +330,14 @@ namespace AutoPlan.Tests.Jobs
             Assert.Equal(new object[] { "GROUND FLOOR", "PM_Shop B", "506.88" }, new[] { row.Cells[0].Value, row.Cells[1].Value, row.Cells[4].Value });
         }
 
-        /// <summary>Adds room BEDROOM (outline 1A, 100 m2) to the room library.</summary>
-        private void AddBedroomToLibrary()
+        /// <summary>Adds a room to the room library: by default BEDROOM (outline 1A, 100 m2).</summary>
+        private void AddRoomToLibrary(string name = "BEDROOM", string outline = "1A")
         {
             Menu("mnuRoomLibrary");
             frmLibraryRoomSize library = Application.OpenForms.OfType<frmLibraryRoomSize>().Last();
-            Find<TextBox>(library, "txtRoomName").Text = "BEDROOM";
+            Find<TextBox>(library, "txtRoomName").Text = name;
             Handle(library, "txtname_KeyUp", new KeyEventArgs(Keys.A));
-            Pick("SELECT 1A");
+            Pick("SELECT " + outline);
             ClickCell(library, "dgvRoomSizeMarking", 0, "clMark");
             Handle(library, "btnAddLibrary_Click", EventArgs.Empty);
             library.Close();
@@ -354,7 +354,7 @@ namespace AutoPlan.Tests.Jobs
         [Fact]
         public void RoomPlacedInASingleLevelPremisesIsShownInTheView()
         {
-            AddBedroomToLibrary();
+            AddRoomToLibrary();
             frmMarkPremises form = MarkShopOnTheGroundFloor();
             Pick("POINT 5,16");
             Handle(form, "btnAddRoom_Click", EventArgs.Empty);
@@ -368,7 +368,7 @@ namespace AutoPlan.Tests.Jobs
         [Fact]
         public void RoomPlacedOutsideItsPremisesIsRefused()
         {
-            AddBedroomToLibrary();
+            AddRoomToLibrary();
             frmMarkPremises form = MarkShopOnTheGroundFloor();
             Messages.Clear();
             Pick("POINT 40,40");
@@ -392,7 +392,7 @@ namespace AutoPlan.Tests.Jobs
         [Fact]
         public void RoomPlacedInAMultiLevelPremisesIsShownInTheView()
         {
-            AddBedroomToLibrary();
+            AddRoomToLibrary();
             MarkFlatBuiltupArea(room: true).Close();
 
             DataGridViewRow row = ViewedRoom();
@@ -403,7 +403,7 @@ namespace AutoPlan.Tests.Jobs
         [Fact]
         public void MultiLevelPremisesEditedWithTheEditButtonKeepsItsRoom()
         {
-            AddBedroomToLibrary();
+            AddRoomToLibrary();
             frmMarkPremises form = MarkFlatBuiltupArea(room: true);
             Handle(form, "btnEdit_Click", EventArgs.Empty);
             Handle(form, "btnAdd_Click", EventArgs.Empty);
@@ -474,15 +474,8 @@ namespace AutoPlan.Tests.Jobs
         [Fact]
         public void PremisesViewCountsEachOfItsRooms()
         {
-            AddBedroomToLibrary();
-            Menu("mnuRoomLibrary");
-            frmLibraryRoomSize library = Application.OpenForms.OfType<frmLibraryRoomSize>().Last();
-            Find<TextBox>(library, "txtRoomName").Text = "STORE";
-            Handle(library, "txtname_KeyUp", new KeyEventArgs(Keys.A));
-            Pick("SELECT 1C");
-            ClickCell(library, "dgvRoomSizeMarking", 0, "clMark");
-            Handle(library, "btnAddLibrary_Click", EventArgs.Empty);
-            library.Close();
+            AddRoomToLibrary();
+            AddRoomToLibrary("STORE", "1C");
             frmMarkPremises form = MarkShopOnTheGroundFloor();
             foreach (string[] room in new[] { new[] { "RL_BEDROOM", "POINT 5,16" }, new[] { "RL_STORE", "POINT 16,20" } })
             {
