@@ -211,7 +211,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 }
                 if (cboFloorName.Text.Trim() != "" && cboFloorName.Text.Trim() != "All")
                 {
-                    _queryString = _queryString + " and objvalue3 ='" + cboFloorName.Text.Trim() + "'";
+                    _queryString = _queryString + " and objvalue3 ='" + cboFloorName.Text.Trim().Replace("'", "''") + "'";
                 }
                 if (cboCategory.Text.Trim() != "" && cboCategory.Text.Trim() != "All")
                 {
@@ -314,7 +314,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                         dgvPremises.Rows[i].Cells[3].Value = _premDetails.DisplayName;
 
                         DataTable _dt = new DataTable();
-                        _dtPre.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.PMBuildingElement.ToString() + "' and objvalue2='" + _dtRow.Rows[i]["objvalue2"].ToString() + "' and  ObjectFace ='Builtup Area' and  objvalue4 ='" + _dtRow.Rows[i]["objvalue4"].ToString() + "' and objvalue3 = '" + _dtRow.Rows[i]["objvalue3"].ToString() + "'";
+                        _dtPre.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.PMBuildingElement.ToString() + "' and objvalue2='" + _dtRow.Rows[i]["objvalue2"].ToString().Replace("'", "''") + "' and  ObjectFace ='Builtup Area' and  objvalue4 ='" + _dtRow.Rows[i]["objvalue4"].ToString() + "' and objvalue3 = '" + _dtRow.Rows[i]["objvalue3"].ToString().Replace("'", "''") + "'";
                         _dt = _dtPre.DefaultView.ToTable();
                         if (_dt != null && _dt.Rows.Count > 0)
                         {
@@ -325,7 +325,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                             _Project.CadObj.RemoveDrawnLine(_vrfyInfo.Handle);
                         }
                         DataTable _dtcarpetArea = new DataTable();
-                        _dtPre.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.PMBuildingElement.ToString() + "' and objvalue2='" + _dtRow.Rows[i]["objvalue2"].ToString() + "' and  ObjectFace ='Carpet Area' and  objvalue4 ='" + _dtRow.Rows[i]["objvalue4"].ToString() + "' and objvalue3 = '" + _dtRow.Rows[i]["objvalue3"].ToString() + "'";
+                        _dtPre.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.PMBuildingElement.ToString() + "' and objvalue2='" + _dtRow.Rows[i]["objvalue2"].ToString().Replace("'", "''") + "' and  ObjectFace ='Carpet Area' and  objvalue4 ='" + _dtRow.Rows[i]["objvalue4"].ToString() + "' and objvalue3 = '" + _dtRow.Rows[i]["objvalue3"].ToString().Replace("'", "''") + "'";
                         _dtcarpetArea = _dtPre.DefaultView.ToTable();
                         if (_dtcarpetArea != null && _dtcarpetArea.Rows.Count > 0)
                         {
@@ -382,7 +382,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                 if (_dt != null && _dt.Rows.Count > 0)
                 {
-                    _dt.DefaultView.RowFilter = "ObjectType ='" + DrawingObjectType.OpeningMark.ToString() + "' and ObjValue6='" + _RoomName + "' and ObjValue3='" + _FloorName + "' and ObjValue4='" + cboBuilding.SelectedValue.ToString() + "' and ObjectFace ='Area'";
+                    _dt.DefaultView.RowFilter = "ObjectType ='" + DrawingObjectType.OpeningMark.ToString() + "' and ObjValue6='" + _RoomName.Replace("'", "''") + "' and ObjValue3='" + _FloorName.Replace("'", "''") + "' and ObjValue4='" + cboBuilding.SelectedValue.ToString() + "' and ObjectFace ='Area'";
                     DataTable _dt2 = _dt.DefaultView.ToTable();
 
                     _dt.DefaultView.Sort = "ObjValue6 Asc";
@@ -420,7 +420,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     //Get the room library entry based on room name
-                    DataRow[] foundRows = dt.Select("LibObjName = '" + _RoomName + "'");
+                    DataRow[] foundRows = dt.Select("LibObjName = '" + _RoomName.Replace("'", "''") + "'");
                     if (foundRows != null && foundRows.Length > 0)
                     {
                         _Project.ObjType = DrawingObjectType.OpeningMark;
@@ -428,7 +428,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                         if (_dt != null && _dt.Rows.Count > 0)
                         {
-                            _dt.DefaultView.RowFilter = "ObjectType ='" + DrawingObjectType.OpeningMark.ToString() + "' and ObjValue6='" + foundRows[0]["LibObjCode"].ToString() + "' and ObjValue3='" + _FloorName + "' and ObjValue4='" + cboBuilding.SelectedValue.ToString() + "' and ObjectFace ='Area'";
+                            _dt.DefaultView.RowFilter = "ObjectType ='" + DrawingObjectType.OpeningMark.ToString() + "' and ObjValue6='" + foundRows[0]["LibObjCode"].ToString().Replace("'", "''") + "' and ObjValue3='" + _FloorName.Replace("'", "''") + "' and ObjValue4='" + cboBuilding.SelectedValue.ToString() + "' and ObjectFace ='Area'";
                             DataTable _dt2 = _dt.DefaultView.ToTable();
 
                             _dt.DefaultView.Sort = "ObjValue6 Asc";
@@ -498,7 +498,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                 DataTable _dt = _Project.GetMarkObjDetails();
                 if (_dt != null && _dt.Rows.Count > 0)
                 {
-                    _dt.DefaultView.RowFilter = "ObjValue4='" + cboBuilding.SelectedValue.ToString() + "' and ObjValue3='" + dgvPremises.Rows[e.RowIndex].Cells[0].Value.ToString() + "' and ObjValue2='" + _preName + "'";
+                    _dt.DefaultView.RowFilter = "ObjValue4='" + cboBuilding.SelectedValue.ToString() + "' and ObjValue3='" + dgvPremises.Rows[e.RowIndex].Cells[0].Value.ToString().Replace("'", "''") + "' and ObjValue2='" + _preName.Replace("'", "''") + "'";
                     _dt = _dt.DefaultView.ToTable();
                     if (_dt != null && _dt.Rows.Count > 0)
                     {
@@ -540,7 +540,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                     if (_dt != null && _dt.Rows.Count > 0)
                     {
-                        _dt.DefaultView.RowFilter = "objvalue6='" + _PremisesName + "' and  ObjectFace ='Area' and  objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + _FloorName + "'";
+                        _dt.DefaultView.RowFilter = "objvalue6='" + _PremisesName.Replace("'", "''") + "' and  ObjectFace ='Area' and  objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + _FloorName.Replace("'", "''") + "'";
                         _dt = _dt.DefaultView.ToTable();
                     }
 
@@ -568,7 +568,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                         if (_dt1 != null && _dt1.Rows.Count > 0)
                         {
-                            _dt1.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.PMAreaTextChild.ToString() + "' and objvalue2='" + _dt.Rows[i]["objvalue2"].ToString() + "' and  ObjectFace ='Area' and  objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + _FloorName + "'";
+                            _dt1.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.PMAreaTextChild.ToString() + "' and objvalue2='" + _dt.Rows[i]["objvalue2"].ToString().Replace("'", "''") + "' and  ObjectFace ='Area' and  objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + _FloorName.Replace("'", "''") + "'";
                             DataTable _dt2 = _dt1.DefaultView.ToTable();
 
                             if (_dt2 != null && _dt2.Rows.Count > 0)
@@ -580,7 +580,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                 _Project.CadObj.RemoveDrawnLine(_vrfyInfo.Handle);
                             }
 
-                            _dt1.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.PMAreaTextChild.ToString() + "' and objvalue2='" + _dt.Rows[i]["objvalue2"].ToString() + "' and  ObjectFace ='Width' and  objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + _FloorName + "'";
+                            _dt1.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.PMAreaTextChild.ToString() + "' and objvalue2='" + _dt.Rows[i]["objvalue2"].ToString().Replace("'", "''") + "' and  ObjectFace ='Width' and  objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + _FloorName.Replace("'", "''") + "'";
                             DataTable _dt3 = _dt1.DefaultView.ToTable();
 
                             if (_dt3 != null && _dt3.Rows.Count > 0)
@@ -618,7 +618,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                         if (_dt != null && _dt.Rows.Count > 0)
                         {
-                            _dt.DefaultView.RowFilter = "LibObjCode='" + _ChildDetail.ChildName + "' and LibMarkingObject='Area'";
+                            _dt.DefaultView.RowFilter = "LibObjCode='" + _ChildDetail.ChildName.Replace("'", "''") + "' and LibMarkingObject='Area'";
                             DataTable _dt2 = _dt.DefaultView.ToTable();
                             if (_dt2 != null && _dt2.Rows.Count > 0)
                             {
@@ -640,7 +640,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
 
                                 if (_dt1 != null && _dt1.Rows.Count > 0)
                                 {
-                                    _dt1.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Room.ToString() + "' and objvalue2='" + _dt2.Rows[0]["LibObjCode"].ToString() + "' and  ObjectFace ='Area' and  objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + _FloorName + "'";
+                                    _dt1.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Room.ToString() + "' and objvalue2='" + _dt2.Rows[0]["LibObjCode"].ToString().Replace("'", "''") + "' and  ObjectFace ='Area' and  objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + _FloorName.Replace("'", "''") + "'";
                                     DataTable _dt4 = _dt1.DefaultView.ToTable();
 
                                     if (_dt4 != null && _dt4.Rows.Count > 0)
@@ -653,7 +653,7 @@ namespace GarmeDor.AutoPlan.AuthorDll.Forms
                                     }
 
 
-                                    _dt1.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Room.ToString() + "' and objvalue2='" + _dt2.Rows[0]["LibObjCode"].ToString() + "' and  ObjectFace ='Width' and  objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + _FloorName + "'";
+                                    _dt1.DefaultView.RowFilter = " ObjectType='" + DrawingObjectType.Room.ToString() + "' and objvalue2='" + _dt2.Rows[0]["LibObjCode"].ToString().Replace("'", "''") + "' and  ObjectFace ='Width' and  objvalue4 ='" + cboBuilding.SelectedValue.ToString() + "' and objvalue3 = '" + _FloorName.Replace("'", "''") + "'";
                                     
                                     DataTable _dt3 = _dt1.DefaultView.ToTable();
 
